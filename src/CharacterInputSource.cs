@@ -1,0 +1,34 @@
+using System;
+using System.Runtime.CompilerServices;
+using Svelto.ES.Legacy;
+
+/// <summary>
+/// Forwards typed characters to the listeners registered through the add and remove methods.
+/// </summary>
+internal sealed class CharacterInputSource : IComponent, ICharacterInputHandler, IInputListener, IInputListener2
+{
+    Action<CharacterInputData> _onCharacterInput;
+
+    /// <summary>
+    /// Synchronized locks on this instance so adding and removing listeners from different threads
+    /// do not lose updates to the delegate.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    public void AddCharacterInputListener(Action<CharacterInputData> listener)
+    {
+        _onCharacterInput += listener;
+    }
+
+    [MethodImpl(MethodImplOptions.Synchronized)]
+    public void RemoveCharacterInputListener(Action<CharacterInputData> listener)
+    {
+        _onCharacterInput -= listener;
+    }
+
+    public void HandleCharacterInput(CharacterInputData data)
+    {
+        // Throws NullReferenceException when no listener is registered, because the delegate is
+        // then null.
+        _onCharacterInput.Invoke(data);
+    }
+}

@@ -1,0 +1,112 @@
+/// <summary>
+/// Presenter that fills the chat filter popup list and reflects the current selection.
+/// </summary>
+internal sealed class ChatFilterPresenter
+{
+    private dqc _filterSource;
+    private ChatFilterView _view;
+
+    internal void Bind(ChatFilterView view)
+    {
+        this._view = view;
+    }
+
+    private ChatFilterView GetView()
+    {
+        return this._view;
+    }
+
+    public void SetFilter(dqc filterSource)
+    {
+        this._filterSource = filterSource;
+    }
+
+    public void HandleEvent(InputEventCodes inputEvent)
+    {
+        switch (inputEvent.pls())
+        {
+            case InputEventCodes.InputEventCode.ItemSelected:
+                // The shown text uses the same formatting as the list entries.
+                this.GetView().popupList.value = FormatName(inputEvent.plv());
+                break;
+            case InputEventCodes.InputEventCode.NoneSelected:
+                this.GetView().popupList.value = Localization.Get(StringTable2.GetString(302671789));
+                break;
+            case InputEventCodes.InputEventCode.Populate:
+                this.PopulateList();
+                break;
+            case InputEventCodes.InputEventCode.Disable:
+                this.GetView().popupList.enabled = false;
+                break;
+            case InputEventCodes.InputEventCode.Enable:
+                this.GetView().popupList.enabled = true;
+                break;
+        }
+    }
+
+    /// <summary>
+    /// A missing selection is sent as NoneSelected instead of an item.
+    /// </summary>
+    internal void SubmitSelection()
+    {
+        object selected = this.GetView().popupList.data;
+        if (selected == null)
+        {
+            this.GetView().Dispatch(InputEventCodes.InputEventCode.NoneSelected, null);
+        }
+        else
+        {
+            ObservableItem item = (ObservableItem)selected;
+            this.GetView().Dispatch(InputEventCodes.InputEventCode.ItemSelected, item);
+        }
+    }
+
+    private void PopulateList()
+    {
+        // The list is left unchanged until a filter source has been set.
+        if (this._filterSource == null)
+        {
+            return;
+        }
+        // The selection is read before the list is cleared, so the label can still show it
+        // afterwards.
+        object selected = this.GetView().popupList.data;
+        this.GetView().popupList.Clear();
+        // Entry zero is always the "none" choice with null data.
+        this.GetView().popupList.AddItem(StringTableBase<StringTable>.Instance.GetString(StringTable2.GetString(302671789)), null);
+        for (int i = 0; i < this._filterSource.__n058fcca191ce08ce0564bd6e(); i++)
+        {
+            ObservableItem item = this._filterSource.__n01fbf7ed56e1e8a53d89762b<ObservableItem>(i);
+            this.GetView().popupList.AddItem(FormatName(item), item);
+        }
+        UILabel label = this.GetView().popupListLabel;
+        string text;
+        // With nothing selected, the label shows that first "none" entry.
+        if (selected == null)
+        {
+            text = this.GetView().popupList.items[0];
+        }
+        else
+        {
+            text = ((ObservableItem)selected).__nc89f6140dcc6e3dde76a7e6c();
+        }
+        label.text = text;
+    }
+
+    /// <summary>
+    /// Private items get a decorated name; others use the plain name.
+    /// </summary>
+    private static string FormatName(ObservableItem item)
+    {
+        string name;
+        if (item.__n41bcf8c9719ad7d541161e98() == Visibility.Private)
+        {
+            name = string.Format(StringTable2.GetString(302671800), item.__nc89f6140dcc6e3dde76a7e6c());
+        }
+        else
+        {
+            name = item.__nc89f6140dcc6e3dde76a7e6c();
+        }
+        return name;
+    }
+}

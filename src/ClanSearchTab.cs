@@ -1,0 +1,186 @@
+using System;
+using Mothership;
+using Robocraft.GUI;
+using Svelto.IoC;
+using Svelto.ServiceLayer;
+
+/// <summary>
+/// Clan tab that lists default clans, searches by name and opens a chosen clan.
+/// </summary>
+internal sealed class ClanSearchTab : axk
+{
+    private bkt _service;
+    /// <summary>
+    /// Null until the first text change arrives.
+    /// </summary>
+    private string _searchText;
+    private ShortCutMode _previousShortCutMode;
+
+    [Inject]
+    internal dvy SectionViews { private get; set; }
+
+    [Inject]
+    internal IServiceRelations ServiceFactory { private get; set; }
+
+    [Inject]
+    internal DialogService Loading { private get; set; }
+
+    [Inject]
+    internal amy SocialMessenger { private get; set; }
+
+    [Inject]
+    internal ScreenStateService ShortCutService { private get; set; }
+
+    public override ClanSectionType GetSectionType()
+    {
+        return ClanSectionType.SearchClan;
+    }
+
+    /// <summary>
+    /// Routes UI messages by event type and originator name.
+    /// </summary>
+    public override void HandleGenericMessage(GenericComponentMessage message)
+    {
+        switch (message.Message)
+        {
+            case MessageType.ButtonClicked:
+                if (message.Originator == StringTable2.GetString(302710463))
+                {
+                    this.FetchDefaultClans();
+                }
+                if (message.Originator == StringTable2.GetString(302710348))
+                {
+                    this.SearchClans();
+                }
+                break;
+            case MessageType.ButtonWithinListClicked:
+                // The second check repeats the case condition and always holds.
+                if (message.Originator == StringTable2.GetString(302710355) && message.Message == MessageType.ButtonWithinListClicked)
+                {
+                    yb.yc data = message.Data.UnpackData<yb.yc>();
+                    // The fields of the list row data are passed in this order as clan id and
+                    // name.
+                    this.OpenClan(data.ldi, data.ldh);
+                }
+                break;
+            case MessageType.TextEntrySubmitted:
+                if (message.Originator == StringTable2.GetString(302710368))
+                {
+                    this.SearchClans();
+                }
+                break;
+            case MessageType.TextEntryChanged:
+                if (message.Originator == StringTable2.GetString(302710368))
+                {
+                    this._searchText = message.Data.UnpackData<string>();
+                }
+                break;
+            case MessageType.OnFocus:
+                // The current shortcut mode is saved before keyboard shortcuts are blocked, so
+                // typing in the field does not trigger them.
+                this._previousShortCutMode = this.ShortCutService.__ncbcb6ef6d77be2dd76c853c9();
+                this.ShortCutService.__nb810a49c64670bde5b07b3b6(ShortCutMode.NoKeyboardInputAllowed);
+                break;
+            case MessageType.OnUnfocus:
+                // Restores the saved mode; an unfocus with no earlier focus restores the default
+                // value.
+                this.ShortCutService.__nb810a49c64670bde5b07b3b6(this._previousShortCutMode);
+                break;
+        }
+    }
+
+    public override void OnSocialMessage(SocialMessage message)
+    {
+        // Reloading on tab activation refreshes the list each time the tab is shown.
+        if (message.messageDispatched == SocialMessageType.ActivateSearchClansTab)
+        {
+            this.Loading.ainf(StringTable2.GetString(302694701), false);
+            this._service.__n5f92770b7ad21e53439ea5ea(new Action(this.OnClansLoaded), new Action<ServiceBehaviour>(this.OnServiceError));
+        }
+    }
+
+    /// <summary>
+    /// Must run before BindView or any load, which use the service.
+    /// </summary>
+    public override void CreateService()
+    {
+        this._service = new bkt(this.ServiceFactory);
+    }
+
+    /// <summary>
+    /// Binds the view to the service, then starts the first load behind the waiting screen.
+    /// </summary>
+    public override void BindView(ClanSectionViewBase view)
+    {
+        SearchClansView searchView = view as SearchClansView;
+        this.SectionViews.alvp(searchView, this._service);
+        this.Loading.ainf(StringTable2.GetString(302694701), false);
+        this._service.__n5f92770b7ad21e53439ea5ea(new Action(this.OnClansLoaded), new Action<ServiceBehaviour>(this.OnServiceError));
+    }
+
+    /// <summary>
+    /// Switches to the own-clan tab first, then sends the clan name to configure it; the clan id is
+    /// only logged.
+    /// </summary>
+    private void OpenClan(int clanId, string clanName)
+    {
+        Utility.Console.Log(string.Concat(new object[] { StringTable2.GetString(302710398), clanId, StringTable2.GetString(302710722), clanName }));
+        SocialMessage changeTab = new SocialMessage(SocialMessageType.ChangeTabTypeAndBringToTop, string.Empty, new ChangeTabTypeData(0, ClanSectionType.YourClan));
+        this.SocialMessenger.owm(changeTab);
+        SocialMessage configure = new SocialMessage(SocialMessageType.ConfigureYourClanData, clanName, null);
+        this.SocialMessenger.owm(configure);
+    }
+
+    private void FetchDefaultClans()
+    {
+        this.Loading.ainf(StringTable2.GetString(302694701), false);
+        // The default list is requested before fetching, so results replace any earlier search.
+        this._service.wbn();
+        this._service.__n5f92770b7ad21e53439ea5ea(new Action(this.OnDefaultClansLoaded), new Action<ServiceBehaviour>(this.OnServiceError));
+    }
+
+    private void SearchClans()
+    {
+        // Only an exact empty string selects the default search; a search text that was never set
+        // is passed as is with the flag false.
+        if (this._searchText == string.Empty)
+        {
+            this._service.wbo(string.Empty, true);
+        }
+        else
+        {
+            this._service.wbo(this._searchText, false);
+        }
+        this.Loading.ainf(StringTable2.GetString(302694701), false);
+        this._service.__n5f92770b7ad21e53439ea5ea(new Action(this.OnClansLoaded), new Action<ServiceBehaviour>(this.OnServiceError));
+    }
+
+    private void OnDefaultClansLoaded()
+    {
+        this.Loading.aing(StringTable2.GetString(302694701));
+        this.DispatchGenericMessage(new GenericComponentMessage(MessageType.RefreshData, StringTable2.GetString(302710355), string.Empty));
+        // Default results also reset the list scroll position.
+        this.DispatchGenericMessage(new GenericComponentMessage(MessageType.SetScroll, StringTable2.GetString(302710355), string.Empty, (IGenericComponentDataContainer)new cth(1f)));
+    }
+
+    private void OnClansLoaded()
+    {
+        this.Loading.aing(StringTable2.GetString(302694701));
+        this.DispatchGenericMessage(new GenericComponentMessage(MessageType.RefreshData, StringTable2.GetString(302710355), string.Empty));
+    }
+
+    /// <summary>
+    /// Hides the waiting screen and offers a retry that shows it again before rerunning the failed
+    /// call.
+    /// </summary>
+    private void OnServiceError(ServiceBehaviour behaviour)
+    {
+        this.Loading.aing(StringTable2.GetString(302694701));
+        string buttonText = StringTableBase<StringTable>.Instance.GetString(StringTable2.GetString(302651906));
+        CallbackRegistry.njk(new ConfirmationDialog(behaviour.errorTitle, behaviour.errorBody, buttonText, behaviour.alternativeText, delegate()
+        {
+            this.Loading.ainf(StringTable2.GetString(302694701), false);
+            behaviour.MainBehaviour();
+        }, behaviour.Alternative), null, true);
+    }
+}

@@ -1,0 +1,181 @@
+using System;
+using System.Collections.Generic;
+using Svelto.DataStructures;
+using Svelto.ECS;
+using Svelto.Ticker.Legacy;
+using UnityEngine;
+
+/// <summary>
+/// Plays one lift sound per machine, with a level averaged over the machine's active cranes.
+/// </summary>
+internal sealed class CraneAudioEngine : SingleNodeEngine<avn>, IEngine, IQueryableNodeEngine, ITickable, ITickableBase
+{
+    private float _lastLowering;
+    private float _lastLifting;
+    private float _lastPower;
+    private IEngineNodeDB _nodesDB;
+    /// <summary>
+    /// Cranes grouped by machine id; the initial capacity is twenty.
+    /// </summary>
+    private Dictionary<int, FasterList<avn>> _cranesByMachine = new Dictionary<int, FasterList<avn>>(20);
+
+    /// <summary>
+    /// The crane list is created on the first crane of a machine, then the machine audio is
+    /// recalculated.
+    /// </summary>
+    protected override void Add(avn node)
+    {
+        FasterList<avn> cranes;
+        if (!this._cranesByMachine.TryGetValue(node.rcb.__nfa0d2523decc3562ea8feba3(), out cranes))
+        {
+            cranes = new FasterList<avn>();
+            this._cranesByMachine[node.rcb.__nfa0d2523decc3562ea8feba3()] = cranes;
+        }
+        cranes.Add(node);
+        this.UpdateMachineAudio(cranes, node.rcb.__nfa0d2523decc3562ea8feba3());
+        node.rcc.__n0a0f784e354749c59ef2ff0d().subscribers += new Action<DirectionSource, int>(this.OnDirectionChanged);
+    }
+
+    /// <summary>
+    /// Also recalculates when the machine has no list, so the list passed on may be null.
+    /// </summary>
+    protected override void Remove(avn node)
+    {
+        FasterList<avn> cranes;
+        if (this._cranesByMachine.TryGetValue(node.rcb.__nfa0d2523decc3562ea8feba3(), out cranes))
+        {
+            cranes.UnorderredRemove(node);
+        }
+        // With the last crane removed, the active count is zero, which stops the sound.
+        this.UpdateMachineAudio(cranes, node.rcb.__nfa0d2523decc3562ea8feba3());
+        node.rcc.__n0a0f784e354749c59ef2ff0d().subscribers -= new Action<DirectionSource, int>(this.OnDirectionChanged);
+    }
+
+    private void OnDirectionChanged(DirectionSource source, int nodeId)
+    {
+        avn node;
+        if (this.GetNodesDB().QueryNode<avn>(nodeId, out node))
+        {
+            FasterList<avn> cranes;
+            // Nodes whose machine has a list are not removed here; only the audio is recalculated.
+            if (!this._cranesByMachine.TryGetValue(node.rcb.__nfa0d2523decc3562ea8feba3(), out cranes))
+            {
+                cranes.UnorderredRemove(node);
+            }
+            this.UpdateMachineAudio(cranes, node.rcb.__nfa0d2523decc3562ea8feba3());
+        }
+    }
+
+    /// <summary>
+    /// Counts cranes of this machine that are not inactive and averages their levels.
+    /// </summary>
+    private void UpdateMachineAudio(FasterList<avn> cranes, int machineId)
+    {
+        int activeCount = 0;
+        float totalLevel = 0f;
+        for (int i = 0; i < cranes.Count; i++)
+        {
+            avn crane = cranes[i];
+            if (crane.rcb.__nfa0d2523decc3562ea8feba3() == machineId && !crane.rcc.__nb3a9e8cfc5e586c96c1e9ce3())
+            {
+                activeCount++;
+                totalLevel += crane.rcd.audioLevel;
+            }
+        }
+        // A zero count gives a NaN average, but PlayAudio stops the sound before it uses it.
+        this.PlayAudio(activeCount, totalLevel / activeCount, machineId);
+    }
+
+    public void Tick(float deltaTime)
+    {
+        FasterReadOnlyListCast<INode, bmg> nodes = this.GetNodesDB().QueryNodes<bmg>();
+        for (int i = 0; i < nodes.Count; i++)
+        {
+            bmg node = nodes[i];
+            IPlayingAudio audio = node.wjt;
+            // An empty playing name ends the whole tick, so later machines are skipped this frame.
+            if (audio.playingAudio == string.Empty)
+            {
+                return;
+            }
+            GameObject audioObject = node.wjq.audioGO;
+            LiftState liftState = node.wjr;
+            float power = node.wjs.power;
+            float lowering = 0f;
+            float lifting = 0f;
+            if (liftState.lifting)
+            {
+                lifting = power;
+            }
+            else if (liftState.lowering)
+            {
+                lowering = power;
+            }
+            // The last values are shared by all machines, so parameters are resent only when a
+            // value changes.
+            if (lowering != this._lastLowering)
+            {
+                Fabric.EventManager.Instance.SetParameter(audio.playingAudio, StringTable2.GetString(302736210), lowering, audioObject);
+                this._lastLowering = lowering;
+            }
+            if (lifting != this._lastLifting)
+            {
+                Fabric.EventManager.Instance.SetParameter(audio.playingAudio, StringTable2.GetString(302736226), lifting, audioObject);
+                this._lastLifting = lifting;
+            }
+            if (power != this._lastPower)
+            {
+                Fabric.EventManager.Instance.SetParameter(audio.playingAudio, StringTable2.GetString(302700519), power, audioObject);
+                this._lastPower = power;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Does nothing until the audio manager exists.
+    /// </summary>
+    private void PlayAudio(int activeCount, float averageLevel, int machineId)
+    {
+        if (Fabric.EventManager.Instance == null)
+        {
+            return;
+        }
+        bmg node;
+        if (this.GetNodesDB().QueryNode<bmg>(machineId, out node))
+        {
+            IPlayingAudio audio = node.wjt;
+            GameObject audioObject = node.wjq.audioGO;
+            if (activeCount == 0)
+            {
+                Fabric.EventManager.Instance.PostEvent(audio.playingAudio, Fabric.EventAction.StopSound, null, audioObject);
+                audio.playingAudio = string.Empty;
+                return;
+            }
+            // The average is rounded to the nearest whole level, so 2.6 becomes 3, and that level
+            // becomes part of the event name.
+            node.wju.audioLevel = Mathf.RoundToInt(averageLevel);
+            string eventName = FastConcatUtility.FastConcat(StringTable2.GetString(302736240), node.wju.audioLevel.ToString());
+            // The event is restarted only when the level changes, so the same sound is not
+            // restarted.
+            if (eventName != audio.playingAudio)
+            {
+                Fabric.EventManager.Instance.PostEvent(audio.playingAudio, Fabric.EventAction.StopSound, null, audioObject);
+                audio.playingAudio = eventName;
+                Fabric.EventManager.Instance.PostEvent(audio.playingAudio, Fabric.EventAction.PlaySound, null, audioObject);
+            }
+        }
+    }
+
+    private IEngineNodeDB GetNodesDB()
+    {
+        return this._nodesDB;
+    }
+
+    public IEngineNodeDB nodesDB
+    {
+        set
+        {
+            this._nodesDB = value;
+        }
+    }
+}

@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Generic;
+using Simulation.Hardware.Weapons;
+using Svelto.Context;
+using Svelto.IoC;
+using UnityEngine;
+
+/// <summary>
+/// Plays destruction sounds on pooled audio objects placed where machines or cubes were destroyed.
+/// </summary>
+internal sealed class CubeDestroyedAudioHandler : IWaitForFrameworkDestruction, IDependenciesInjectedListener
+{
+	void IDependenciesInjectedListener.OnDependenciesInjected()
+	{
+		EventBus.ajmp(OnCubesDestroyed);
+		EventBus.ajmn(OnMachineDestroyed);
+		EventBus.ajml(HandleInstancePair);
+		audioObjectFactory = delegate()
+		{
+			return AudioObjectPool.AddRecycleOnDisableForAudio();
+		};
+		// Preallocates 50 pooled audio objects in pool 1, the same pool SpawnAudioObject draws
+		// from.
+		AudioObjectPool.Preallocate(1, 50, audioObjectFactory);
+	}
+
+	void Svelto.Context.IWaitForFrameworkDestruction.OnFrameworkDestroyed()
+	{
+		EventBus.ajmq(OnCubesDestroyed);
+		EventBus.ajmo(OnMachineDestroyed);
+		EventBus.ajmm(HandleInstancePair);
+	}
+
+	[Inject]
+	public EventBus2 EventBus { private get; set; }
+
+	[Inject]
+	public MachineLookupService TeamResolver { private get; set; }
+
+	[Inject]
+	public GameObjectPool AudioObjectPool { private get; set; }
+
+	[Inject]
+	public RigidbodyLookupService RigidbodyLookup { private get; set; }
+
+	[Inject]
+	internal BlockLookupService BlockLookup { private get; set; }
+
+	[Inject]
+	public TargetRegistry WeaponTargetChecker { private get; set; }
+
+	private void HandleInstancePair(int instanceId, int otherInstanceId)
+	{
+		// Nothing plays when both ids match.
+		if (instanceId != otherInstanceId)
+		{
+			// A player target gets an unpositioned sound; others get one at their machine's centre
+			// of mass.
+			if (WeaponTargetChecker.agwr(TargetType.Player, instanceId))
+			{
+				Fabric.EventManager.Instance.PostEvent(StringTable2.GetString(302743371), Fabric.EventAction.PlaySound);
+			}
+			else
+			{
+				PlayEventAtMachine(instanceId);
+			}
+		}
+	}
+
+	private void PlayEventAtMachine(int instanceID)
+	{
+		int playerIDFromPlayerInstanceID = TeamResolver.abet(TargetType.Player, instanceID);
+		Rigidbody rigidbody = RigidbodyLookup.aglk(TargetType.Player, playerIDFromPlayerInstanceID);
+		GameObject gameObject = SpawnAudioObject(rigidbody.worldCenterOfMass);
+		Fabric.EventManager.Instance.PostEvent(StringTable2.GetString(302743410), Fabric.EventAction.PlaySound, gameObject);
+	}
+
+	private void OnCubesDestroyed(BatchUpdateData impacts)
+	{
+		// Batches flagged by zgt or with no blocks play nothing; the sound is placed at the first
+		// block only.
+		if (!impacts.zgt && impacts.zgv.Count > 0)
+		{
+			GameObject gameObject = SpawnAudioObjectAtBlock(impacts.zgy, impacts.zgv[0]);
+			PlayCubesDestroyedSound(impacts.zgv.Count, gameObject);
+		}
+	}
+
+	private void OnMachineDestroyed(int instanceID)
+	{
+		int playerIDFromPlayerInstanceID = TeamResolver.abet(TargetType.Player, instanceID);
+		IMachineGridView machineGrid = BlockLookup.nln(TargetType.Player, playerIDFromPlayerInstanceID);
+		HashSet<BlockInfo> blocks = machineGrid.__ncba3c0a1693f87fc463b68be();
+		Rigidbody rigidbody = RigidbodyLookup.aglk(TargetType.Player, playerIDFromPlayerInstanceID);
+		GameObject gameObject = SpawnAudioObject(rigidbody.worldCenterOfMass);
+		PlayCubesDestroyedSound(blocks.Count, gameObject);
+	}
+
+	private GameObject SpawnAudioObjectAtBlock(Rigidbody body, BlockInfo impact)
+	{
+		Vector3 position = BlockPositionCalculator.wza(impact.zsr, body, TargetType.Player);
+		GameObject gameObject = SpawnAudioObject(position);
+		return gameObject;
+	}
+
+	private GameObject SpawnAudioObject(Vector3 position)
+	{
+		GameObject gameObject = AudioObjectPool.Use(1, audioObjectFactory);
+		gameObject.SetActive(true);
+		gameObject.transform.position = position;
+		return gameObject;
+	}
+
+	/// <summary>
+	/// Count is bucketed into five sound tiers by inclusive upper bounds: 5 plays the 1–5 sound, 6
+	/// the 6–14 sound, 60 and above the top tier.
+	/// </summary>
+	private void PlayCubesDestroyedSound(float numberOfExplodedCube, GameObject blockGameObject)
+	{
+		string eventName = string.Empty;
+		if (numberOfExplodedCube <= 5f)
+		{
+			eventName = AudioFabricEvent.Name(AudioFabricGameEvents.CubesDestroyed_1_5);
+		}
+		else if (numberOfExplodedCube <= 14f)
+		{
+			eventName = AudioFabricEvent.Name(AudioFabricGameEvents.CubesDestroyed_6_14);
+		}
+		else if (numberOfExplodedCube <= 35f)
+		{
+			eventName = AudioFabricEvent.Name(AudioFabricGameEvents.CubesDestroyed_15_35);
+		}
+		else if (numberOfExplodedCube <= 59f)
+		{
+			eventName = AudioFabricEvent.Name(AudioFabricGameEvents.CubesDestroyed_36_59);
+		}
+		else
+		{
+			eventName = AudioFabricEvent.Name(AudioFabricGameEvents.CubesDestroyed_60);
+		}
+		Fabric.EventManager.Instance.PostEvent(eventName, Fabric.EventAction.PlaySound, blockGameObject);
+	}
+
+	private Func<GameObject> audioObjectFactory;
+}

@@ -1,0 +1,452 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Mothership;
+using Robocraft.GUI;
+using Svelto.Context;
+using Svelto.IoC;
+using Svelto.ServiceLayer;
+using Svelto.Tasks;
+using UnityEngine;
+
+/// <summary>
+/// Screen section that loads friends and pending invites, routes list button clicks to accept,
+/// decline, resend, remove or profile actions, and reports failures in a confirmation dialog.
+/// </summary>
+internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForFrameworkDestruction
+{
+		[Inject]
+		internal IServiceRelations ServiceClient { private get; set; }
+		[Inject]
+		internal IServiceRequestFactory RequestFactory { private get; set; }
+		[Inject]
+		internal DialogService UiFlagStore { private get; set; }
+		[Inject]
+		internal FriendListViewBinder ViewBinder { private get; set; }
+		[Inject]
+		internal SocialConnectionProvider ConnectionProvider { private get; set; }
+		[Inject]
+		internal CommandFactory MessageBus { private get; set; }
+		[Inject]
+		internal IContextNotifer ContextNotifier { private get; set; }
+		[Inject]
+		internal ScreenStateService ScreenState { private get; set; }
+		[Inject]
+		internal LocalizationChangeListener FriendsUpdated { private get; set; }
+		[Inject]
+		internal FriendActionHandler ActionHandler { private get; set; }
+
+		public override FriendSectionType GetSectionType()
+		{
+			return FriendSectionType.FriendList;
+		}
+
+		/// <summary>
+		/// Undoes what Initialize registered, so no social event, screen change or localization
+		/// change calls back after the framework is torn down.
+		/// </summary>
+		public void OnFrameworkDestroyed()
+		{
+			// The registry is disposed once and nulled, so a second call skips it.
+			if (eventRegistry != null)
+			{
+				eventRegistry.Dispose();
+				eventRegistry = null;
+			}
+			ScreenState.__nf6abad34a83c20c37886728f(OnScreenChanged);
+			FriendsUpdated.OnLocalized -= RefreshFriendList;
+		}
+
+		public override void __nd219541cfde3fb695fd9222a(SocialMessage a)
+		{
+			if (a.messageDispatched == SocialMessageType.Refresh)
+			{
+				IList<Friend> b = a.extraData as IList<Friend>;
+				if (b != null)
+					OnFriendsReceived(b);
+			}
+		}
+
+		/// <summary>
+		/// Only ButtonClicked and Hide messages from matching originators are consumed; list button
+		/// clicks are handled but left unconsumed.
+		/// </summary>
+		public override void HandleGenericMessage(GenericComponentMessage a)
+		{
+			if (a.Originator == StringTable2.GetString(302708645) && a.Message == MessageType.ButtonClicked)
+			{
+				DispatchGenericMessage(new GenericComponentMessage(MessageType.Show, StringTable2.GetString(302694940), StringTable2.GetString(302695088)));
+				a.Consume();
+			}
+			else
+			{
+				if (a.Originator == StringTable2.GetString(302708659) && a.Message == MessageType.ButtonClicked)
+				{
+					SocialMessageDispatcher.uid(new SocialMessage(SocialMessageType.MaximizeFriendScreen, string.Empty, null));
+					a.Consume();
+				}
+				else
+				{
+					if (a.Message == MessageType.Hide && a.Originator == StringTable2.GetString(302695088))
+					{
+						RefreshFriendList();
+					}
+					else
+					{
+						if (a.Message == MessageType.ButtonWithinListClicked)
+						{
+							ListItemData.ListItemClickData b = a.Data.UnpackData<ListItemData.ListItemClickData>();
+							HandleListButton(b.aasz, b.aatc);
+						}
+					}
+				}
+			}
+		}
+
+		public override void HandleMessage(object a)
+		{
+			// A received party invite updates the model and asks the view to redraw without a full
+			// server refresh.
+			if (a is Mothership.GUI.Social.SocialReceivedPartyInviteMessage)
+			{
+				Mothership.GUI.Social.SocialReceivedPartyInviteMessage b = a as Mothership.GUI.Social.SocialReceivedPartyInviteMessage;
+				friendListModel.ugm(b.pendingInvite);
+				DispatchGenericMessage(new GenericComponentMessage(MessageType.UpdateView, StringTable2.GetString(302660636), string.Empty));
+			}
+		}
+
+		private void OnScreenChanged()
+		{
+			// The model is told whether the battle countdown screen is active, then the view
+			// reloads its data.
+			bool a = ScreenState.__n71c93252ef0cbc9f48240c96() == GuiScreens.BattleCountdown;
+			friendListModel.ugn(a);
+			DispatchGenericMessage(new GenericComponentMessage(MessageType.RefreshData, StringTable2.GetString(302660636), string.Empty));
+		}
+
+		public void AcceptFriendInvite(Friend a)
+		{
+			// a.Name is read before the null check below, so a null friend throws here instead of
+			// showing the unexpected-error dialog.
+			if (IsLocalUser(a.Name))
+			{
+				ShowErrorDialog(StringTableBase<StringTable>.Instance.GetString(SocialErrorReason.STR_SOCIAL_REASON_USER_IS_SELF.ToString()));
+			}
+			else
+			{
+				// Accepting is only sent for an invite still pending; any other state shows the
+				// generic error.
+				if (a == null || a.InviteStatus != FriendInviteStatus.InvitePending)
+				{
+					ShowErrorDialog(StringTableBase<StringTable>.Instance.GetString(SocialErrorReason.STR_SOCIAL_REASON_UNEXPECTED_ERROR.ToString()));
+				}
+				else
+				{
+					// The server answers with the updated friend list, which goes through
+					// OnFriendsReceived and so also triggers a refresh.
+					IServiceRequest b = ServiceClient.Create<AcceptInviteRequest, string>(a.Name).SetAnswer(new ServiceAnswer<IList<Friend>>(OnFriendsReceived, OnRequestFailed));
+					b.Execute();
+					GarageStatistics.akbu();
+				}
+			}
+		}
+
+		public void DeclineFriendInvite(Friend a)
+		{
+			if (IsLocalUser(a.Name))
+			{
+				ShowErrorDialog(StringTableBase<StringTable>.Instance.GetString(SocialErrorReason.STR_SOCIAL_REASON_USER_IS_SELF.ToString()));
+			}
+			else
+			{
+				if (a == null || a.InviteStatus != FriendInviteStatus.InvitePending)
+				{
+					ShowErrorDialog(StringTableBase<StringTable>.Instance.GetString(SocialErrorReason.STR_SOCIAL_REASON_UNEXPECTED_ERROR.ToString()));
+				}
+				else
+				{
+					IServiceRequest b = ServiceClient.Create<DeclineInviteRequest, string>(a.Name).SetAnswer(new ServiceAnswer<IList<Friend>>(OnFriendsReceived, OnRequestFailed));
+					b.Execute();
+					GarageStatistics.akbv();
+				}
+			}
+		}
+
+		public void ResendFriendInvite(Friend a)
+		{
+			if (IsLocalUser(a.Name))
+			{
+				ShowErrorDialog(StringTableBase<StringTable>.Instance.GetString(SocialErrorReason.STR_SOCIAL_REASON_USER_IS_SELF.ToString()));
+			}
+			else
+			{
+				// Resend is only allowed when the status is InviteAccepted.
+				if (a == null || a.InviteStatus != FriendInviteStatus.InviteAccepted)
+				{
+					ShowErrorDialog(StringTableBase<StringTable>.Instance.GetString(SocialErrorReason.STR_SOCIAL_REASON_UNEXPECTED_ERROR.ToString()));
+				}
+				else
+				{
+					IServiceRequest b = ServiceClient.Create<ResendInviteRequest, string>(a.Name).SetAnswer(new ServiceAnswer<IList<Friend>>(OnFriendsReceived, OnRequestFailed));
+					b.Execute();
+					GarageStatistics.akbw();
+				}
+			}
+		}
+
+		public void RemoveFriend(Friend a)
+		{
+			if (IsLocalUser(a.Name))
+			{
+				ShowErrorDialog(StringTableBase<StringTable>.Instance.GetString(SocialErrorReason.STR_SOCIAL_REASON_USER_IS_SELF.ToString()));
+			}
+			else
+			{
+				// Removal needs a fully accepted friendship.
+				if (a == null || a.InviteStatus != FriendInviteStatus.Accepted)
+				{
+					ShowErrorDialog(StringTableBase<StringTable>.Instance.GetString(SocialErrorReason.STR_SOCIAL_REASON_UNEXPECTED_ERROR.ToString()));
+				}
+				else
+				{
+					IServiceRequest b = ServiceClient.Create<RemoveFriendRequest, string>(a.Name).SetAnswer(new ServiceAnswer<IList<Friend>>(OnFriendsReceived, OnRequestFailed));
+					b.Execute();
+					GarageStatistics.akbw();
+				}
+			}
+		}
+
+		private void RequestProfile(Friend a)
+		{
+			viewSignal.TargetedDispatch(new ProfileRequestSignal(a.Name));
+		}
+
+		/// <summary>
+		/// Both models must exist before any listener can fire, since every handler ends in a
+		/// refresh that reads them.
+		/// </summary>
+		public override void Initialize()
+		{
+			friendListModel = new FriendListModel(ServiceClient, RequestFactory);
+			friendRequestModel = new FriendRequestModel(ServiceClient, RequestFactory);
+			eventRegistry = ConnectionProvider.__n324a3ef16ff96562c2203e96();
+			eventRegistry.AddStartListener(RefreshFriendList);
+			eventRegistry.Register<InitialLoadCompleted, SocialEventArgs>(delegate(SocialEventArgs a) { RefreshFriendList(); }, null);
+			eventRegistry.Register<ProfileLoaded, SocialEventArgs>(delegate(SocialEventArgs a) { RefreshFriendList(); }, null);
+			eventRegistry.Register<RefreshRequested, SocialEventArgs>(OnRefreshRequested, null);
+			eventRegistry.Register<LogoutCompleted, SocialEventArgs>(delegate(SocialEventArgs a) { RefreshFriendList(); }, null);
+			eventRegistry.Register<FriendAcceptedEvent, SocialEventArgs>(delegate(SocialEventArgs a) { Fabric.EventManager.Instance.PostEvent(AudioFabricEvent.StringEvents[134], Fabric.EventAction.PlaySound, null, friendListView.gameObject); RefreshFriendList(); }, null);
+			eventRegistry.Register<FriendUpdateEvent, Friend, IList<Friend>>(OnFriendUpdated, null);
+			eventRegistry.Register<FriendsListEvent, IList<Friend>>(OnFriendsListReceived, null);
+			eventRegistry.Register<SocialAlertEvent, SocialStatusData>(OnSocialAlert, null);
+			eventRegistry.Register<FriendModelChanged, FriendModelData>(OnFriendModelChanged, null);
+			ScreenState.__n3a9d2aae08a0750a05935af2(OnScreenChanged);
+			// An immediate refresh fills the list without waiting for the first social event.
+			RefreshFriendList();
+			ContextNotifier.AddFrameworkDestructionListener(this);
+			FriendsUpdated.OnLocalized += RefreshFriendList;
+		}
+
+		/// <summary>
+		/// The view signal is created here, so OnFriendsReceived and RequestProfile need BindView
+		/// to have run first.
+		/// </summary>
+		public override void BindView(FriendSectionViewBase a)
+		{
+			friendListView = a as Mothership.FriendListView;
+			ViewBinder.xgq(friendListView, friendListModel, friendRequestModel);
+			viewSignal = new Svelto.SignalChain.BubbleSignal<FriendViewEvent>(friendListView.transform);
+			RefreshFriendList();
+		}
+
+		private void HandleListButton(Friend a, string b)
+		{
+			string text = b;
+			if (text != null)
+			{
+				int num;
+				// The label-to-action table is static and built on the first click, then shared by
+				// every instance.
+				if (buttonActions == null)
+				{
+					Dictionary<string, int> dictionary = new Dictionary<string, int>(4);
+					dictionary.Add(StringTable2.GetString(302708561), 0);
+					dictionary.Add(StringTable2.GetString(302708576), 1);
+					dictionary.Add(StringTable2.GetString(302708594), 2);
+					dictionary.Add(StringTable2.GetString(302707908), 3);
+					buttonActions = dictionary;
+				}
+				if (buttonActions.TryGetValue(text, out num))
+				{
+					switch (num)
+					{
+					case 0:
+						AcceptFriendInvite(a);
+						break;
+					// One button serves two roles: decline for a pending invite, resend for an
+					// accepted invite, and an error otherwise.
+					case 1:
+						if (a.InviteStatus == FriendInviteStatus.InvitePending)
+						{
+							DeclineFriendInvite(a);
+						}
+						else
+						{
+							if (a.InviteStatus == FriendInviteStatus.InviteAccepted)
+							{
+								ResendFriendInvite(a);
+							}
+							else
+							{
+								ShowErrorDialog(StringTableBase<StringTable>.Instance.GetString(SocialErrorReason.STR_SOCIAL_REASON_UNEXPECTED_ERROR.ToString()));
+							}
+						}
+						break;
+					case 2:
+						RequestProfile(a);
+						break;
+					case 3:
+						// The last action is skipped while an invite is pending or accepted.
+						if (a.InviteStatus != FriendInviteStatus.InvitePending && a.InviteStatus != FriendInviteStatus.InviteAccepted)
+						{
+							ActionHandler.adxx(a);
+						}
+						break;
+					}
+				}
+			}
+		}
+
+		private void OnFriendsReceived(IList<Friend> a)
+		{
+			viewSignal.Dispatch(new FriendListSignal(a));
+			RefreshFriendList();
+		}
+
+		private void OnRequestFailed(ServiceBehaviour a)
+		{
+			// The service error code is read directly as a SocialErrorReason; every reason except
+			// the unexpected one becomes a localized dialog message.
+			SocialErrorReason reason = (SocialErrorReason)a.errorCode;
+			if (reason != SocialErrorReason.STR_SOCIAL_REASON_UNEXPECTED_ERROR)
+			{
+				ShowErrorDialog(StringTableBase<StringTable>.Instance.GetString(reason.ToString()));
+			}
+			else
+			{
+				// Unexpected errors fall back to an alternative behaviour with a no-op callback
+				// instead of the error dialog.
+				a.SetAlternativeBehaviour(delegate { }, StringTableBase<StringTable>.Instance.GetString(StringTable2.GetString(302673061)));
+				CallbackRegistry.njj(a);
+			}
+		}
+
+		private void ShowErrorDialog(string a)
+		{
+			ConfirmationDialog message = new ConfirmationDialog(StringTableBase<StringTable>.Instance.GetString(StringTable2.GetString(302708493)), a);
+			CallbackRegistry.njk(message, null, true);
+		}
+
+		private string GetLocalUsername()
+		{
+			return StripNamePrefix(Authentication.User.Instance().Username);
+		}
+
+		/// <summary>
+		/// Comparison ignores case and runs after the prefix strip, so a prefixed login name still
+		/// matches a friend's bare name.
+		/// </summary>
+		private bool IsLocalUser(string a)
+		{
+			string b = GetLocalUsername();
+			return string.Compare(a, b, true) == 0;
+		}
+
+		private string StripNamePrefix(string a)
+		{
+			string text = StringTable2.GetString(302695371);
+			// Only a leading prefix is removed; a name without it is returned unchanged.
+			if (a.StartsWith(text))
+			{
+				return a.Substring(text.Length);
+			}
+			return a;
+		}
+
+		private void OnFriendModelChanged(FriendModelData a)
+		{
+			friendListModel.ugl(a);
+			// Applying changed model data also clears the flag set by a received party invite.
+			friendListModel.ugm(false);
+			DispatchGenericMessage(new GenericComponentMessage(MessageType.UpdateView, StringTable2.GetString(302660636), string.Empty));
+		}
+
+		private void RefreshFriendList()
+		{
+			TaskRunner.Instance.Run(FriendListRefreshRoutine());
+		}
+
+		/// <summary>
+		/// Both models load in parallel; if either fails, lastBehaviour keeps the last failure
+		/// reported and one retry dialog is shown.
+		/// </summary>
+		private IEnumerator FriendListRefreshRoutine()
+		{
+			// The UI flag is set for the whole load and cleared below once both tasks have
+			// finished, whether they succeeded or failed.
+			UiFlagStore.ainf(StringTable2.GetString(302694926), false);
+			ServiceBehaviour lastBehaviour = null;
+			ParallelTaskCollection parallelTasks = new ParallelTaskCollection();
+			parallelTasks.Add(friendListModel.ugk(delegate { }, delegate(ServiceBehaviour behaviour) { lastBehaviour = behaviour; }));
+			parallelTasks.Add(friendRequestModel.ugk(delegate { }, delegate(ServiceBehaviour behaviour) { lastBehaviour = behaviour; }));
+			yield return parallelTasks;
+
+			UiFlagStore.aing(StringTable2.GetString(302694926));
+			if (lastBehaviour != null)
+			{
+				string t = StringTable2.GetString(302708704);
+				string text = StringTable2.GetString(302708722) + GetType().Name;
+				string message = Localization.Get(StringTable2.GetString(302651906));
+				string okText = Localization.Get(StringTable2.GetString(302673061));
+				// Pressing OK starts a fresh refresh, so repeated failures can show the dialog
+				// again.
+				Action okCallback = RefreshFriendList;
+				ConfirmationDialog message2 = new ConfirmationDialog(t, text, message, okText, okCallback, delegate { });
+				CallbackRegistry.njk(message2, null, true);
+			}
+			// The view reloads its data even after a failure, showing whatever the models hold.
+			DispatchGenericMessage(new GenericComponentMessage(MessageType.RefreshData, StringTable2.GetString(302660636), string.Empty));
+		}
+
+		private void OnRefreshRequested(SocialEventArgs a)
+		{
+			RefreshFriendList();
+		}
+
+		private void OnFriendUpdated(Friend a, IList<Friend> b)
+		{
+			RefreshFriendList();
+		}
+
+		private void OnFriendsListReceived(IList<Friend> a)
+		{
+			RefreshFriendList();
+		}
+
+		private void OnSocialAlert(SocialStatusData a)
+		{
+			RefreshFriendList();
+		}
+
+		private FriendListModel friendListModel;
+
+		private Mothership.FriendListView friendListView;
+
+		private Svelto.SignalChain.BubbleSignal<FriendViewEvent> viewSignal;
+
+		private FriendRequestModel friendRequestModel;
+
+		private IEventRegistry eventRegistry;
+
+		private static Dictionary<string, int> buttonActions;
+	}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Switches activation on or off.
+/// </summary>
+internal interface IActivatable
+{
+	void SetActivated(bool activated);
+}

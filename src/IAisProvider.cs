@@ -1,0 +1,9 @@
+internal interface IAisProvider
+{
+
+	/// <summary>
+	/// Same GetAis signature as IAisHolder, declared as a separate interface.
+	/// </summary>
+	IEventRegistry GetAis();
+
+}

@@ -1,0 +1,9 @@
+internal interface IBoolProvider
+{
+
+	/// <summary>
+	/// Read-only bool source; this contract has no setter.
+	/// </summary>
+	bool GetBoolValue();
+
+}

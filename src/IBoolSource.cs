@@ -1,0 +1,7 @@
+/// <summary>
+/// Supplies a boolean value.
+/// </summary>
+internal interface IBoolSource
+{
+	bool GetValue();
+}

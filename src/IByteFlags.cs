@@ -1,0 +1,17 @@
+internal interface IByteFlags
+{
+
+	int GetByteA() ;
+
+	int GetByteB() ;
+
+	bool IsFlagSet() ;
+
+	void SetFlag(bool p0);
+
+	/// <summary>
+	/// A Byte3 getter sits beside two int getters and a settable flag.
+	/// </summary>
+	Byte3 GetByte3() ;
+
+}

@@ -1,0 +1,16 @@
+using System;
+
+interface ICubeCatalog2
+{
+    CubeDefinition GetCubeDefinition(CubeTypeID cubeTypeID);
+    long GetCubeCostA(CubeTypeID cubeTypeID);
+    long GetCubeCostB(CubeTypeID cubeID);
+    Loot.CubeRarity GetCubeRarity(CubeTypeID cubeTypeID);
+
+    int GetCubeLimit(CubeTypeID cubeTypeID);
+    /// <summary>
+    /// IsReady and SubscribeReady let callers wait until the catalog is ready.
+    /// </summary>
+    bool IsReady();
+    void SubscribeReady(Action onReady);
+}

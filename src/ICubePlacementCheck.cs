@@ -1,0 +1,9 @@
+using UnityEngine;
+
+interface ICubePlacementCheck
+{
+    /// <summary>
+    /// Checks one cube type at a given position and rotation.
+    /// </summary>
+    bool CanPlaceCube(Vector3 pos, Quaternion rot, CubeTypeID cubeTypeID);
+}

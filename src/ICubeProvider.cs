@@ -1,0 +1,7 @@
+/// <summary>
+/// Returns a Visibility value.
+/// </summary>
+internal interface ICubeProvider
+{
+	Visibility GetCube();
+}

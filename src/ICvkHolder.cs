@@ -1,0 +1,7 @@
+internal interface ICvkHolder
+{
+	/// <summary>
+	/// Read-only access to a cvk value; there is no setter here.
+	/// </summary>
+	cvk GetCvk();
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// A view that can be shown and hidden.
+/// </summary>
+internal interface IDisposableView
+{
+	void Show();
+	void Hide();
+}

@@ -1,0 +1,8 @@
+internal interface IFloatField
+{
+	/// <summary>
+	/// Float getter and setter; this contract sets no range.
+	/// </summary>
+	float GetFieldValue();
+	void SetFieldValue(float p0);
+}

@@ -1,0 +1,9 @@
+internal interface IFloatHolder
+{
+    /// <summary>
+    /// Float getter and setter; this contract sets no range.
+    /// </summary>
+    float GetHeldValue();
+    
+    void SetHeldValue(float p0);
+}

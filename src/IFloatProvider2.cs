@@ -1,0 +1,7 @@
+interface IFloatProvider2
+{
+    /// <summary>
+    /// Read-only float value.
+    /// </summary>
+    float GetValue();
+}

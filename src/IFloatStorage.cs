@@ -1,0 +1,11 @@
+/// <summary>
+/// Float getter and setter pair; no bound is set by this contract.
+/// </summary>
+internal interface IFloatStorage
+{
+
+	float GetStoredValue();
+
+	void SetStoredValue(float p0);
+
+}

@@ -1,0 +1,7 @@
+interface IForcePointScale
+{
+	/// <summary>
+	/// Read-only float scale for force points.
+	/// </summary>
+	float forcePointScale  { get; }
+}

@@ -1,0 +1,8 @@
+interface IFrictionStiffness
+{
+    /// <summary>
+    /// Separate read-only stiffness values for the stopped and moving states.
+    /// </summary>
+    float stoppedFrictionStiffness { get; }
+    float movingFrictionStiffness { get; }
+}

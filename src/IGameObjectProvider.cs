@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Gives access to the backing Unity GameObject.
+/// </summary>
+internal interface IGameObjectProvider
+{
+	GameObject GetGameObject();
+}

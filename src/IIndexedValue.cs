@@ -1,0 +1,7 @@
+/// <summary>
+/// Indexed container that exposes a read-only value of type T.
+/// </summary>
+internal interface IIndexedValue<T> : IIndexed, IValueContainer
+{
+	T value { get; }
+}

@@ -1,0 +1,11 @@
+using System;
+using Svelto.ES.Legacy;
+
+interface IInputListener2 : IComponent, ICharacterInputHandler, IInputListener
+{
+    /// <summary>
+    /// Callbacks carry CharacterInputData. Remove with the same delegate that was added.
+    /// </summary>
+    void AddOnComponentEvent(Action<CharacterInputData> action);
+    void RemoveOnComponentEvent(Action<CharacterInputData> action);
+}

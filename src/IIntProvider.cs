@@ -1,0 +1,7 @@
+interface IIntProvider
+{
+    /// <summary>
+    /// Read-only int value.
+    /// </summary>
+    int GetValue();
+}

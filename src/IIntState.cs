@@ -1,0 +1,13 @@
+internal interface IIntState
+{
+	/// <summary>
+	/// Two int values with getters and setters; no range is fixed here.
+	/// </summary>
+	int GetIntA();
+
+	void SetIntA(int p0);
+
+	int GetIntB();
+
+	void SetIntB(int p0);
+}

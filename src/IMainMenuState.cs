@@ -1,0 +1,19 @@
+using Svelto.ES.Legacy;
+
+/// <summary>
+/// Read-only snapshot of main menu state; loading is the only settable part.
+/// </summary>
+internal interface IMainMenuState : IComponent
+{
+	GuiScreens GetCurrentScreen();
+	TopBarStyle GetTopBarStyle();
+	ShortCutMode GetShortCutMode();
+	bool IsFullScreen();
+	bool IsTopBarVisible();
+	bool IsMenuOpen();
+	ViewStyle GetViewStyle();
+	NavigationModel GetNavigationModel();
+	bool IsLoading();
+	void SetLoading(bool loading);
+	bool IsInputBlocked();
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Exposes a mutable maximum speed.
+/// </summary>
+internal interface IMaxSpeedValue
+{
+	float maxSpeed { get; set; }
+}

@@ -1,0 +1,21 @@
+internal interface IMothershipView
+{
+
+	/// <summary>
+	/// Listeners take three Vector3 values, and add and remove accept the same delegate type.
+	/// </summary>
+	void AddPositionListener(System.Action<UnityEngine.Vector3, UnityEngine.Vector3, UnityEngine.Vector3> p0) ;
+
+	void RemovePositionListener(System.Action<UnityEngine.Vector3, UnityEngine.Vector3, UnityEngine.Vector3> p0) ;
+
+	bool IsActive() ;
+
+	cic GetPropState() ;
+
+	bool IsVisible() ;
+
+	void SetVisible(bool p0);
+
+	void SetActivator(Mothership.MothershipPropActivator p0);
+
+}

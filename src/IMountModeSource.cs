@@ -1,0 +1,7 @@
+/// <summary>
+/// Reports the weapon MountMode.
+/// </summary>
+internal interface IMountModeSource
+{
+	Simulation.Hardware.Weapons.MountMode GetMountMode();
+}

@@ -1,0 +1,13 @@
+internal interface IMovementDirection
+{
+
+	/// <summary>
+	/// Both get and set are public to any holder of the interface.
+	/// </summary>
+	bool movingBackwards
+	{
+		get;
+		set;
+	}
+
+}

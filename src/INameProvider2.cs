@@ -1,0 +1,10 @@
+internal interface INameProvider2
+{
+	/// <summary>
+	/// Returns a GameObject and a string name through two separate getters.
+	/// </summary>
+	UnityEngine.GameObject GetNameObject() ;
+
+	string GetName() ;
+
+}

@@ -1,0 +1,12 @@
+internal interface IOnOffState
+{
+
+	bool IsOn();
+
+	void SetOn(bool p0);
+
+	/// <summary>
+	/// Exposes a Svelto DispatchOnChange&lt;bool&gt; alongside the plain IsOn/SetOn pair.
+	/// </summary>
+	Svelto.ECS.DispatchOnChange<bool> GetOnChangeDispatcher();
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// A start position and an end position.
+/// </summary>
+internal interface IPositionPair
+{
+	Vector3 GetStartPosition();
+	Vector3 GetEndPosition();
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Supplies the PrefabData.
+/// </summary>
+internal interface IPrefabSource
+{
+	PrefabData GetPrefab();
+}

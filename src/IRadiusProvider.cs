@@ -1,0 +1,7 @@
+/// <summary>
+/// Supplies a multiplier applied to a radius.
+/// </summary>
+internal interface IRadiusProvider
+{
+	float GetRadiusMultiplier();
+}

@@ -1,0 +1,9 @@
+internal interface IRangeFloat
+{
+
+	/// <summary>
+	/// Read-only float; nothing here lets a caller change it.
+	/// </summary>
+	float GetRangeValue();
+
+}

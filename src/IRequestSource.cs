@@ -1,0 +1,7 @@
+/// <summary>
+/// Supplies the RequestData to send.
+/// </summary>
+internal interface IRequestSource
+{
+	RequestData GetRequest();
+}

@@ -1,0 +1,7 @@
+interface IRpmProvider
+{ 
+	/// <summary>
+	/// Settable rpm as a float.
+	/// </summary>
+	float rpm { get; set; }
+}

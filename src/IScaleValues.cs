@@ -1,0 +1,15 @@
+/// <summary>
+/// X and Y have separate setters, and no call updates both at once.
+/// </summary>
+internal interface IScaleValues
+{
+
+	float GetScaleX();
+
+	void SetScaleX(float p0);
+
+	float GetScaleY();
+
+	void SetScaleY(float p0);
+
+}

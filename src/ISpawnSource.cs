@@ -1,0 +1,8 @@
+interface ISpawnSource
+{
+	/// <summary>
+	/// The selected index refers into the spawning point array.
+	/// </summary>
+	SpawningPoint[] GetSpawningPoints();
+	int GetSelectedIndex();
+}

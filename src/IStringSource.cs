@@ -1,0 +1,7 @@
+internal interface IStringSource
+{  
+	/// <summary>
+	/// Read-only text.
+	/// </summary>
+	string GetText();
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Receives a value of type T.
+/// </summary>
+internal interface IValueReceiver<T>
+{
+	void ReceiveValue(T value);
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// Image encodings that are supported.
+/// </summary>
+internal enum ImageFormat
+{
+	Jpg,
+	Png
+}

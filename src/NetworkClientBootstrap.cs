@@ -1,0 +1,119 @@
+using RCNetwork.Events;
+using Svelto.Context;
+using Svelto.ES.Legacy;
+using Svelto.IoC;
+using UnityEngine.Networking;
+
+/// <summary>
+/// Connects the networking layer once dependencies are injected, and shuts down every NetworkClient
+/// when the framework is destroyed.
+/// </summary>
+internal sealed class NetworkClientBootstrap : MachineCommandBinder, IWaitForFrameworkDestruction, IDependenciesInjectedListener, IFrameworkComponent
+{
+    IEntitySystemContext _context;
+    MessageRouter2 _router;
+    NetworkConfig _config;
+    string _host;
+    int _port;
+    NetworkClient _client;
+    GameEventBus _gameEvents;
+    CommandFactory _taskRunner;
+    LoadingIndicator _serviceRegistry;
+    SyncTransmitter _transmitter;
+
+    public NetworkClientBootstrap(IEntitySystemContext context, string host, int port, NetworkConfig config)
+    {
+        _host = host;
+        _port = port;
+        _config = config;
+        _context = context;
+    }
+
+    [Inject]
+    internal GameEventBus GameEvents
+    {
+        private get { return _gameEvents; }
+        set { _gameEvents = value; }
+    }
+
+    [Inject]
+    internal CommandFactory TaskRunner
+    {
+        private get { return _taskRunner; }
+        set { _taskRunner = value; }
+    }
+
+    [Inject]
+    internal LoadingIndicator ServiceRegistry
+    {
+        private get { return _serviceRegistry; }
+        set { _serviceRegistry = value; }
+    }
+
+    [Inject]
+    internal SyncTransmitter Transmitter
+    {
+        private get { return _transmitter; }
+        set { _transmitter = value; }
+    }
+
+    public void OnDependenciesInjected()
+    {
+        // Connection runs here because it uses the injected task runner, event bus, registry and
+        // transmitter.
+        Connect();
+    }
+
+    public void Poll()
+    {
+        // The router exists only after a successful Connect, so polling before then does nothing.
+        if (_router != null)
+        {
+            _router.Poll();
+        }
+    }
+
+    public void OnFrameworkDestroyed()
+    {
+        NetworkClient.ShutdownAll();
+    }
+
+    void RegisterNetworkSystem()
+    {
+        _context.AddComponent(new NetworkSystem());
+    }
+
+    void Connect()
+    {
+        var networkContext = new NetworkContext();
+        // Takes the first existing Unity NetworkClient; an empty allClients list throws here.
+        _client = NetworkClient.allClients[0];
+
+        // Without a live connection the error is logged, a ConnectionTask is started and setup
+        // stops, so _router stays null.
+        if (!_client.isConnected)
+        {
+            Utility.Console.LogError(StringTable2.GetString(302687201), true);
+            TaskRunner.Build<ConnectionTask>().Execute();
+            return;
+        }
+
+        INetworkHandler handler = new NetworkHandler(networkContext, true);
+        handler.Configure(_host, _port);
+
+        var session = new NetworkSession(_client, handler);
+        session.SetMaxDelay(_config.MaxDelay);
+
+        _router = new MessageRouter2(_client);
+        new ClientEventBinder(_client, GameEvents as INetworkEntityRegistry);
+        ServiceRegistry.Register(new ClientServiceTask(_client));
+        new ClientSyncBinder(_client, Transmitter);
+
+        // Components and bindings are set up before the connected event is broadcast, so listeners
+        // see a complete context when they react.
+        RegisterNetworkSystem();
+        Initialise(TaskRunner, networkContext, GameEvents);
+
+        networkContext.Broadcast<NetworkEvent>(NetworkEvent.OnConnectedToServer);
+    }
+}

@@ -1,0 +1,35 @@
+abstract class PhotonAnswerRequest<T> : PhotonRequest, Svelto.ServiceLayer.IAnswerOnComplete<T>
+{
+    protected abstract T ParseResponse(ExitGames.Client.Photon.OperationResponse response);
+    public PhotonAnswerRequest(string name, string path, int code) : base(name, path, code)
+	{
+    }
+    public Svelto.ServiceLayer.IServiceAnswer<T> GetAnswer()
+	{
+        // Null if no answer is set or it has another type.
+        return fdk as Svelto.ServiceLayer.IServiceAnswer<T>;
+    }
+    public Svelto.ServiceLayer.IServiceRequest SetAnswer(Svelto.ServiceLayer.IServiceAnswer<T> answer)
+	{
+        fdk = answer;
+        return this;
+    }
+    protected override void HandleResponse(ExitGames.Client.Photon.OperationResponse response)
+	{
+        T result;
+        result = default(T);
+        try {
+            result = ParseResponse(response);
+            // Inside the try, so a throw here also takes the error path.
+            __n9da7635c00e3336137a36475();
+        }
+        catch (System.Exception exception) {
+            __na23bb4b0745c2a3919e15fc4(exception);
+            // A failed parse returns here, so succeed never runs.
+            return;
+        }
+        if (GetAnswer() != null && GetAnswer().succeed != null) {
+            GetAnswer().succeed(result);
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using Svelto.ECS.Legacy;
+internal interface PlayerInput
+{
+	bool GetEnabled();
+	void SetEnabled(bool p0);
+	float GetThreshold();
+	void SetThreshold(float p0);
+	/// <summary>
+	/// Two dispatchers have this interface as sender: one carries bxb, the other int.
+	/// </summary>
+	Dispatcher<PlayerInput, bxb> GetConfigDispatcher();
+	Dispatcher<PlayerInput, int> GetIndexDispatcher();
+}

@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+    /// <summary>
+    /// Keeps the last position stored per vehicle id. A later set for the same id overwrites the
+    /// earlier one.
+    /// </summary>
+    internal sealed class PositionStore
+    {
+        private readonly Dictionary<int, Vector3> cameraOverRAyPos = new Dictionary<int, Vector3>();
+
+        public void SetPosition(int vehicleId, Vector3 position)
+        {
+            cameraOverRAyPos[vehicleId] = position;
+        }
+
+        public Vector3 GetPosition(int vehicleId)
+        {
+            // This throws KeyNotFoundException for an id that was never set.
+            return cameraOverRAyPos[vehicleId];
+        }
+    }

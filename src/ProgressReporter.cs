@@ -1,0 +1,63 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+using Svelto.Context;
+
+/// <summary>
+/// Sends the stored score for the current world to statistics with the elapsed run time in minutes.
+/// </summary>
+internal sealed class ProgressReporter : IWaitForFrameworkInitialization
+{
+	void IWaitForFrameworkInitialization.OnFrameworkInitialized()
+	{
+		competitionWorldDictionary = new Dictionary<int, uint>();
+		CoroutineRunner.GetTaskCollection().Add( updateScoreInfo());
+	}
+
+	[Svelto.IoC.Inject]
+	internal TargetRegistry ProgressSource { private get; set; }
+
+	[Svelto.IoC.Inject]
+	internal Svelto.ServiceLayer.IServiceRequestFactory RequestFactory { private get; set; }
+
+	[Svelto.IoC.Inject]
+	internal PanelControllerService CoroutineRunner { private get; set; }
+	
+	[Svelto.IoC.Inject]
+	internal MatchTimer TimeProvider { private get; set; }
+	
+	/// <summary>
+	/// Overwrites any earlier score for that world type.
+	/// </summary>
+	public void SetScore( int gameModeWorldType, uint score )
+	{
+		this.competitionWorldDictionary[gameModeWorldType] = score;
+	}
+	
+	/// <summary>
+	/// Runs one time when the framework initializes; if the source is not ready then, nothing is
+	/// reported later.
+	/// </summary>
+	private IEnumerator updateScoreInfo()
+	{
+		if ( this.ProgressSource.IsReady() == false )
+			yield break;
+
+		int thisWorldType = this.ProgressSource.GetCurrentId();
+
+		uint score;
+
+		if ( this.competitionWorldDictionary.TryGetValue( thisWorldType, out score ) )
+		{
+			// Whole minutes, truncated, e.g. 90 seconds gives 1.
+			int runTime = (int)(System.DateTime.UtcNow - TimeProvider.GetStartTime()).TotalMinutes;
+
+			GarageStatistics.AddDesignEvent( PanelControllerService.GetGameMode().ToString(), (int)score, runTime );
+		}
+
+		yield return null;
+	}
+	
+	Dictionary<int, uint> competitionWorldDictionary;
+}

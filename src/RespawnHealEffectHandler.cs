@@ -1,0 +1,258 @@
+using Simulation;
+using Simulation.Hardware.Weapons;
+using Svelto.Context;
+using Svelto.IoC;
+using System.Collections;
+using UnityEngine;
+
+/// <summary>
+/// Shows a pooled heal effect on a respawning player and times its animation and audio.
+/// </summary>
+internal sealed class RespawnHealEffectHandler : IWaitForFrameworkDestruction, IDependenciesInjectedListener
+{
+    void IDependenciesInjectedListener.OnDependenciesInjected()
+    {
+        this.EventBus.abpk(new System.Action<TargetHitData>(this.ShowHealEffect));
+        this.TimeService.tkt(new System.Action<float, float>(this.OnHealDurationChanged));
+    }
+
+    void IWaitForFrameworkDestruction.OnFrameworkDestroyed()
+    {
+        this.EventBus.abpl(new System.Action<TargetHitData>(this.ShowHealEffect));
+        this.TimeService.tku(new System.Action<float, float>(this.OnHealDurationChanged));
+    }
+
+    [Inject]
+    internal FrameEventSource EventBus
+    {
+        private get
+        {
+            return this.eventBus;
+        }
+
+        set
+        {
+            this.eventBus = value;
+        }
+    }
+
+    [Inject]
+    internal GameObjectPool EffectPool
+    {
+        private get
+        {
+            return this.effectPool;
+        }
+
+        set
+        {
+            this.effectPool = value;
+        }
+    }
+
+    [Inject]
+    internal MachineLookupService TargetRegistry
+    {
+        private get
+        {
+            return this.targetRegistry;
+        }
+
+        set
+        {
+            this.targetRegistry = value;
+        }
+    }
+
+    [Inject]
+    internal RigidbodyLookupService RigidbodyRegistry
+    {
+        private get
+        {
+            return this.rigidbodyRegistry;
+        }
+
+        set
+        {
+            this.rigidbodyRegistry = value;
+        }
+    }
+
+    [Inject]
+    internal BlockLookupService HealthRegistry
+    {
+        private get
+        {
+            return this.healthRegistry;
+        }
+
+        set
+        {
+            this.healthRegistry = value;
+        }
+    }
+
+    [Inject]
+    internal TargetLookup TargetResolver
+    {
+        private get
+        {
+            return this.targetResolver;
+        }
+
+        set
+        {
+            this.targetResolver = value;
+        }
+    }
+
+    [Inject]
+    internal SceneSettingsService TeamStateRegistry
+    {
+        private get
+        {
+            return this.teamStateRegistry;
+        }
+
+        set
+        {
+            this.teamStateRegistry = value;
+        }
+    }
+
+    [Inject]
+    internal TargetRegistry TeamRegistry
+    {
+        private get
+        {
+            return this.teamRegistry;
+        }
+
+        set
+        {
+            this.teamRegistry = value;
+        }
+    }
+
+    [Inject]
+    internal FrameworkEventBus SpawnRegistry
+    {
+        private get
+        {
+            return this.spawnRegistry;
+        }
+
+        set
+        {
+            this.spawnRegistry = value;
+        }
+    }
+
+    [Inject]
+    internal bbj TimeService
+    {
+        private get
+        {
+            return this.timeService;
+        }
+
+        set
+        {
+            this.timeService = value;
+        }
+    }
+
+    /// <summary>
+    /// Only the first value is kept as the heal duration; the second is ignored.
+    /// </summary>
+    private void OnHealDurationChanged(float arg, float arg2)
+    {
+        this.healDuration = arg;
+    }
+
+    private void ShowHealEffect(TargetHitData arg)
+    {
+        GameObject effect;
+        // The friendly or enemy prefab is chosen by whether the player is on the local side.
+        int playerLocalId = this.TargetRegistry.abet(TargetType.Player, arg.fwp);
+        if (this.TeamRegistry.agwy(TargetType.Player, arg.fwp))
+        {
+            // Pool names are the prefab names; the factory runs only when the pool is empty.
+            effect = this.EffectPool.Use(this.healEffectData.respawnHealEffectPrefab.name, () => this.EffectPool.AddRecycleOnDisableForGameObject(this.healEffectData.respawnHealEffectPrefab, true, true));
+        }
+        else
+        {
+            effect = this.EffectPool.Use(this.healEffectData.respawnHealEffectEnemyPrefab.name, () => this.EffectPool.AddRecycleOnDisableForGameObject(this.healEffectData.respawnHealEffectEnemyPrefab, true, true));
+        }
+
+        Transform transform = effect.transform;
+        Rigidbody rigidbody = this.RigidbodyRegistry.aglk(TargetType.Player, playerLocalId);
+        cho simulationSetup = this.SpawnRegistry.woa(playerLocalId).abdx;
+        transform.parent = rigidbody.transform;
+        transform.localRotation = Quaternion.identity;
+        transform.localPosition = simulationSetup.aceq;
+        // Scales the effect by the length of the setup size vector, so a size of (2,2,1) gives
+        // scale 3.
+        transform.localScale = Vector3.one * simulationSetup.acep.magnitude;
+        Animator component = effect.GetComponent<Animator>();
+        effect.SetActive(true);
+        // Resets the end flag because pooled effects may keep it from an earlier use.
+        component.SetBool(StringTable2.GetString(302718553), false);
+        TaskRunner.Instance.Run(this.RunHealEffect(Time.timeSinceLevelLoad, arg.fwp, effect, component));
+    }
+
+    /// <summary>
+    /// Runs until the duration passes or the player stops being in the tracked state, then disables
+    /// the effect, which returns it to the pool.
+    /// </summary>
+    private IEnumerator RunHealEffect(float startTime, int playerLocalId, GameObject effect, Animator animator)
+    {
+        while (Time.timeSinceLevelLoad - startTime < this.healDuration && this.TeamStateRegistry.rcj(TargetType.Player, playerLocalId))
+        {
+            // Sends progress from 0 to 1 to the audio parameter. With a duration of 10, it is 0.5
+            // after 5 seconds.
+            Fabric.EventManager.Instance.SetParameter(StringTable2.GetString(302718644), StringTable2.GetString(302718543), (Time.timeSinceLevelLoad - startTime) / this.healDuration, effect);
+            // The end animation starts once less than endAnimationDuration remains.
+            if (Time.timeSinceLevelLoad - startTime > this.healDuration - this.healEffectData.endAnimationDuration)
+            {
+                animator.SetBool(StringTable2.GetString(302718553), true);
+            }
+
+            yield return null;
+        }
+
+        effect.SetActive(false);
+    }
+
+    /// <summary>
+    /// Must be called before any heal event, because ShowHealEffect reads healEffectData. Ten
+    /// effects of each kind are created up front.
+    /// </summary>
+    public void PreallocateEffects(RespawnHealEffectData healEffectData)
+    {
+        this.healEffectData = healEffectData;
+        this.EffectPool.Preallocate(this.healEffectData.respawnHealEffectPrefab.name, 10, () => this.EffectPool.AddRecycleOnDisableForGameObject(this.healEffectData.respawnHealEffectPrefab, true, true));
+        this.EffectPool.Preallocate(this.healEffectData.respawnHealEffectEnemyPrefab.name, 10, new System.Func<GameObject>(this.CreateEnemyEffect));
+    }
+
+    private GameObject CreateEnemyEffect()
+    {
+        return this.EffectPool.AddRecycleOnDisableForGameObject(this.healEffectData.respawnHealEffectEnemyPrefab, true, true);
+    }
+
+    /// <summary>
+    /// Used until the time service reports a duration.
+    /// </summary>
+    private float healDuration = 10f;
+    private RespawnHealEffectData healEffectData;
+    private FrameEventSource eventBus;
+    private GameObjectPool effectPool;
+    private MachineLookupService targetRegistry;
+    private RigidbodyLookupService rigidbodyRegistry;
+    private BlockLookupService healthRegistry;
+    private TargetLookup targetResolver;
+    private SceneSettingsService teamStateRegistry;
+    private TargetRegistry teamRegistry;
+    private FrameworkEventBus spawnRegistry;
+    private bbj timeService;
+}

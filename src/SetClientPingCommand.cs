@@ -1,0 +1,26 @@
+using RCNetwork.Events;
+using Svelto.Command;
+using Svelto.Command.Dispatcher;
+using Svelto.IoC;
+
+/// <summary>
+/// Execute requires an injected PingRequestData; any other payload leaves the field null.
+/// </summary>
+internal sealed class SetClientPingCommand : ICommand, IInjectableCommand
+{
+	public Svelto.Command.ICommand Inject(object payload)
+	{
+		pingData = (payload as PingRequestData);
+		return this;
+	}
+
+	public void Execute()
+	{
+		NetworkDispatcher.__n62f67c090a21b9cee5353aed(NetworkEvent.SetClientPing, pingData.ldc, pingData);
+	}
+
+	[Inject]
+	public NetworkEventDispatcher2 NetworkDispatcher { private get; set; }
+
+	private PingRequestData pingData;
+}

@@ -1,0 +1,91 @@
+using System.Collections;
+using UnityEngine;
+using Svelto.Context;
+using Svelto.IoC;
+using Svelto.Tasks;
+using Simulation.Hardware.Weapons;
+using Authentication;
+
+/// <summary>
+/// Listens for spawn-point events and, for player targets only, runs a delayed spawn; also starts
+/// the user session through a command built once at injection time.
+/// </summary>
+class SpawnScheduler : IWaitForFrameworkDestruction, IDependenciesInjectedListener
+{
+    void IDependenciesInjectedListener.OnDependenciesInjected()
+    {
+        FrameEvents.AddSpawnPointListener(SpawnSpawnPointOnOtherMachine);
+
+        _sessionStartCommand = ContextFactory.Build<SessionStartCommand>();
+    }
+
+    [Inject]
+	internal FrameEventSource    FrameEvents         { private get { return _frameEvents;         } set { _frameEvents         = value; } }
+
+	[Inject]
+	internal BlockLookupService  PlayerData          { private get { return _playerData;          } set { _playerData          = value; } }
+
+	[Inject]
+	internal TargetRegistry      TargetRegistry      { private get { return _targetRegistry;      } set { _targetRegistry      = value; } }
+
+	[Inject]
+    internal CommandFactory      ContextFactory      { private get { return _contextFactory;      } set { _contextFactory      = value; } }
+
+    /// <summary>
+    /// Unhooks the listener and stops any pending spawn so no coroutine fires SpawnEntity after
+    /// teardown.
+    /// </summary>
+    public void OnFrameworkDestroyed()
+    {
+        FrameEvents.RemoveSpawnPointListener(SpawnSpawnPointOnOtherMachine);
+        if (_startSpawnCoroutine != null)
+            _startSpawnCoroutine.Stop();
+    }
+
+    public virtual void StartSession()
+    {
+		var username = User.Instance().Username;
+		var sessionData = new UserSessionData( username );
+
+		_sessionStartCommand.Inject( sessionData );
+		_sessionStartCommand.Execute ();
+    }
+
+	/// <summary>
+	/// Each qualifying event replaces _startSpawnCoroutine, so only the latest routine can be
+	/// stopped on destruction; earlier ones keep running.
+	/// </summary>
+	void SpawnSpawnPointOnOtherMachine( int playerId, int waitFrames )
+	{
+		if ( TargetRegistry.IsPlayerTarget( TargetType.Player, playerId ) )
+		{
+			_startSpawnCoroutine = TaskRunner.Instance.AllocateNewTaskRoutine().SetEnumeratorProvider(() => StartSpawning(playerId, waitFrames));
+			_startSpawnCoroutine.Start(null, null);
+		}
+	}
+
+	/// <summary>
+	/// waitFrames is compared against accumulated seconds, not counted frames: a value of 3 waits
+	/// about three seconds whatever the frame rate. Zero or negative spawns on the first step.
+	/// </summary>
+	private IEnumerator StartSpawning(int spawnId, int waitFrames)
+	{
+		float timeSinceStart = 0.0f;
+
+		while (timeSinceStart < waitFrames)
+		{
+			timeSinceStart += Time.deltaTime;
+			yield return null;
+		}
+
+		FrameEvents.SpawnEntity(spawnId);
+	}
+
+	private       SessionStartCommand _sessionStartCommand;
+	private       ITaskRoutine        _startSpawnCoroutine;
+
+	FrameEventSource                    _frameEvents;
+	BlockLookupService                  _playerData;
+	TargetRegistry                      _targetRegistry;
+	CommandFactory                      _contextFactory;
+}

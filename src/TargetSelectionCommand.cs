@@ -1,0 +1,36 @@
+using Simulation.Hardware.Weapons;
+using Svelto.Command;
+using Svelto.IoC;
+
+internal sealed class TargetSelectionCommand : ICommand, Svelto.Command.Dispatcher.IInjectableCommand, IInjectableCommand<object>
+{
+	private dhm _dependency;
+
+	[Inject]
+	internal TargetRegistry TargetingService { private get; set; }
+
+	[Inject]
+	internal CooldownService ProjectileService { private get; set; }
+
+	public ICommand Inject(object dependency)
+	{
+		// The "as" cast yields null for any other type, and Execute then throws on the first field
+		// access, so Inject must be given a dhm.
+		_dependency = dependency as dhm;
+		return this;
+	}
+
+	public void Execute()
+	{
+		// Whether the target is a player picks which of the two cooldown values is applied to the
+		// same dhm entry.
+		if (TargetingService.agwr(TargetType.Player, _dependency.aife))
+		{
+			ProjectileService.xti(_dependency.aiff, ProjectileService.xsk());
+		}
+		else
+		{
+			ProjectileService.xti(_dependency.aiff, ProjectileService.xsm());
+		}
+	}
+}

@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using Simulation;
+using Svelto.Context;
+using Svelto.IoC;
+
+    /// <summary>
+    /// Routes each team's stats to the view, flagged true for the local team and false for the
+    /// others.
+    /// </summary>
+    internal sealed class TeamBaseStatsPresenter : IWaitForFrameworkDestruction, IDependenciesInjectedListener, IFrameworkDestroyable
+    {
+        TeamBaseStatsView view;
+
+        [Inject]
+        public StatsRegistry statsRegistry { private get; set; }
+
+        [Inject]
+        public MenuNavigator menuNavigator { private get; set; }
+
+        [Inject]
+        public EventBus eventBus { private get; set; }
+
+        void IDependenciesInjectedListener.OnDependenciesInjected()
+        {
+            uint localTeamId = menuNavigator.GetLocalTeamId();
+            HashSet<int> teamIds = menuNavigator.GetTeamIds();
+            foreach (int teamId in teamIds)
+            {
+                // The callbacks read the view field when they run, so they need SetView to have
+                // been called before stats arrive.
+                if (teamId == localTeamId)
+                    statsRegistry.Register(teamId, new StatsRegistry.StatsCallback(counterResult => view.UpdateStats(true, counterResult)));
+                else
+                    statsRegistry.Register(teamId, new StatsRegistry.StatsCallback(counterResult => view.UpdateStats(false, counterResult)));
+            }
+        }
+
+        public void OnFrameworkDestroyed()
+        {
+            eventBus.Unregister(this);
+        }
+
+        public void SetStyle(ViewStyle style)
+        {
+            if (style == ViewStyle.Hidden)
+                view.Hide();
+        }
+
+        /// <summary>
+        /// Registration on the event bus happens here rather than at injection, and it is undone in
+        /// OnFrameworkDestroyed.
+        /// </summary>
+        public void SetView(TeamBaseStatsView teamBaseStatsView)
+        {
+            view = teamBaseStatsView;
+            eventBus.Register(this);
+        }
+    }

@@ -1,0 +1,71 @@
+using Robocraft.GUI;
+
+internal sealed class TextLabelComponent : aka
+{
+	private GenericTextLabelComponentView _view;
+	private int _dataKey;
+
+	public override bui GetView()
+	{
+		return _view;
+	}
+
+	public override void HandleMessage(GenericComponentMessage message)
+	{
+		switch (message.Message)
+		{
+			case MessageType.RefreshData:
+				// With no data source, refresh leaves the text as it is; a zero count empties the
+				// label.
+				if (ofz() != null)
+				{
+					if (ofz().__n058fcca191ce08ce0564bd6e() != 0)
+					{
+						SetText(ofz().__n01fbf7ed56e1e8a53d89762b<string>(_dataKey));
+					}
+					else
+					{
+						SetText(string.Empty);
+					}
+				}
+				break;
+			case MessageType.SetData:
+				SetText(message.Data.UnpackData<string>());
+				break;
+		}
+		// The base class also handles every message after the local update.
+		base.HandleMessage(message);
+	}
+
+	private void SetText(string text)
+	{
+		_view.SetTextLabel(text);
+	}
+
+	public void SetDataKey(int dataKey)
+	{
+		_dataKey = dataKey;
+	}
+
+	public override void SetView(bui view)
+	{
+		// A view of another type leaves _view null and SetText then throws.
+		_view = view as GenericTextLabelComponentView;
+	}
+
+	/// <summary>
+	/// Only changes to this label's own key update the text.
+	/// </summary>
+	protected override void OnDataChanged(int dataKey)
+	{
+		if (dataKey == _dataKey)
+		{
+			SetText(ofz().__n01fbf7ed56e1e8a53d89762b<string>(_dataKey));
+		}
+	}
+
+	protected override void OnRefresh()
+	{
+		OnDataChanged(_dataKey);
+	}
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// A single float with a getter and setter; no range is set here.
+/// </summary>
+internal interface ViewColliderPart
+{
+
+	float GetValue();
+
+	void SetValue(float p0);
+}

@@ -1,0 +1,12 @@
+internal interface ViewMotorPart
+{
+
+    /// <summary>
+    /// Read-only Transform; the reference cannot be reassigned through this interface.
+    /// </summary>
+    UnityEngine.Transform T
+    {
+        get;
+    }
+
+}
