@@ -3,5 +3,5 @@
 /// </summary>
 internal interface IIndexedValue<T> : IIndexed, IValueContainer
 {
-	T value { get; }
+	T GetCurrent();
 }

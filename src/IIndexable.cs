@@ -1,0 +1,4 @@
+internal interface IIndexable<T>
+{
+	IIndexedValue<T> GetEnumerator();
+}

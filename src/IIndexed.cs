@@ -1,0 +1,4 @@
+internal interface IIndexed
+{
+	bool MoveNext();
+}

@@ -1,0 +1,3 @@
+internal interface IPairEventListener<T1, T2>
+{
+}

@@ -1,0 +1,6 @@
+namespace PlayMaker
+{
+	internal interface IPlayMakerDataRequest
+	{
+	}
+}

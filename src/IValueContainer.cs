@@ -1,0 +1,4 @@
+internal interface IValueContainer
+{
+	void Dispose();
+}

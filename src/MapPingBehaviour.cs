@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace Simulation
+{
+	internal sealed class MapPingBehaviour : MonoBehaviour
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace Simulation.Hardware.Weapons.Nano
+{
+	internal sealed class NanoBeamGfxController
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace RCNetwork.Events
+{
+	internal enum NetworkEvent
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace Mothership.GUI
+{
+	internal sealed class PlayerLevelView : MonoBehaviour
+	{
+	}
+}

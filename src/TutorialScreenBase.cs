@@ -1,0 +1,5 @@
+using UnityEngine;
+
+internal abstract class TutorialScreenBase : MonoBehaviour
+{
+}

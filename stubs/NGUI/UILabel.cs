@@ -1,0 +1,4 @@
+// Stand-in for NGUI's text label widget.
+public class UILabel : UnityEngine.MonoBehaviour
+{
+}

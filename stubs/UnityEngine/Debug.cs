@@ -1,0 +1,9 @@
+// Stand-in for UnityEngine.Debug: the log, written to the console.
+namespace UnityEngine
+{
+    public static class Debug
+    {
+        public static void Log(object message) { System.Console.WriteLine(message); }
+        public static void LogException(System.Exception exception) { System.Console.WriteLine("Exception: " + exception); }
+    }
+}
