@@ -288,7 +288,7 @@ internal static partial class GameObjectUtility
 
         UnityEngine.Transform transform = rb.transform;
         UnityEngine.GameObject gameObject = GameObjectUtility.GetRootGameObject(transform);
-        int teamIndex = teamFunctions.ankt(targetType, gameObject);
+        int teamIndex = teamFunctions.GetTargetId(targetType, gameObject);
         cey teamInfo = teamsEntityViews.woa(teamIndex);
         if (teamInfo == null)
         {

@@ -1,5 +1,7 @@
 using Svelto.Context;
 using Svelto.IoC;
+using Svelto.Ticker.Legacy;
+using UnityEngine;
 
 /// <summary>
 /// Builds the game: binds each service, presenter and command in the container, builds what must
@@ -10,17 +12,47 @@ internal sealed class MainCompositionRoot : ICompositionRoot
 {
 	private readonly ContextNotifier _contextNotifier;
 	private readonly IContainer _container;
+	private readonly ITicker _ticker;
 
 	public MainCompositionRoot()
 	{
 		_contextNotifier = new ContextNotifier();
 		_container = new ContextContainer(_contextNotifier);
+		_ticker = new UnityTicker();
 	}
 
 	public void OnContextCreated(UnityContext contextHolder)
 	{
 		_container.Bind<IContextNotifer>().AsInstance(_contextNotifier);
 		_container.Bind<IContainer>().AsInstance(_container);
+		_container.Bind<ITicker>().AsInstance(_ticker);
+		BindFrameworkPieces();
+		BuildSceneObjects();
+	}
+
+	/// <summary>
+	/// The shared pieces that the game's classes inject: one instance each, made when first asked
+	/// for.
+	/// </summary>
+	private void BindFrameworkPieces()
+	{
+		_container.Bind<ChangeObservable>().ToProvider(new InstanceProvider<ChangeObservable>());
+		_container.Bind<NetworkStatusObservable>().ToProvider(new InstanceProvider<NetworkStatusObservable>());
+		hm intChanges = new hm();
+		_container.Bind<hm>().AsInstance(intChanges);
+		_container.Bind<IntObserver>().AsInstance(new IntObserver(intChanges));
+		_container.Bind<TransformChangeNotifier>().ToProvider(new InstanceProvider<TransformChangeNotifier>());
+		_container.Bind<PhysicTaskRunner>().ToProvider(new InstanceProvider<PhysicTaskRunner>());
+		_container.Bind<TargetLookup>().ToProvider(new InstanceProvider<TargetLookup>());
+		_container.Bind<FrameworkEventBus>().ToProvider(new InstanceProvider<FrameworkEventBus>());
+		_ticker.Add(new WobbleMotion());
+	}
+
+	private void BuildSceneObjects()
+	{
+		GameObject cloak = new GameObject("cloaktest");
+		cloak.AddComponent<Renderer>().material = new Material();
+		cloak.AddComponent<cloaktest>().cloakMat = new Material();
 	}
 
 	public void OnContextInitialized()

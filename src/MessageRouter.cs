@@ -10,7 +10,7 @@ using System.Collections.Generic;
 
         public void RegisterHandlers(MessageBus messageBus)
         {
-            messageBus.SubscribeHandlerRegistration(AddHandler);
+            messageBus.Register(AddHandler);
         }
 
         /// <summary>

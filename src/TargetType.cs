@@ -2,5 +2,6 @@ namespace Simulation.Hardware.Weapons
 {
 	internal enum TargetType
 	{
+		Player
 	}
 }

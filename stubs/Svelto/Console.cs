@@ -8,6 +8,11 @@ namespace Utility
             UnityEngine.Debug.Log(txt);
         }
 
+        public static void LogWarning(string txt)
+        {
+            UnityEngine.Debug.LogWarning(txt);
+        }
+
         public static void LogException(System.Exception e)
         {
             UnityEngine.Debug.LogException(e);

@@ -34,3 +34,23 @@ namespace Svelto.DataStructures
         }
     }
 }
+
+namespace Svelto.DataStructures
+{
+    /// <summary>
+    /// A read-only view of a dictionary; one made with no dictionary is not initialized.
+    /// </summary>
+    public sealed class ReadOnlyDictionary<TKey, TValue> : System.Collections.ObjectModel.ReadOnlyDictionary<TKey, TValue>
+    {
+        public readonly bool isInitialized;
+
+        public ReadOnlyDictionary() : base(new Dictionary<TKey, TValue>())
+        {
+        }
+
+        public ReadOnlyDictionary(IDictionary<TKey, TValue> dictionary) : base(dictionary)
+        {
+            isInitialized = true;
+        }
+    }
+}

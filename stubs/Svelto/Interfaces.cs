@@ -1,5 +1,5 @@
 // Stand-ins for the Svelto contracts that the game's interfaces name: commands, entity
-// components and dispatchers, service requests, tasks and tickables.
+// components and dispatchers, service requests and tasks.
 namespace Svelto.Command
 {
     public interface ICommand
@@ -55,6 +55,8 @@ namespace Svelto.ServiceLayer
 
 namespace Svelto.Tasks
 {
+    using System.Collections;
+
     public interface IAbstractTask
     {
     }
@@ -67,23 +69,33 @@ namespace Svelto.Tasks
     {
     }
 
-    public sealed class PausableTask
+    /// <summary>A task that its runner advances one step at a time.</summary>
+    public sealed class PausableTask : IEnumerator
     {
+        private readonly IEnumerator _task;
+
+        public PausableTask(IEnumerator task)
+        {
+            _task = task;
+        }
+
+        public object Current
+        {
+            get { return _task.Current; }
+        }
+
+        public bool MoveNext()
+        {
+            return _task.MoveNext();
+        }
+
+        public void Reset()
+        {
+            _task.Reset();
+        }
     }
 
     public sealed class ParallelTaskCollection
     {
-    }
-}
-
-namespace Svelto.Ticker.Legacy
-{
-    public interface ITickableBase
-    {
-    }
-
-    public interface ITickable : ITickableBase
-    {
-        void Tick(float deltaSec);
     }
 }

@@ -4,6 +4,7 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) { System.Console.WriteLine(message); }
+        public static void LogWarning(object message) { System.Console.WriteLine("Warning: " + message); }
         public static void LogException(System.Exception exception) { System.Console.WriteLine("Exception: " + exception); }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for Unity's player loop, which the host program (the example or a test) drives:
 // Awake and OnEnable when a component is added, Start before its first Update, then each frame
-// Update and the coroutines, and OnDisable and OnDestroy when it is destroyed.
+// one physics step (FixedUpdate), Update and the coroutines, and OnDisable and OnDestroy when
+// it is destroyed.
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -22,13 +23,8 @@ namespace UnityEngine
                     Send(behaviour, "Start");
                 }
             }
-            foreach (MonoBehaviour behaviour in Live())
-            {
-                if (!behaviour.destroyed && behaviour.isActiveAndEnabled)
-                {
-                    Send(behaviour, "Update");
-                }
-            }
+            SendAll("FixedUpdate");
+            SendAll("Update");
             foreach (Coroutine coroutine in _coroutines.ToArray())
             {
                 coroutine.Step();
@@ -49,7 +45,7 @@ namespace UnityEngine
         {
             foreach (GameObject go in Objects.ToArray())
             {
-                if (go.transform.parent == null)
+                if (!go.destroyed && go.transform.parent == null)
                 {
                     Object.Destroy(go);
                 }
@@ -118,6 +114,17 @@ namespace UnityEngine
                         Debug.LogException(e.InnerException);
                     }
                     return;
+                }
+            }
+        }
+
+        private static void SendAll(string message)
+        {
+            foreach (MonoBehaviour behaviour in Live())
+            {
+                if (!behaviour.destroyed && behaviour.isActiveAndEnabled)
+                {
+                    Send(behaviour, message);
                 }
             }
         }

@@ -17,5 +17,18 @@ namespace UnityEngine
         }
 
         public static Quaternion identity { get { return new Quaternion(0f, 0f, 0f, 1f); } }
+
+        public static Vector3 operator *(Quaternion q, Vector3 v)
+        {
+            // v + 2w(u x v) + 2u x (u x v), with u the vector part of q.
+            Vector3 u = new Vector3(q.x, q.y, q.z);
+            Vector3 t = Cross(u, v) * 2f;
+            return v + t * q.w + Cross(u, t);
+        }
+
+        private static Vector3 Cross(Vector3 a, Vector3 b)
+        {
+            return new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x);
+        }
     }
 }

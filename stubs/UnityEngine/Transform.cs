@@ -18,6 +18,11 @@ namespace UnityEngine
             set { SetParent(value); }
         }
 
+        public Vector3 up
+        {
+            get { return rotation * Vector3.up; }
+        }
+
         public Transform root
         {
             get { return _parent == null ? this : _parent.root; }

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Marks the GameObject of one placed cube.
+/// </summary>
+internal sealed class CubeInstance : MonoBehaviour
+{
+}

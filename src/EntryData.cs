@@ -1,0 +1,9 @@
+internal sealed class EntryData
+{
+	public int value;
+
+	public int GetIntValue()
+	{
+		return value;
+	}
+}

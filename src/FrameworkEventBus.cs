@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// What the battle knows of each player, by player id.
+/// </summary>
+internal sealed class FrameworkEventBus
+{
+	private readonly Dictionary<int, cey> players = new Dictionary<int, cey>();
+
+	/// <summary>
+	/// Null for a player the battle has no entry for.
+	/// </summary>
+	public cey woa(int playerId)
+	{
+		cey player;
+		players.TryGetValue(playerId, out player);
+		return player;
+	}
+}

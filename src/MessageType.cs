@@ -1,0 +1,6 @@
+namespace Robocraft.GUI
+{
+	internal enum MessageType
+	{
+	}
+}

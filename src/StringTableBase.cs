@@ -1,0 +1,24 @@
+/// <summary>
+/// One shared table per type, made on first use, that looks up localised text by key.
+/// </summary>
+internal class StringTableBase<T> where T : StringTableBase<T>, new()
+{
+	private static T instance;
+
+	public static T Instance
+	{
+		get
+		{
+			if (instance == null)
+			{
+				instance = new T();
+			}
+			return instance;
+		}
+	}
+
+	public string GetString(string key)
+	{
+		return Localization.Get(key);
+	}
+}

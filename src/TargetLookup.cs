@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using Simulation.Hardware.Weapons;
+using UnityEngine;
+
+/// <summary>
+/// The targets in play: each registered GameObject under its target type and id.
+/// </summary>
+internal sealed class TargetLookup
+{
+	private readonly Dictionary<TargetType, Dictionary<GameObject, int>> idByObject = new Dictionary<TargetType, Dictionary<GameObject, int>>();
+
+	public void AddTarget(TargetType type, int id, GameObject target)
+	{
+		Dictionary<GameObject, int> targets;
+		if (!idByObject.TryGetValue(type, out targets))
+		{
+			targets = new Dictionary<GameObject, int>();
+			idByObject[type] = targets;
+		}
+		targets[target] = id;
+	}
+
+	/// <summary>
+	/// Throws for a GameObject that is not registered under the type.
+	/// </summary>
+	public int GetTargetId(TargetType type, GameObject target)
+	{
+		return idByObject[type][target];
+	}
+}

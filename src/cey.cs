@@ -1,0 +1,4 @@
+internal sealed class cey
+{
+	public cho abdx;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+internal sealed class cho
+{
+	public Vector3 acep;
+}

@@ -1,0 +1,4 @@
+internal abstract class czv
+{
+	protected abstract int GetCapacity();
+}

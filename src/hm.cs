@@ -1,0 +1,8 @@
+using Svelto.Observer;
+
+/// <summary>
+/// Observable of int changes that IntObserver watches.
+/// </summary>
+internal sealed class hm : Observable<int>
+{
+}

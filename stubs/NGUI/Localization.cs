@@ -1,0 +1,10 @@
+// Stand-in for NGUI's Localization. No language file is loaded (the game's text lives in data
+// that is not in the repository), so, as NGUI does for a key it has no entry for, Get answers
+// the key itself.
+public static class Localization
+{
+    public static string Get(string key)
+    {
+        return key;
+    }
+}

@@ -1,0 +1,33 @@
+// Stand-in for UnityEngine.Application and Random. The player runs as a standalone program, not
+// a web player, so it has no page URL.
+namespace UnityEngine
+{
+    public static class Application
+    {
+        public static string absoluteURL
+        {
+            get { return string.Empty; }
+        }
+
+        public static bool isWebPlayer
+        {
+            get { return false; }
+        }
+    }
+
+    public static class Random
+    {
+        private static readonly System.Random _random = new System.Random();
+
+        /// <summary>The upper bound is exclusive.</summary>
+        public static int Range(int min, int max)
+        {
+            return min < max ? _random.Next(min, max) : min;
+        }
+
+        public static float Range(float min, float max)
+        {
+            return min + (float)_random.NextDouble() * (max - min);
+        }
+    }
+}
