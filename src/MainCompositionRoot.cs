@@ -8,7 +8,7 @@ using UnityEngine;
 /// exist from the start and tells the framework listeners when the context is initialized and
 /// destroyed.
 /// </summary>
-internal sealed class MainCompositionRoot : ICompositionRoot
+internal sealed partial class MainCompositionRoot : ICompositionRoot
 {
 	private readonly ContextNotifier _contextNotifier;
 	private readonly IContainer _container;
@@ -28,7 +28,25 @@ internal sealed class MainCompositionRoot : ICompositionRoot
 		_container.Bind<ITicker>().AsInstance(_ticker);
 		BindFrameworkPieces();
 		BuildSceneObjects();
+		InstallNetwork();
+		InstallServices();
+		InstallChat();
+		InstallSocial();
+		InstallLobby();
+		InstallBattle();
+		InstallEngines();
+		InstallGarage();
 	}
+
+	// Each area of the game joins its classes in its own part of the root.
+	partial void InstallNetwork();
+	partial void InstallServices();
+	partial void InstallChat();
+	partial void InstallSocial();
+	partial void InstallLobby();
+	partial void InstallBattle();
+	partial void InstallEngines();
+	partial void InstallGarage();
 
 	/// <summary>
 	/// The shared pieces that the game's classes inject: one instance each, made when first asked
