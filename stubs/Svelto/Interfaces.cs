@@ -1,13 +1,5 @@
-// Stand-ins for the Svelto contracts that the game's interfaces name: commands, entity
-// components and dispatchers, service requests and tasks.
-namespace Svelto.Command
-{
-    public interface ICommand
-    {
-        void Execute();
-    }
-}
-
+// Stand-ins for the Svelto contracts that the game's interfaces name: entity components and
+// dispatchers, and tasks.
 namespace Svelto.ES.Legacy
 {
     public interface IComponent
@@ -29,26 +21,6 @@ namespace Svelto.ECS
     }
 
     public class DispatchOnChange<T> : DispatchOnSet<T>
-    {
-    }
-}
-
-namespace Svelto.ServiceLayer
-{
-    public interface IServiceRequest
-    {
-        void Execute();
-    }
-
-    public interface IServiceRequest<TDependency> : IServiceRequest
-    {
-    }
-
-    public interface IAnswerOnComplete<TDelegate>
-    {
-    }
-
-    public sealed class ServiceAnswer
     {
     }
 }
