@@ -13,32 +13,32 @@ internal sealed class ChannelMember : ObservableItem
 		this.channelName = b;
 	}
 	[SpecialName]
-	public string Name()
+	public string GetName()
 	{
 		return this.channelName;
 	}
 	[SpecialName]
-	public string DisplayName()
+	public string GetDisplayName()
 	{
 		return this.channelName;
 	}
 	[SpecialName]
-	public bool IsEnabled()
+	public bool IsReady()
 	{
 		return this.enabled;
 	}
 	[SpecialName]
-	public void SetEnabled(bool a)
+	public void SetReady(bool a)
 	{
 		this.enabled = a;
 	}
 	[SpecialName]
-	public Visibility Visibility()
+	public Visibility GetProfile()
 	{
 		// Always reports Private, whatever the channel.
 		return global::Visibility.Private;
 	}
-	public void OnSignal(SignalArgs a, WeakAction<SignalArgs> b)
+	public void RequestData(SignalArgs a, WeakAction<SignalArgs> b)
 	{
 		this.hub.Send(this.channelName, a.GetPayload());
 	}

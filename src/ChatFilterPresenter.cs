@@ -88,7 +88,7 @@ internal sealed class ChatFilterPresenter
         }
         else
         {
-            text = ((ObservableItem)selected).__nc89f6140dcc6e3dde76a7e6c();
+            text = ((ObservableItem)selected).GetName();
         }
         label.text = text;
     }
@@ -99,13 +99,13 @@ internal sealed class ChatFilterPresenter
     private static string FormatName(ObservableItem item)
     {
         string name;
-        if (item.__n41bcf8c9719ad7d541161e98() == Visibility.Private)
+        if (item.GetProfile() == Visibility.Private)
         {
-            name = string.Format(StringTable2.GetString(302671800), item.__nc89f6140dcc6e3dde76a7e6c());
+            name = string.Format(StringTable2.GetString(302671800), item.GetName());
         }
         else
         {
-            name = item.__nc89f6140dcc6e3dde76a7e6c();
+            name = item.GetName();
         }
         return name;
     }

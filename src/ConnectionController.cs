@@ -10,6 +10,8 @@ internal interface ConnectionController
 
 	Mode GetMode() ;
 
+	void SwitchToFreeMode();
+
 	void Start();
 
 	void Stop();

@@ -62,7 +62,7 @@ internal sealed class ModeSwitchController : ChannelHub
 
     public void EnsureFreeMode()
     {
-        if (ModeController.GetCurrentMode() != Mode.Free)
+        if (ModeController.GetMode() != Mode.Free)
         {
             ModeController.SwitchToFreeMode();
         }

@@ -3,6 +3,11 @@
 // the key itself.
 public static class Localization
 {
+    public delegate void OnLocalizeNotification();
+
+    /// <summary>Called when the language changes.</summary>
+    public static OnLocalizeNotification onLocalize;
+
     public static string Get(string key)
     {
         return key;

@@ -1,0 +1,9 @@
+internal sealed class ChatChannelTagPresenter
+{
+    private ChatChannelTagView _view;
+
+    internal void Bind(ChatChannelTagView view)
+    {
+        this._view = view;
+    }
+}

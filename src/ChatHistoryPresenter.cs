@@ -1,0 +1,9 @@
+internal sealed class ChatHistoryPresenter
+{
+    private ChatHistoryView _view;
+
+    internal void Bind(ChatHistoryView view)
+    {
+        this._view = view;
+    }
+}

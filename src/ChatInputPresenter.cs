@@ -1,0 +1,9 @@
+internal sealed class ChatInputPresenter
+{
+    private ChatInputView _view;
+
+    internal void Bind(ChatInputView view)
+    {
+        this._view = view;
+    }
+}
