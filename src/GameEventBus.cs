@@ -8,9 +8,9 @@ internal interface GameEventBus
 	void DispatchCommand(RCNetwork.Events.NetworkEvent p0, Svelto.Command.ICommand p1);
 
 	/// <summary>
-	/// T must derive from SerializableMessageBase; the overload above takes no type argument.
+	/// T must derive from SerializableMessageBase; DispatchCommand above takes no type argument.
 	/// </summary>
-	void DispatchCommand<T>(RCNetwork.Events.NetworkEvent p0, Svelto.Command.ICommand p1) where T : SerializableMessageBase;
+	void Add<T>(RCNetwork.Events.NetworkEvent p0, Svelto.Command.ICommand p1) where T : SerializableMessageBase;
 
 	void DispatchEvent(RCNetwork.Events.NetworkEvent p0, SerializableMessageBase p1);
 

@@ -6,7 +6,7 @@ using Svelto.IoC;
 /// </summary>
 internal sealed class HealSelfCommand : ICommand, Svelto.Command.Dispatcher.IInjectableCommand, IInjectableCommand<object>
 {
-    private bmu _data;
+    private HealSelfData _data;
 
     [Inject]
     public GameEventBus EventDispatcher { private get; set; }
@@ -14,12 +14,12 @@ internal sealed class HealSelfCommand : ICommand, Svelto.Command.Dispatcher.IInj
     public ICommand Inject(object dependency)
     {
         // A dependency of another type leaves the data null.
-        this._data = dependency as bmu;
+        this._data = dependency as HealSelfData;
         return this;
     }
 
     public void Execute()
     {
-        this.EventDispatcher.__n09c080bd1f217aecfdd2f69f(RCNetwork.Events.NetworkEvent.HealSelf, this._data);
+        this.EventDispatcher.DispatchEvent(RCNetwork.Events.NetworkEvent.HealSelf, this._data);
     }
 }

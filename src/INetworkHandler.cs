@@ -8,4 +8,8 @@ internal interface INetworkHandler
 	void Flush();
 	void ClearLog();
 	void ResetLog();
+	/// <summary>
+	/// The server whose connection is logged.
+	/// </summary>
+	void Configure(string host, int port);
 }

@@ -6,7 +6,7 @@ using RCNetwork.Events;
 internal abstract class MachineCommandBinder
 {
     private CommandFactory _intentMachineProvider;
-    private NetworkEventCommandRegistry _networkEventRegistry;
+    private INetworkContext _networkEventRegistry;
     private GameEventBus _serversideReceiversDispatcher;
     protected MachineCommandBinder()
     {
@@ -15,7 +15,7 @@ internal abstract class MachineCommandBinder
     /// Must be called once by the subclass; the three fields are set before registration because
     /// both listener methods read them.
     /// </summary>
-    protected void Initialise(CommandFactory intentMachineProvider, NetworkEventCommandRegistry networkEventRegistry, GameEventBus serversideReceiversDispatcher)
+    protected void Initialise(CommandFactory intentMachineProvider, INetworkContext networkEventRegistry, GameEventBus serversideReceiversDispatcher)
     {
         this._intentMachineProvider = intentMachineProvider;
         this._networkEventRegistry = networkEventRegistry;

@@ -8,7 +8,7 @@ using UnityEngine.Networking;
 /// Connects the networking layer once dependencies are injected, and shuts down every NetworkClient
 /// when the framework is destroyed.
 /// </summary>
-internal sealed class NetworkClientBootstrap : MachineCommandBinder, IWaitForFrameworkDestruction, IDependenciesInjectedListener, IFrameworkComponent
+internal sealed class NetworkClientBootstrap : MachineCommandBinder, IWaitForFrameworkDestruction, IDependenciesInjectedListener, IFrameworkComponent, Svelto.Ticker.Legacy.ITickable
 {
     IEntitySystemContext _context;
     MessageRouter2 _router;
@@ -61,7 +61,7 @@ internal sealed class NetworkClientBootstrap : MachineCommandBinder, IWaitForFra
     {
         // Connection runs here because it uses the injected task runner, event bus, registry and
         // transmitter.
-        Connect();
+        Begin();
     }
 
     public void Poll()
@@ -73,7 +73,17 @@ internal sealed class NetworkClientBootstrap : MachineCommandBinder, IWaitForFra
         }
     }
 
+    public void Tick(float deltaSec)
+    {
+        Poll();
+    }
+
     public void OnFrameworkDestroyed()
+    {
+        End();
+    }
+
+    public void End()
     {
         NetworkClient.ShutdownAll();
     }
@@ -83,7 +93,7 @@ internal sealed class NetworkClientBootstrap : MachineCommandBinder, IWaitForFra
         _context.AddComponent(new NetworkSystem());
     }
 
-    void Connect()
+    public void Begin()
     {
         var networkContext = new NetworkContext();
         // Takes the first existing Unity NetworkClient; an empty allClients list throws here.

@@ -8,7 +8,7 @@ using Svelto.IoC;
 sealed class NetworkEventBinder : IFrameworkComponent
 {
     private IContainer _container;
-    private INetworkRoomConnection _roomConnection;
+    private INetworkConnector _roomConnection;
     private INetworkContext _networkContext;
     private NetworkGameEventBus _gameEventBus;
     private NetworkEventDispatcher2 _eventDispatcher;
@@ -23,14 +23,14 @@ sealed class NetworkEventBinder : IFrameworkComponent
         setupEvents();
     }
 
-    public void JoinRoom()
+    public void Begin()
     {
-        _roomConnection.JoinRoom(string.Empty, 0, null);
+        _roomConnection.Connect(string.Empty, 0, null);
     }
 
-    public void LeaveRoom()
+    public void End()
     {
-        _roomConnection.LeaveRoom();
+        _roomConnection.Disconnect();
     }
 
 	void setupEngines()
@@ -66,22 +66,22 @@ sealed class NetworkEventBinder : IFrameworkComponent
     {
         _eventDispatcher.Subscribe<EmptyNetworkData>(NetworkEvent.MachineDestroyed, _cachedCommandFactory.Build<MachineDestroyedCommand>());
         _eventDispatcher.Subscribe<SerializableMessageBase>(NetworkEvent.RequestRespawnPoint, _cachedCommandFactory.Build<RequestRespawnPointCommand>());
-        eventBus.Subscribe<FreeRespawnPointData>(NetworkEvent.FreeRespawnPoint, _cachedCommandFactory.Build<FreeRespawnPointCommand>());
+        eventBus.Add<FreeRespawnPointData>(NetworkEvent.FreeRespawnPoint, _cachedCommandFactory.Build<FreeRespawnPointCommand>());
         // This command has its context switched to the network context, so it runs against local
         // network state and not the default.
-        eventBus.Subscribe<FreeRespawnPointData>(NetworkEvent.FreeSpawnPoint, _cachedCommandFactory.Build<FreeSpawnPointCommand>().ChangeContext(_networkContext));
+        eventBus.Add<FreeRespawnPointData>(NetworkEvent.FreeSpawnPoint, _cachedCommandFactory.Build<FreeSpawnPointCommand>().ChangeContext(_networkContext));
 
-        _gameEventBus.Subscribe<TeamDeathMathData>(NetworkEvent.TeamDeathMatchState, _cachedCommandFactory.Build<TeamDeathMatchStateCommand>()); 
-        _gameEventBus.Subscribe<CurrentGameTimeData>(NetworkEvent.CurrentGameTime, _cachedCommandFactory.Build<CurrentGameTimeCommand>());
-        _gameEventBus.Subscribe<EmptyNetworkData>(NetworkEvent.GameWon, _cachedCommandFactory.Build<GameWonCommand>());
-        _gameEventBus.Subscribe<EmptyNetworkData>(NetworkEvent.GameLost, _cachedCommandFactory.Build<GameLostCommand>());
-        _gameEventBus.Subscribe<UpdateGameStatsData>(NetworkEvent.UpdateGameStats, _cachedCommandFactory.Build<UpdateGameStatsCommand>());
+        _gameEventBus.Add<TeamDeathMathData>(NetworkEvent.TeamDeathMatchState, _cachedCommandFactory.Build<TeamDeathMatchStateCommand>()); 
+        _gameEventBus.Add<CurrentGameTimeData>(NetworkEvent.CurrentGameTime, _cachedCommandFactory.Build<CurrentGameTimeCommand>());
+        _gameEventBus.Add<EmptyNetworkData>(NetworkEvent.GameWon, _cachedCommandFactory.Build<GameWonCommand>());
+        _gameEventBus.Add<EmptyNetworkData>(NetworkEvent.GameLost, _cachedCommandFactory.Build<GameLostCommand>());
+        _gameEventBus.Add<UpdateGameStatsData>(NetworkEvent.UpdateGameStats, _cachedCommandFactory.Build<UpdateGameStatsCommand>());
 
-        _gameEventBus.Subscribe<GameModeSettingsData>(NetworkEvent.GameModeSettings, _cachedCommandFactory.Build<GameModeSettingsCommand>());
+        _gameEventBus.Add<GameModeSettingsData>(NetworkEvent.GameModeSettings, _cachedCommandFactory.Build<GameModeSettingsCommand>());
         _eventDispatcher.Subscribe<SerializableMessageBase>(NetworkEvent.OnPlayerConnectedToServer, _cachedCommandFactory.Build<OnPlayerConnectedToServerCommand>());
 
         _eventDispatcher.Subscribe<DamageCubeData>(NetworkEvent.DamageCube, _cachedCommandFactory.Build<DamageCubeCommand>());
-        _gameEventBus.Subscribe<DamageCubeData>(NetworkEvent.DestroyCube, _cachedCommandFactory.Build<DestroyCubeCommand>());
+        _gameEventBus.Add<DamageCubeData>(NetworkEvent.DestroyCube, _cachedCommandFactory.Build<DestroyCubeCommand>());
 
         _eventDispatcher.Subscribe<HealSelfData>(NetworkEvent.HealSelf, _cachedCommandFactory.Build<HealSelfCommand>());
         _eventDispatcher.Subscribe<IntListData>(NetworkEvent.AssistBonusRequest, _cachedCommandFactory.Build<AssistBonusRequestCommand>());
@@ -97,7 +97,7 @@ sealed class NetworkEventBinder : IFrameworkComponent
     {
         // Both commands subscribe to OnMachineSpawned. They are listed in the order they are
         // registered here.
-        context.Subscribe<NetworkLocalEvent>(NetworkLocalEvent.OnMachineSpawned, _cachedCommandFactory.Build<CreateCubeCategoriesCommand>());
-        context.Subscribe<NetworkLocalEvent>(NetworkLocalEvent.OnMachineSpawned, _cachedCommandFactory.Build<AddMachineIdToOriginalBlueprintCommand>());
+        context.Add<NetworkLocalEvent>(NetworkLocalEvent.OnMachineSpawned, _cachedCommandFactory.Build<CreateCubeCategoriesCommand>());
+        context.Add<NetworkLocalEvent>(NetworkLocalEvent.OnMachineSpawned, _cachedCommandFactory.Build<AddMachineIdToOriginalBlueprintCommand>());
     }
 }

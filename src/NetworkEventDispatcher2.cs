@@ -9,7 +9,7 @@ internal interface NetworkEventDispatcher2
     /// T must derive from SerializableMessageBase, while the command is passed through as a plain
     /// ICommand.
     /// </summary>
-    void Send<T>(RCNetwork.Events.NetworkEvent eventCode, Svelto.Command.ICommand command) where T : SerializableMessageBase;
+    void Subscribe<T>(RCNetwork.Events.NetworkEvent eventCode, Svelto.Command.ICommand command) where T : SerializableMessageBase;
     void SendToTarget(RCNetwork.Events.NetworkEvent eventCode, int playerID, SerializableMessageBase evt);
     void SendToTargets(RCNetwork.Events.NetworkEvent eventCode, int[] playerIDs, SerializableMessageBase evt);
     void Broadcast(RCNetwork.Events.NetworkEvent eventCode, SerializableMessageBase evt);
@@ -24,4 +24,8 @@ internal interface NetworkEventDispatcher2
     /// SendRawData puts no constraint on T and takes the payload as raw bytes.
     /// </summary>
     void SendRawData<T>(RCNetwork.Events.NetworkEvent eventCode, T evt, byte[] eventData);
+    /// <summary>
+    /// Runs the commands subscribed to a message that arrived from the server.
+    /// </summary>
+    void Receive(RCNetwork.Events.NetworkEvent eventCode, byte[] eventData);
 }

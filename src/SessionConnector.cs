@@ -23,7 +23,7 @@ using Svelto.ServiceLayer;
             Connect(null);
         }
 
-        public void AddConnectedListener(Action<long> observerAction)
+        public void AddOnLongChanged(Action<long> observerAction)
         {
             connectedCallbacks += observerAction;
 
@@ -32,7 +32,20 @@ using Svelto.ServiceLayer;
             RequestConnection(observerAction);
         }
 
-        public void RemoveConnectedListener(Action<long> observerAction)
+        public void RemoveOnLongChanged(Action<long> observerAction)
+        {
+            connectedCallbacks -= observerAction;
+        }
+
+        /// <summary>
+        /// A listener added here hears only the timestamps of later connections.
+        /// </summary>
+        public void AddOnLongReached(Action<long> observerAction)
+        {
+            connectedCallbacks += observerAction;
+        }
+
+        public void RemoveOnLongReached(Action<long> observerAction)
         {
             connectedCallbacks -= observerAction;
         }

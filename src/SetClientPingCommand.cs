@@ -16,7 +16,7 @@ internal sealed class SetClientPingCommand : ICommand, IInjectableCommand
 
 	public void Execute()
 	{
-		NetworkDispatcher.__n62f67c090a21b9cee5353aed(NetworkEvent.SetClientPing, pingData.ldc, pingData);
+		NetworkDispatcher.SendToTarget(NetworkEvent.SetClientPing, pingData.ldc, pingData);
 	}
 
 	[Inject]

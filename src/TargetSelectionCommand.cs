@@ -4,7 +4,7 @@ using Svelto.IoC;
 
 internal sealed class TargetSelectionCommand : ICommand, Svelto.Command.Dispatcher.IInjectableCommand, IInjectableCommand<object>
 {
-	private dhm _dependency;
+	private SurrenderDeclinedMessage _dependency;
 
 	[Inject]
 	internal TargetRegistry TargetingService { private get; set; }
@@ -15,15 +15,15 @@ internal sealed class TargetSelectionCommand : ICommand, Svelto.Command.Dispatch
 	public ICommand Inject(object dependency)
 	{
 		// The "as" cast yields null for any other type, and Execute then throws on the first field
-		// access, so Inject must be given a dhm.
-		_dependency = dependency as dhm;
+		// access, so Inject must be given a SurrenderDeclinedMessage.
+		_dependency = dependency as SurrenderDeclinedMessage;
 		return this;
 	}
 
 	public void Execute()
 	{
 		// Whether the target is a player picks which of the two cooldown values is applied to the
-		// same dhm entry.
+		// same entry.
 		if (TargetingService.agwr(TargetType.Player, _dependency.aife))
 		{
 			ProjectileService.xti(_dependency.aiff, ProjectileService.xsk());

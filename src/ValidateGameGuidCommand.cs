@@ -18,6 +18,6 @@ using Svelto.IoC;
             // start time in the future makes the value negative, and the cast to uint is then not
             // meaningful.
             uint secondsSinceStart = (uint)(DateTime.UtcNow - connectionSettings.GetStartTime()).TotalSeconds;
-            eventBus.Send(NetworkEvent.ValidateGameGuid, new GuidValidationRequest(connectionSettings.GetGameGuid(), User.Instance().Username, secondsSinceStart));
+            eventBus.DispatchEvent(NetworkEvent.ValidateGameGuid, new GuidValidationRequest(connectionSettings.GetGameGuid(), User.Instance().Username, secondsSinceStart));
         }
     }

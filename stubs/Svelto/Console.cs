@@ -13,6 +13,11 @@ namespace Utility
             UnityEngine.Debug.LogWarning(txt);
         }
 
+        public static void LogError(string txt, bool showLogOnScreen)
+        {
+            UnityEngine.Debug.LogError(txt);
+        }
+
         public static void LogException(System.Exception e)
         {
             UnityEngine.Debug.LogException(e);

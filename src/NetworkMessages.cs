@@ -1,0 +1,444 @@
+// The messages that the network binders register: each is built from the bytes that arrive for its
+// event. Those whose fields no file reads carry no bytes.
+
+internal sealed class BaseDataMessage : SerializableMessageBase
+{
+	public BaseDataMessage(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class BonusRequestData : SerializableMessageBase
+{
+	public BonusRequestData(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class BrawlGameModeSettingsMsg : SerializableMessageBase
+{
+	public BrawlGameModeSettingsMsg(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class CapturePointData : SerializableMessageBase
+{
+	public CapturePointData(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class CapturePointNotificationMessage : SerializableMessageBase
+{
+	public CapturePointNotificationMessage(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class ClientInitialisationMsg : SerializableMessageBase
+{
+	public ClientInitialisationMsg(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class CurrentGameTimeData : SerializableMessageBase
+{
+	public CurrentGameTimeData(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class DamageCubeData : SerializableMessageBase
+{
+	public DamageCubeData(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class DelayParameter : SerializableMessageBase
+{
+	public DelayParameter(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class DestroyCube : SerializableMessageBase
+{
+	public DestroyCube(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class DestroyHealthCubeMsg : SerializableMessageBase
+{
+	public DestroyHealthCubeMsg(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class EmpEffectData : SerializableMessageBase
+{
+	public EmpEffectData(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class EmpLocatorData : SerializableMessageBase
+{
+	public EmpLocatorData(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class EmptyNetworkData : SerializableMessageBase
+{
+	public EmptyNetworkData(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class EqualizerMessage : SerializableMessageBase
+{
+	public EqualizerMessage(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class EqualizerNotificationMessage : SerializableMessageBase
+{
+	public EqualizerNotificationMessage(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class ErrorPopupData : SerializableMessageBase
+{
+	public ErrorPopupData(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class FireModelEffect : SerializableMessageBase
+{
+	public FireModelEffect(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class FreeRespawnPointData : SerializableMessageBase
+{
+	public FreeRespawnPointData(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class FullHealMessage : SerializableMessageBase
+{
+	public FullHealMessage(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class GameEndStateMessage : SerializableMessageBase
+{
+	public GameEndStateMessage(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class GameModeSettingsData : SerializableMessageBase
+{
+	public GameModeSettingsData(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class GameModeSettingsMsg : SerializableMessageBase
+{
+	public GameModeSettingsMsg(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class GameModeTimeStateMessage : SerializableMessageBase
+{
+	public GameModeTimeStateMessage(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class GameScoreMsg : SerializableMessageBase
+{
+	public GameScoreMsg(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class HealAllyResultData : SerializableMessageBase
+{
+	public HealAllyResultData(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class HealCubeData : SerializableMessageBase
+{
+	public HealCubeData(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class HealSelfData : SerializableMessageBase
+{
+	public HealSelfData(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class HealSelfResult : SerializableMessageBase
+{
+	public HealSelfResult(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class HealingAssistBonusRequestData : SerializableMessageBase
+{
+	public HealingAssistBonusRequestData(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class IncomingBasePingMessage : SerializableMessageBase
+{
+	public IncomingBasePingMessage(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class LockOnNotificationMessage : SerializableMessageBase
+{
+	public LockOnNotificationMessage(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class MapPingMessage : SerializableMessageBase
+{
+	public MapPingMessage(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class MatchStatsMessage : SerializableMessageBase
+{
+	public MatchStatsMessage(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class MultipleFireModelEffect : SerializableMessageBase
+{
+	public MultipleFireModelEffect(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class NetworkID : SerializableMessageBase
+{
+	public NetworkID(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class PitLeaderBoardUpdateEvent : SerializableMessageBase
+{
+	public PitLeaderBoardUpdateEvent(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class PitModeStateMessage : SerializableMessageBase
+{
+	public PitModeStateMessage(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class PlayerIdMessage : SerializableMessageBase
+{
+	public PlayerIdMessage(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class PlayerMove : SerializableMessageBase
+{
+	public PlayerMove(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class RemoteRegisteredEntity : SerializableMessageBase
+{
+	public RemoteRegisteredEntity(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class RequestedWeapons : SerializableMessageBase
+{
+	public RequestedWeapons(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class SetRespawnWaitingTimeMsg : SerializableMessageBase
+{
+	public SetRespawnWaitingTimeMsg(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class SetSurrenderTimeMessage : SerializableMessageBase
+{
+	public SetSurrenderTimeMessage(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class ShieldStateMsg : SerializableMessageBase
+{
+	public ShieldStateMsg(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class SpawnPointMsg : SerializableMessageBase
+{
+	public SpawnPointMsg(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class SpawnRequestData : SerializableMessageBase
+{
+	public SpawnRequestData(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class SpawnShieldMsgData : SerializableMessageBase
+{
+	public SpawnShieldMsgData(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class SurrenderMsg : SerializableMessageBase
+{
+	public SurrenderMsg(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class TeamBaseDataMessage : SerializableMessageBase
+{
+	public TeamBaseDataMessage(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class TeamDeathMatchStateMessage : SerializableMessageBase
+{
+	public TeamDeathMatchStateMessage(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class TeamDeathMathData : SerializableMessageBase
+{
+	public TeamDeathMathData(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class TeleportEffect : SerializableMessageBase
+{
+	public TeleportEffect(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class UpdateGameStatsData : SerializableMessageBase
+{
+	public UpdateGameStatsData(byte[] data) : base(data)
+	{
+	}
+}
+
+internal sealed class WeaponEffectMessage : SerializableMessageBase
+{
+	public WeaponEffectMessage(byte[] data) : base(data)
+	{
+	}
+}
+
+/// <summary>
+/// A ping for one player: the player's id, four bytes.
+/// </summary>
+internal sealed class PingRequestData : SerializableMessageBase
+{
+	public int ldc;
+
+	public PingRequestData(byte[] data) : base(data)
+	{
+	}
+
+	public override byte[] Serialize()
+	{
+		return System.BitConverter.GetBytes(ldc);
+	}
+
+	public override void Deserialize(byte[] data)
+	{
+		ldc = System.BitConverter.ToInt32(data, 0);
+	}
+}
+
+/// <summary>
+/// The server declined a surrender: the player's id, then the cooldown's key, four bytes each.
+/// </summary>
+internal sealed class SurrenderDeclinedMessage : SerializableMessageBase
+{
+	public int aife;
+	public int aiff;
+
+	public SurrenderDeclinedMessage(byte[] data) : base(data)
+	{
+	}
+
+	public override byte[] Serialize()
+	{
+		using (System.IO.MemoryStream stream = new System.IO.MemoryStream())
+		{
+			using (System.IO.BinaryWriter writer = new System.IO.BinaryWriter(stream))
+			{
+				writer.Write(aife);
+				writer.Write(aiff);
+				return stream.ToArray();
+			}
+		}
+	}
+
+	public override void Deserialize(byte[] data)
+	{
+		using (System.IO.BinaryReader reader = new System.IO.BinaryReader(new System.IO.MemoryStream(data)))
+		{
+			aife = reader.ReadInt32();
+			aiff = reader.ReadInt32();
+		}
+	}
+}
