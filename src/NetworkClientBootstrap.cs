@@ -66,7 +66,7 @@ internal sealed class NetworkClientBootstrap : MachineCommandBinder, IWaitForFra
 
     public void Poll()
     {
-        // The router exists only after a successful Connect, so polling before then does nothing.
+        // The router exists only after a successful Begin, so polling before then does nothing.
         if (_router != null)
         {
             _router.Poll();

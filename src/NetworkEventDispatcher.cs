@@ -51,7 +51,9 @@ internal sealed class NetworkEventDispatcher : NetworkEventDispatcher2
     {
         this.Dispatch(networkEvent, EventArgs.Empty);
     }
-
+    /// <summary>
+    /// Subscribes a command that runs without a message.
+    /// </summary>
     public void Send(NetworkEvent eventCode, ICommand command)
     {
         this.Subscribe(eventCode, null, command);
