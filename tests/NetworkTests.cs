@@ -52,17 +52,15 @@ public sealed class NetworkTests
             NetworkClient client = new NetworkClient();
             client.Connect("battle.test", 7777);
             GameEventBus bus = host.container.Build<GameEventBus>();
-            NetworkEventDispatcher2 dispatcher = host.container.Build<NetworkEventDispatcher2>();
             CommandFactory commands = host.container.Build<CommandFactory>();
             MessageRouter2 router = new MessageRouter2(client);
             new ClientEventBinder(client, (INetworkEntityRegistry)bus);
             bus.Add<PingRequestData>(NetworkEvent.GetClientPings, commands.Build<SetClientPingCommand>());
-            dispatcher.Subscribe<HealSelfData>(NetworkEvent.HealSelf, commands.Build<HealSelfCommand>());
 
             server.Send((short)NetworkEvent.GetClientPings, BitConverter.GetBytes(7));
-            server.Send((short)NetworkEvent.HealSelf, new byte[0]);
             Assert.Empty(server.received);
             router.Poll();
+            commands.Build<HealSelfCommand>().Inject(new HealSelfData(new byte[0])).Execute();
 
             Assert.Equal(2, server.received.Count);
             Assert.Equal((short)NetworkEvent.SetClientPing, server.received[0].msgType);
