@@ -74,7 +74,7 @@ sealed class NetworkEventBinder : IFrameworkComponent
         _gameEventBus.Add<TeamDeathMathData>(NetworkEvent.TeamDeathMatchState, _cachedCommandFactory.Build<TeamDeathMatchStateCommand>()); 
         _gameEventBus.Add<CurrentGameTimeData>(NetworkEvent.CurrentGameTime, _cachedCommandFactory.Build<CurrentGameTimeCommand>());
         _gameEventBus.Add<EmptyNetworkData>(NetworkEvent.GameWon, _cachedCommandFactory.Build<GameWonCommand>());
-        _gameEventBus.Add<EmptyNetworkData>(NetworkEvent.GameLost, _cachedCommandFactory.Build<GameLostCommand>());
+        _gameEventBus.Add<GameEndStateMessage>(NetworkEvent.GameLost, _cachedCommandFactory.Build<GameLostCommand>());
         _gameEventBus.Add<UpdateGameStatsData>(NetworkEvent.UpdateGameStats, _cachedCommandFactory.Build<UpdateGameStatsCommand>());
 
         _gameEventBus.Add<GameModeSettingsData>(NetworkEvent.GameModeSettings, _cachedCommandFactory.Build<GameModeSettingsCommand>());
