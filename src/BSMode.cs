@@ -1,3 +1,5 @@
 internal enum BSMode
 {
+	HideBattleStats,
+	ShowBattleStats
 }

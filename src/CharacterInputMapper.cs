@@ -37,7 +37,7 @@ internal sealed class CharacterInputMapper : IComponent, dvp
 	}
 
 	[Inject]
-	internal ctv InputService { private get; set; }
+	internal InputServiceManager InputService { private get; set; }
 
 	/// <summary>
 	/// Several keys may feed one axis (here three keys give axis 8); each nonzero reading
@@ -250,9 +250,9 @@ internal sealed class CharacterInputMapper : IComponent, dvp
 		{
 			(listener as IModeNotifier).AddModeListener(new Action<MMode>(OnMapModeChanged));
 		}
-		else if (listener is cku)
+		else if (listener is IBSModeController)
 		{
-			(listener as cku).AddModeListener(new Action<BSMode>(OnBattleStatsModeChanged));
+			(listener as IBSModeController).AddModeListener(new Action<BSMode>(OnBattleStatsModeChanged));
 		}
 		else if (listener is crc)
 		{
@@ -272,9 +272,9 @@ internal sealed class CharacterInputMapper : IComponent, dvp
 		{
 			(listener as IModeNotifier).RemoveModeListener(new Action<MMode>(OnMapModeChanged));
 		}
-		else if (listener is cku)
+		else if (listener is IBSModeController)
 		{
-			(listener as cku).RemoveModeListener(new Action<BSMode>(OnBattleStatsModeChanged));
+			(listener as IBSModeController).RemoveModeListener(new Action<BSMode>(OnBattleStatsModeChanged));
 		}
 		else if (listener is crc)
 		{

@@ -5,9 +5,9 @@ using Svelto.ES.Legacy;
 /// <summary>
 /// Forwards typed characters to the listeners registered through the add and remove methods.
 /// </summary>
-internal sealed class CharacterInputSource : IComponent, ICharacterInputHandler, IInputListener, IInputListener2
+internal sealed class CharacterInputSource : IComponent, ICharacterInputHandler, IInputListener, IInputListener2, ICharacterInputSource
 {
-    Action<CharacterInputData> _onCharacterInput;
+    Action<CharacterInputData> _onCharacterInput = delegate { };
 
     /// <summary>
     /// Synchronized locks on this instance so adding and removing listeners from different threads
@@ -27,8 +27,6 @@ internal sealed class CharacterInputSource : IComponent, ICharacterInputHandler,
 
     public void HandleCharacterInput(CharacterInputData data)
     {
-        // Throws NullReferenceException when no listener is registered, because the delegate is
-        // then null.
         _onCharacterInput.Invoke(data);
     }
 }

@@ -33,7 +33,7 @@ internal sealed class CraneAudioEngine : SingleNodeEngine<avn>, IEngine, IQuerya
         }
         cranes.Add(node);
         this.UpdateMachineAudio(cranes, node.rcb.__nfa0d2523decc3562ea8feba3());
-        node.rcc.__n0a0f784e354749c59ef2ff0d().subscribers += new Action<DirectionSource, int>(this.OnDirectionChanged);
+        node.rcc.thrusterValueChanged.subscribers += new Action<DirectionSource, int>(this.OnDirectionChanged);
     }
 
     /// <summary>
@@ -48,7 +48,7 @@ internal sealed class CraneAudioEngine : SingleNodeEngine<avn>, IEngine, IQuerya
         }
         // With the last crane removed, the active count is zero, which stops the sound.
         this.UpdateMachineAudio(cranes, node.rcb.__nfa0d2523decc3562ea8feba3());
-        node.rcc.__n0a0f784e354749c59ef2ff0d().subscribers -= new Action<DirectionSource, int>(this.OnDirectionChanged);
+        node.rcc.thrusterValueChanged.subscribers -= new Action<DirectionSource, int>(this.OnDirectionChanged);
     }
 
     private void OnDirectionChanged(DirectionSource source, int nodeId)
@@ -76,7 +76,7 @@ internal sealed class CraneAudioEngine : SingleNodeEngine<avn>, IEngine, IQuerya
         for (int i = 0; i < cranes.Count; i++)
         {
             avn crane = cranes[i];
-            if (crane.rcb.__nfa0d2523decc3562ea8feba3() == machineId && !crane.rcc.__nb3a9e8cfc5e586c96c1e9ce3())
+            if (crane.rcb.__nfa0d2523decc3562ea8feba3() == machineId && !crane.rcc.isNegative())
             {
                 activeCount++;
                 totalLevel += crane.rcd.audioLevel;

@@ -1,3 +1,9 @@
 internal enum CubeFace
 {
+	Up,
+	Down,
+	Left,
+	Right,
+	Front,
+	Back
 }

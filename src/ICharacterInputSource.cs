@@ -6,6 +6,6 @@ using Svelto.ES.Legacy;
 /// </summary>
 internal interface ICharacterInputSource : IComponent, ICharacterInputHandler, IInputListener
 {
-	void AddCharacterListener(Action<CharacterInputData> listener);
-	void RemoveCharacterListener(Action<CharacterInputData> listener);
+	void AddCharacterInputListener(Action<CharacterInputData> listener);
+	void RemoveCharacterInputListener(Action<CharacterInputData> listener);
 }

@@ -6,6 +6,6 @@ interface IInputListener2 : IComponent, ICharacterInputHandler, IInputListener
     /// <summary>
     /// Callbacks carry CharacterInputData. Remove with the same delegate that was added.
     /// </summary>
-    void AddOnComponentEvent(Action<CharacterInputData> action);
-    void RemoveOnComponentEvent(Action<CharacterInputData> action);
+    void AddCharacterInputListener(Action<CharacterInputData> action);
+    void RemoveCharacterInputListener(Action<CharacterInputData> action);
 }

@@ -244,6 +244,14 @@ internal sealed partial class InputBindingCatalog
     }
 
     /// <summary>
+    /// Axis entries are always editable and keep the pole they bind.
+    /// </summary>
+    ActionEntry CreateAxisEntry(ControllerMap map, InputAction action, Pole pole)
+    {
+        return new ActionEntry(action.id, action.descriptiveName, pole, map == null ? null : map.GetElementMapsWithAction(action.id), map, action.type, true);
+    }
+
+    /// <summary>
     /// Unknown kinds fall back to Keyboard rather than throwing.
     /// </summary>
     public static ControllerType ToControllerType(InputAssignmentButton.ControllerKind kind)

@@ -10,4 +10,7 @@ internal sealed class MachineNode : NodeWithID
     public PowerComponent Status;
     public MovementData Owner;
     public Simulation.IMachineStunComponent Stun;
+    public IBotControlData botControlData;
+    public IMachineControlSource userInput;
+    public LiftState vehicleMovement;
 }

@@ -1,3 +1,6 @@
 internal enum Mode
 {
+	Play,
+	LockNoKeyInput,
+	Free
 }

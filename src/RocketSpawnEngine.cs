@@ -48,7 +48,7 @@ using UnityEngine;
 
         protected override void Add(RocketNode node)
         {
-            node.weaponFire.fired.subscribers += OnFired;
+            node.weaponFire.GetDispatcher().subscribers += OnFired;
             // Seeds zeroed launch parameters so that OnFired always finds an entry for this owner.
             // A second rocket node with the same owner resets the values already stored.
             _launchParams[node.owner.ownerId] = new LaunchParams(0, 0, 0, false, new Byte3(0, 0, 0));
@@ -56,7 +56,7 @@ using UnityEngine;
 
         protected override void Remove(RocketNode node)
         {
-            node.weaponFire.fired.subscribers -= OnFired;
+            node.weaponFire.GetDispatcher().subscribers -= OnFired;
             // Removing one node drops the owner's entry even if other rocket nodes of that owner
             // are still registered, and their next shot would then throw.
             _launchParams.Remove(node.owner.ownerId);
@@ -75,12 +75,13 @@ using UnityEngine;
             if (nodesDB.QueryNode<RocketNode>(nodeId, out node))
             {
                 Vector3 position = PositionHelper.GetPosition(node.launchPoint);
-                Vector3 direction = fireSource.direction;
+                Vector3 direction = fireSource.GetVector();
                 LaunchParams launchParams = _launchParams[node.owner.ownerId];
                 // The cast gives null if the factory returns another type, and the next line would
                 // then throw.
                 var projectile = projectileFactory.Build(node, ref position, ref direction) as RocketLauncherProjectileMonoBehaviour;
                 projectile.SetProjectileParamaters(launchParams);
+                _pendingActivations.Enqueue(projectile.gameObject);
                 node.fireEvents.onFireEffect.Dispatch(ref nodeId);
                 node.fireEvents.onFireSound.Dispatch(ref nodeId);
                 node.fireEvents.onRecoil.Dispatch(ref nodeId);

@@ -43,11 +43,10 @@ using Svelto.Ticker.Legacy;
 
         public void Tick(float deltaSec)
         {
-            foreach (var vehicle in nodesDB.QueryNodes<VehicleNode>())
+            foreach (var vehicle in nodesDB.QueryNodes<MachineNode>())
             {
-                // Stunned vehicles, vehicles with botControl.ownedByMe set, and vehicles without a
-                // rigidbody are skipped.
-                if (vehicle.vehicleStunData.stunned || vehicle.botControl.ownedByMe || vehicle.vehicleRigidbody.rb == null)
+                // Stunned vehicles, AI vehicles and vehicles without a rigidbody are skipped.
+                if (vehicle.Stun.stunned || vehicle.Avatar.ownedByAi || vehicle.Owner.Rigidbody == null)
                     continue;
 
                 var hasUpwardsSpinner = _upwardsSpinner.ContainsKey(vehicle.ID);
@@ -84,8 +83,8 @@ using Svelto.Ticker.Legacy;
             else
                 AddSpinner(liftNode.ownerVehicle.Id, liftNode);
 
-            VehicleNode vehicle;
-            if (nodesDB.QueryNode<VehicleNode>(liftNode.ownerVehicle.Id, out vehicle))
+            MachineNode vehicle;
+            if (nodesDB.QueryNode<MachineNode>(liftNode.ownerVehicle.Id, out vehicle))
                 vehicle.botControlData.updateRequired = true;
         }
 
@@ -124,10 +123,10 @@ using Svelto.Ticker.Legacy;
                 _sidewaysSpinner[id].UnorderredRemove(node);
         }
 
-        private void UpdateVehicleDirection(VehicleNode vehicle)
+        private void UpdateVehicleDirection(MachineNode vehicle)
         {
-            var vehicleDirections = vehicle.cubeWithUpwardsDirection;
-            var inputWrapper = vehicle.userInput.inputWrapper;
+            var vehicleDirections = vehicle.Input;
+            var inputWrapper = vehicle.userInput.machineControl;
 
             {
                 // Pressing both rise and lower at once cancels out, so neither flag is set.
@@ -153,10 +152,10 @@ using Svelto.Ticker.Legacy;
             }
         }
 
-        private void UpdateThrusters(VehicleNode vehicle)
+        private void UpdateThrusters(MachineNode vehicle)
         {
-            var vehicleDirections = vehicle.cubeWithUpwardsDirection;
-            var vehiclePower = vehicle.powerComponent;
+            var vehicleDirections = vehicle.Input;
+            var vehiclePower = vehicle.Status;
             var vehicleMovement = vehicle.vehicleMovement;
 
             float inputSum = 0;

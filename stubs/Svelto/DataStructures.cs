@@ -32,6 +32,19 @@ namespace Svelto.DataStructures
         public FasterList(int initialSize) : base(initialSize)
         {
         }
+
+        /// <summary>Removes the item by moving the last item into its place.</summary>
+        public bool UnorderredRemove(T item)
+        {
+            int index = IndexOf(item);
+            if (index < 0)
+            {
+                return false;
+            }
+            this[index] = this[Count - 1];
+            RemoveAt(Count - 1);
+            return true;
+        }
     }
 }
 
@@ -51,6 +64,43 @@ namespace Svelto.DataStructures
         public ReadOnlyDictionary(IDictionary<TKey, TValue> dictionary) : base(dictionary)
         {
             isInitialized = true;
+        }
+    }
+}
+
+namespace Svelto.DataStructures
+{
+    /// <summary>A read-only view of a list, its items seen as the derived type.</summary>
+    public struct FasterReadOnlyListCast<T, U> : IEnumerable<U> where U : T
+    {
+        private readonly List<T> _list;
+
+        public FasterReadOnlyListCast(List<T> list)
+        {
+            _list = list;
+        }
+
+        public int Count
+        {
+            get { return _list.Count; }
+        }
+
+        public U this[int index]
+        {
+            get { return (U)_list[index]; }
+        }
+
+        public IEnumerator<U> GetEnumerator()
+        {
+            foreach (T item in _list)
+            {
+                yield return (U)item;
+            }
+        }
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
         }
     }
 }

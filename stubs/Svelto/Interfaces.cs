@@ -9,8 +9,29 @@ namespace Svelto.ES.Legacy
 
 namespace Svelto.ECS.Legacy
 {
+    /// <summary>Calls its subscribers with its sender and the value dispatched.</summary>
     public class Dispatcher<TSender, TValue>
     {
+        private readonly TSender _sender;
+
+        public Dispatcher()
+        {
+        }
+
+        public Dispatcher(TSender sender)
+        {
+            _sender = sender;
+        }
+
+        public event System.Action<TSender, TValue> subscribers;
+
+        public void Dispatch(ref TValue value)
+        {
+            if (subscribers != null)
+            {
+                subscribers(_sender, value);
+            }
+        }
     }
 }
 

@@ -14,6 +14,35 @@ namespace Svelto.Observer
                 Notify(value);
             }
         }
+
+        public void Dispatch(ref DispatchType value)
+        {
+            Dispatch(value);
+        }
+    }
+
+    public delegate void ObserverAction<DispatchType>(ref DispatchType parameter);
+
+    /// <summary>Passes each value its observable dispatches to the actions added to it.</summary>
+    public class Observer<DispatchType>
+    {
+        private ObserverAction<DispatchType> _actions;
+
+        public Observer(Observable<DispatchType> observable)
+        {
+            observable.Notify += value =>
+            {
+                if (_actions != null)
+                {
+                    _actions(ref value);
+                }
+            };
+        }
+
+        public void AddAction(ObserverAction<DispatchType> action)
+        {
+            _actions += action;
+        }
     }
 }
 

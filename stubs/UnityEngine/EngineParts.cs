@@ -11,6 +11,10 @@ namespace UnityEngine
     public enum KeyCode { }
     public sealed class ParticleSystem : Component { }
     public struct RaycastHit { }
-    public sealed class TrailRenderer : Renderer { }
+    public sealed class TrailRenderer : Renderer
+    {
+        /// <summary>Nothing is drawn, so there are no trail points to drop.</summary>
+        public void Clear() { }
+    }
     public class Texture : Object { }
 }

@@ -89,6 +89,16 @@ namespace UnityEngine
             return (T)FindObjectOfType(typeof(T));
         }
 
+        public static T[] FindObjectsOfType<T>() where T : Object
+        {
+            List<T> found = new List<T>();
+            foreach (GameObject go in FrameLoop.Objects)
+            {
+                found.AddRange(go.components.FindAll(c => c is T).ConvertAll(c => (T)(Object)c));
+            }
+            return found.ToArray();
+        }
+
         public static Object FindObjectOfType(System.Type type)
         {
             foreach (GameObject go in FrameLoop.Objects)

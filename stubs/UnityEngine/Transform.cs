@@ -12,6 +12,13 @@ namespace UnityEngine
         public Quaternion rotation { get; set; } = Quaternion.identity;
         public Vector3 localScale { get; set; } = Vector3.one;
 
+        /// <summary>The position relative to the parent's.</summary>
+        public Vector3 localPosition
+        {
+            get { return _parent == null ? position : position - _parent.position; }
+            set { position = _parent == null ? value : _parent.position + value; }
+        }
+
         public Transform parent
         {
             get { return _parent; }

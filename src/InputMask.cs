@@ -1,0 +1,10 @@
+/// <summary>
+/// The kinds of user input that can be masked.
+/// </summary>
+internal static class InputMask
+{
+	internal enum UserInputCategory
+	{
+		SimulationInputAxis
+	}
+}

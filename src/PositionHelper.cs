@@ -1,0 +1,10 @@
+/// <summary>
+/// Positions of the parts of a machine.
+/// </summary>
+internal static class PositionHelper
+{
+	public static UnityEngine.Vector3 GetPosition(ViewMotorPart part)
+	{
+		return part.T.position;
+	}
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The projectiles and their transforms kept for reuse.
+/// </summary>
+internal sealed class ProjectilePool
+{
+}

@@ -1,0 +1,8 @@
+using Svelto.ServiceLayer;
+
+/// <summary>
+/// Saves a garage slot's control settings and answers with the settings saved.
+/// </summary>
+internal interface ckt : IServiceRequest<coq>, IAnswerOnComplete<ControlSettings>
+{
+}

@@ -1,0 +1,14 @@
+/// <summary>
+/// What the save-control-settings request sends: the slot and its settings.
+/// </summary>
+internal sealed class coq
+{
+	public readonly uint slotId;
+	public readonly ControlSettings settings;
+
+	public coq(uint slotId, ControlSettings settings)
+	{
+		this.slotId = slotId;
+		this.settings = settings;
+	}
+}

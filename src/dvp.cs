@@ -1,0 +1,12 @@
+/// <summary>
+/// A source of input that the input manager reads once a frame and that passes what it reads to
+/// the listeners registered with it.
+/// </summary>
+internal interface dvp
+{
+	void RegisterListener(IInputListener listener);
+
+	void UnregisterListener(IInputListener listener);
+
+	void ReadInput();
+}

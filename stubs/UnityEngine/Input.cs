@@ -1,0 +1,22 @@
+// Stand-in for UnityEngine.Input: the named axes read this frame. The host (the example or a
+// test) sets them, as the player's keys and mouse would.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public static class Input
+    {
+        private static readonly Dictionary<string, float> _axes = new Dictionary<string, float>();
+
+        public static float GetAxis(string axisName)
+        {
+            float value;
+            return _axes.TryGetValue(axisName, out value) ? value : 0f;
+        }
+
+        public static void SetAxis(string axisName, float value)
+        {
+            _axes[axisName] = value;
+        }
+    }
+}
