@@ -31,11 +31,31 @@ internal sealed class ModeController : ConnectionController
 	}
 
 	// The lifecycle calls change no mode.
-	public void Start() { }
-	public void Stop() { }
-	public void Pause() { }
-	public void Resume() { }
-	public void Reset() { }
-	public void Enable() { }
-	public void Disable() { }
+	public void Start()
+	{
+	}
+
+	public void Stop()
+	{
+	}
+
+	public void Pause()
+	{
+	}
+
+	public void Resume()
+	{
+	}
+
+	public void Reset()
+	{
+	}
+
+	public void Enable()
+	{
+	}
+
+	public void Disable()
+	{
+	}
 }
