@@ -10,7 +10,6 @@ internal sealed partial class MainCompositionRoot
 	/// </summary>
 	partial void InstallChat()
 	{
-		_container.Bind<ConnectionController>().AsSingle<ModeController>();
 		_container.BindSelf<LocalizationChangeListener>();
 		_container.BindSelf<InputProvider>();
 		_container.Bind<ChannelHub>().AsSingle<ModeSwitchController>();

@@ -30,11 +30,11 @@ internal sealed partial class MainCompositionRoot : ICompositionRoot
 		BuildSceneObjects();
 		InstallNetwork();
 		InstallServices();
+		InstallEngines();
 		InstallChat();
 		InstallSocial();
 		InstallLobby();
 		InstallBattle();
-		InstallEngines();
 		InstallGarage();
 	}
 

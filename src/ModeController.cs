@@ -1,21 +1,22 @@
 using System;
 
 /// <summary>
-/// Holds the input mode and tells its listeners when it changes.
+/// The game mode (play, key input locked, free) and the listeners told of each change; play to
+/// begin with.
 /// </summary>
 internal sealed class ModeController : ConnectionController
 {
-	private Mode _mode;
-	private Action<Mode> _listeners;
+	private Mode _mode = Mode.Play;
+	private Action<Mode> _modeChanged = delegate { };
 
-	public void AddModeListener(Action<Mode> p0)
+	public void AddModeListener(Action<Mode> listener)
 	{
-		_listeners += p0;
+		_modeChanged += listener;
 	}
 
-	public void RemoveModeListener(Action<Mode> p0)
+	public void RemoveModeListener(Action<Mode> listener)
 	{
-		_listeners -= p0;
+		_modeChanged -= listener;
 	}
 
 	public Mode GetMode()
@@ -26,12 +27,10 @@ internal sealed class ModeController : ConnectionController
 	public void SwitchToFreeMode()
 	{
 		_mode = Mode.Free;
-		if (_listeners != null)
-		{
-			_listeners(_mode);
-		}
+		_modeChanged(_mode);
 	}
 
+	// The lifecycle calls change no mode.
 	public void Start()
 	{
 	}
