@@ -1,3 +1,9 @@
 internal struct CubeTypeID
 {
+	public readonly uint ID;
+
+	public CubeTypeID(uint id)
+	{
+		ID = id;
+	}
 }

@@ -3,7 +3,7 @@ using ExitGames.Client.Photon;
 /// <summary>
 /// Base fetch request; its alternative action does nothing.
 /// </summary>
-internal abstract class FetchCommandBase : dfb
+internal abstract class FetchCommandBase : PhotonRequest
 {
     public FetchCommandBase(string errorTitle, string errorBody, int retries) : base(errorTitle, errorBody, retries)
     {
@@ -12,12 +12,12 @@ internal abstract class FetchCommandBase : dfb
         }, StringTable2.GetString(302673061));
     }
 
-    protected override short GetStatusCode()
+    protected override short GetPriority()
     {
         return -1;
     }
 
-    protected override byte __n19a73d5896022ff18bbecd52()
+    protected override byte GetFlags()
     {
         return 0;
     }
@@ -25,12 +25,12 @@ internal abstract class FetchCommandBase : dfb
     public override void Execute()
     {
         // The command is wrapped in a tracker and handed off, not sent directly.
-        dkd.aiwh().aiwi(new RequestTracker(this));
+        TaskHost.GetInstance().BeginRequest(new RequestTracker(this));
     }
 
     protected override OperationRequest CreateRequest()
     {
-        // The request carries only the operation code, with no parameters.
-        return new OperationRequest { OperationCode = this.__nfe1be28ec0224a38a7c363e8() };
+        // The request carries only the operation code, with an empty parameter dictionary.
+        return PhotonOperationHelper.CreateRequest(this.GetOperationCode());
     }
 }

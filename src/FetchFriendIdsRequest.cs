@@ -3,13 +3,13 @@ using Svelto.ServiceLayer;
 using Svelto.Tasks;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-internal sealed class FetchFriendIdsRequest : ServiceRequest<List<int>>, IServiceRequest, IAbstractTask, ITask, IAnswerOnComplete<List<int>>, IRequestTag
+internal sealed class FetchFriendIdsRequest : PhotonAnswerRequest<List<int>>, IServiceRequest, IAbstractTask, ITask, IAnswerOnComplete<List<int>>, IRequestTag
 {
 	public FetchFriendIdsRequest() : base(StringTable2.GetString(302672491), StringTable2.GetString(302727259), 3)
 	{
 	}
 	[SpecialName]
-	protected override byte OperationCode()
+	protected override byte GetOperationCode()
 	{
 		return 118;
 	}
@@ -31,12 +31,12 @@ internal sealed class FetchFriendIdsRequest : ServiceRequest<List<int>>, IServic
 			base.Execute();
 		}
 	}
-	protected override OperationRequest CreateOperationRequest()
+	protected override OperationRequest CreateRequest()
 	{
 		return new OperationRequest
 		{
 			Parameters = new Dictionary<byte, object>(),
-			OperationCode = this.OperationCode()
+			OperationCode = this.GetOperationCode()
 		};
 	}
 	/// <summary>

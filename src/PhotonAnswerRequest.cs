@@ -21,15 +21,21 @@ abstract class PhotonAnswerRequest<T> : PhotonRequest, Svelto.ServiceLayer.IAnsw
         try {
             result = ParseResponse(response);
             // Inside the try, so a throw here also takes the error path.
-            __n9da7635c00e3336137a36475();
+            Complete();
         }
         catch (System.Exception exception) {
-            __na23bb4b0745c2a3919e15fc4(exception);
+            HandleException(exception);
             // A failed parse returns here, so succeed never runs.
             return;
         }
         if (GetAnswer() != null && GetAnswer().succeed != null) {
             GetAnswer().succeed(result);
+        }
+    }
+    protected override void HandleFailure(Svelto.ServiceLayer.ServiceBehaviour behaviour)
+	{
+        if (GetAnswer() != null && GetAnswer().failed != null) {
+            GetAnswer().failed(behaviour);
         }
     }
 }

@@ -7,10 +7,10 @@ using ExitGames.Client.Photon;
 internal sealed class RequestTracker
 {
 	protected PhotonPeerBase operationSender;
-	private bnd _request;
+	private IPhotonRequestHandler _request;
 	private string _requestId;
 
-	public RequestTracker(bnd request)
+	public RequestTracker(IPhotonRequestHandler request)
 	{
 		_requestId = Guid.NewGuid().ToString();
 		_request = request;
@@ -33,7 +33,7 @@ internal sealed class RequestTracker
 
 	public void OnFinished(bool success, Exception exception)
 	{
-		_request.__n129adc98a937c534f849eb01(success, exception);
+		_request.HandleConnectionResult(success, exception);
 	}
 
 	public void SendRequest(object sender, object args)
@@ -43,15 +43,15 @@ internal sealed class RequestTracker
 
 	public void SendRequest()
 	{
-		OperationRequest request = _request.__naa2801ff1d5306832a2c99cf();
+		OperationRequest request = _request.CreateRequest();
 		// Parameter 0 carries the tracking id; the response is matched on the same key, so both
 		// sides must use 0.
 		request.Parameters.Add(0, _requestId);
 		// A send that fails straight away is reported to the request as an exception; no response
 		// will come.
-		if (!operationSender.afdm(request, _request.__n8dd4d8533f9a95918060ff97()))
+		if (!operationSender.ExecuteOperation(request, _request.IsConnectedToServer()))
 		{
-			_request.__n0ddc1e06f0501de9ac440033(new Exception(StringTable2.GetString(302692637)));
+			_request.HandleException(new Exception(StringTable2.GetString(302692637)));
 		}
 	}
 
@@ -60,7 +60,7 @@ internal sealed class RequestTracker
 		string requestId = (string)response.Parameters[0];
 		if (_requestId == requestId)
 		{
-			_request.__ne0fd3bbef9f64f897ff03f2b(response);
+			_request.HandleResponse(response);
 			// Cleared once handled, so a second response with the same id would throw a null
 			// reference.
 			_request = null;

@@ -1,4 +1,4 @@
-internal abstract class ScheduledAction : ExecutableBase {
+internal abstract class ScheduledAction : PhotonRequest {
     public ScheduledAction(string name, string category, int order) : base(name, category, order) {
     }
     protected override short GetPriority() {

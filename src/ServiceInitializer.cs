@@ -65,7 +65,7 @@ internal sealed class ServiceInitializer : IWaitForFrameworkDestruction, IWaitFo
 
     private void RequestUserName()
     {
-        this.RequestFactory.Create<dlt>().SetAnswer(new ServiceAnswer<string>(new System.Action<string>(this.OnUserNameReceived))).Execute();
+        this.RequestFactory.Create<dlt>().SetAnswer(new ServiceAnswer<string>(new System.Action<string>(this.OnUserNameReceived), this.OnRequestFailed)).Execute();
     }
 
     private void OnUserNameReceived(string response)

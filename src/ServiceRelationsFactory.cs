@@ -62,5 +62,9 @@ using Svelto.ServiceLayer;
             AddRelation<ISocialRequest46, SocialRequest46, string>();
             AddRelation<ISocialRequest47, SocialRequest47, IDictionary<string, string>>();
             AddRelation<ISocialRequest48, SocialRequest48>();
+            AddRelation<dlt, dltImplementation>();
+            AddRelation<BuildFriendListRequest, BuildFriendListRequestImplementation>();
+            AddRelation<SetProtoniumCapRequest, SetProtoniumCapRequestImplementation>();
+            AddRelation<IRequestTag, FetchFriendIdsRequest>();
         }
     }

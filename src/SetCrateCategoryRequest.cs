@@ -23,15 +23,15 @@ sealed class SetCrateCategoryRequest : PhotonRequest, Svelto.ServiceLayer.IServi
         _category = category;
     }
 
-    protected override byte OperationCode
+    protected override byte GetOperationCode()
     {
-        get { return 74; }
+        return 74;
     }
 
-    protected override ExitGames.Client.Photon.OperationRequest BuildOperationRequest()
+    protected override ExitGames.Client.Photon.OperationRequest CreateRequest()
     {
         var request = new ExitGames.Client.Photon.OperationRequest();
-        request.OperationCode = OperationCode;
+        request.OperationCode = GetOperationCode();
         request.Parameters = new Dictionary<byte, object>()
             {
                 { 0x56, ((Loot.CrateCategory)_category).ToString() },

@@ -13,6 +13,12 @@ namespace UnityEngine
         {
             get { return false; }
         }
+
+        /// <summary>The player has no browser here: the page it would open is written to the log.</summary>
+        public static void OpenURL(string url)
+        {
+            Debug.Log("OpenURL " + url);
+        }
     }
 
     public static class Random

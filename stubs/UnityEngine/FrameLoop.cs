@@ -40,6 +40,22 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>
+        /// The player window gains or loses focus: Unity sends OnApplicationFocus to every active
+        /// script.
+        /// </summary>
+        public static void SetApplicationFocus(bool hasFocus)
+        {
+            foreach (MonoBehaviour behaviour in Live())
+            {
+                MethodInfo method = behaviour.GetType().GetMethod("OnApplicationFocus", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(bool) }, null);
+                if (method != null && !behaviour.destroyed && behaviour.isActiveAndEnabled)
+                {
+                    method.Invoke(behaviour, new object[] { hasFocus });
+                }
+            }
+        }
+
         /// <summary>Destroys every object, as Unity does when the player quits.</summary>
         public static void Quit()
         {

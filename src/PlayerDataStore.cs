@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// What the services told of the player, kept for the whole session.
+/// </summary>
+internal static class PlayerDataStore
+{
+	public static List<int> FriendIds { get; set; }
+}

@@ -1,0 +1,5 @@
+using Svelto.ServiceLayer;
+
+internal interface dlt : IServiceRequest, IAnswerOnComplete<string>
+{
+}
