@@ -4,8 +4,8 @@ internal sealed partial class MainCompositionRoot
 {
 	/// <summary>
 	/// The service requests: one factory makes them for every caller and the task host sends the
-	/// Photon ones as the ticker services its connection. The page request starts with the
-	/// program and runs whenever the window regains focus.
+	/// Photon ones as the ticker services its connection. The service initializer starts with the
+	/// program and asks for a page whenever the window regains focus.
 	/// </summary>
 	partial void InstallServices()
 	{
