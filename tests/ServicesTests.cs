@@ -143,7 +143,8 @@ public sealed class ServicesTests
             Assert.IsType<AcceptInviteRequestImplementation>(relations.Create<AcceptInviteRequest, string>("ann"));
             Assert.IsType<SocialRequest45>(relations.Create<ISocialRequest45, IDictionary<string, SocialRequest45Entry>>(new Dictionary<string, SocialRequest45Entry>()));
             Assert.IsType<AsyncLoginRequest>(relations.Create<IAsyncLoginRequest>());
-            Assert.ThrowsAny<Exception>(() => relations.Create<IRequestTag>());
+            Exception stop = Record.Exception(() => relations.Create<IRequestTag>());
+            Assert.Contains("StringTable2.GetString", stop.ToString());
         }
     }
 
