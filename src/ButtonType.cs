@@ -1,3 +1,6 @@
 internal enum ButtonType
 {
+	Confirm,
+	WeaponReorderDeleteConfirm,
+	WeaponReorderDeleteCancel
 }

@@ -71,12 +71,12 @@ sealed class EnterCodeScreenController : Svelto.ES.Legacy.IComponent, IMainMenuS
 
     public EnterCodeScreen codeScreen;
 
-    public NavigationMode GetNavigationModel()
+    public NavigationModel GetNavigationModel()
     {
         codeScreen.Show();
         // Shown listeners are invoked after the screen becomes visible.
         _activateScreenAction();
-        return NavigationMode.Default;
+        return NavigationModel.Default;
     }
 
     public bool Hide()

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 internal sealed class FrameworkEventBus
 {
 	private readonly Dictionary<int, cey> players = new Dictionary<int, cey>();
+	private readonly Dictionary<string, HubCachedRobotData> robots = new Dictionary<string, HubCachedRobotData>();
 
 	/// <summary>
 	/// Null for a player the battle has no entry for.
@@ -15,5 +16,13 @@ internal sealed class FrameworkEventBus
 		cey player;
 		players.TryGetValue(playerId, out player);
 		return player;
+	}
+
+	/// <summary>
+	/// The robot kept from the hub for its owner.
+	/// </summary>
+	public HubCachedRobotData GetRobot(string owner)
+	{
+		return robots[owner];
 	}
 }

@@ -117,7 +117,7 @@ internal sealed class GarageHandler
 			{
 				// On failure, the error handler receives ShowRenamingDialog, and the loading
 				// dialog is hidden afterwards.
-				CallbackRegistry.HandleError(g, new Action(this.ShowRenamingDialog));
+				CallbackRegistry.ShowError(g, new Action(this.ShowRenamingDialog));
 				this.Dialogs.HideLoading(StringTable2.GetString(302703165));
 			}));
 			renameRequest.Execute();

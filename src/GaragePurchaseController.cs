@@ -46,12 +46,12 @@ internal sealed class GaragePurchaseController
 	/// </summary>
 	public void SendPurchase()
 	{
-		LoadingScreen.Show(StringTable2.GetString(302658567), false);
+		LoadingScreen.ShowLoading(StringTable2.GetString(302658567), false);
 
 		PurchaseRequest request = RequestFactory.Create<PurchaseRequest>();
 		request.SetAnswer(new ServiceAnswer<PurchaseAnswer>(answer =>
 		{
-			LoadingScreen.Hide(StringTable2.GetString(302658567));
+			LoadingScreen.HideLoading(StringTable2.GetString(302658567));
 
 			// A bought slot starts empty: no bindings, no categories and cost zero.
 			PlayerSettingsData slot = new PlayerSettingsData(answer.garageSlot);
@@ -64,14 +64,14 @@ internal sealed class GaragePurchaseController
 			// The slot is added before it is selected, then order, view and listeners are updated
 			// in that sequence.
 			GarageModel.AddGarageSlot(slot);
-			GarageModel.SelectGarageSlot(answer.garageSlot);
+			GarageModel.SetCurrentGarageSlot(answer.garageSlot);
 			GarageModel.UpdateSlotOrder();
-			GarageModel.RefreshGarageView();
-			GarageModel.NotifySlotsChanged();
+			GarageModel.RefreshMachine();
+			GarageModel.RaiseGarageChanged();
 		},
 		behaviour =>
 		{
-			LoadingScreen.Hide(StringTable2.GetString(302658567));
+			LoadingScreen.HideLoading(StringTable2.GetString(302658567));
 			// On failure the error dialog gets ShowPurchaseLoading as its callback, which only
 			// reopens the loading dialog and sends nothing again.
 			CallbackRegistry.ShowError(behaviour, ShowPurchaseLoading);
@@ -81,6 +81,6 @@ internal sealed class GaragePurchaseController
 
 	private void ShowPurchaseLoading()
 	{
-		LoadingScreen.Show(StringTable2.GetString(302658567), false);
+		LoadingScreen.ShowLoading(StringTable2.GetString(302658567), false);
 	}
 }

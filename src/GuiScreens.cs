@@ -1,3 +1,8 @@
 internal enum GuiScreens
 {
+	BuildMode,
+	ManageLoadoutScreen,
+	EnterCodeScreen,
+	TestMode,
+	SimulationTutorialScreen
 }

@@ -9,11 +9,11 @@ internal interface IMainMenuState : IComponent
 	TopBarStyle GetTopBarStyle();
 	ShortCutMode GetShortCutMode();
 	bool IsFullScreen();
-	bool IsTopBarVisible();
+	bool IsPopup();
 	bool IsMenuOpen();
 	ViewStyle GetViewStyle();
 	NavigationModel GetNavigationModel();
-	bool IsLoading();
+	bool Hide();
 	void SetLoading(bool loading);
 	bool IsInputBlocked();
 }

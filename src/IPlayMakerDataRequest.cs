@@ -2,5 +2,7 @@ namespace PlayMaker
 {
 	internal interface IPlayMakerDataRequest
 	{
+		void AssignResults<T>(T results);
+		void Execute();
 	}
 }

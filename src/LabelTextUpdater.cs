@@ -23,14 +23,14 @@ internal sealed class LabelTextUpdater : IPromptAnimator
 	/// </summary>
 	public IEnumerator AnimatePrompt(GameObject target, UILabel label)
 	{
-		while (!TargetLookup.ankr(TargetType.Player, target))
+		while (!TargetLookup.HasTarget(TargetType.Player, target))
 		{
 			yield return null;
 		}
 		// Player id becomes slot index, then name key, then display text, each through its own
 		// service.
-		int slot = TargetLookup.ankt(TargetType.Player, target);
-		int slotIndex = SlotService.aber(TargetType.Player, slot);
+		int slot = TargetLookup.GetTargetId(TargetType.Player, target);
+		int slotIndex = SlotService.GetPlayerId(TargetType.Player, slot);
 		string nameKey = NameLookup.myb(slotIndex);
 		string text = TextResolver.ahed(nameKey);
 		label.text = text;

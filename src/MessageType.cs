@@ -2,5 +2,7 @@ namespace Robocraft.GUI
 {
 	internal enum MessageType
 	{
+		RefreshData,
+		SetData
 	}
 }

@@ -1,3 +1,7 @@
 internal enum NavigationModel
 {
+	None,
+	Default,
+	Handled,
+	Cancelled
 }

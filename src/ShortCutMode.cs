@@ -1,3 +1,5 @@
 internal enum ShortCutMode
 {
+	BuildShortCuts,
+	OnlyEsc
 }

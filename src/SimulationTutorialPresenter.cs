@@ -58,12 +58,12 @@ IWaitForFrameworkDestruction, Svelto.ES.Legacy.IComponent, IDependenciesInjected
 		return ShortCutMode.OnlyEsc;
 	}
 
-	public bool IsModal()
+	public bool IsFullScreen()
 	{
 		return false;
 	}
 
-	public bool IsTransparent()
+	public bool IsPopup()
 	{
 		return false;
 	}
@@ -210,7 +210,7 @@ IWaitForFrameworkDestruction, Svelto.ES.Legacy.IComponent, IDependenciesInjected
         return NavigationModel.None;
     }
 
-    public bool RequestHide()
+    public bool Hide()
     {
         _Screen.HideScreen();
         return true;

@@ -21,4 +21,17 @@ internal class StringTableBase<T> where T : StringTableBase<T>, new()
 	{
 		return Localization.Get(key);
 	}
+
+	public string language
+	{
+		get { return Localization.language; }
+	}
+
+	/// <summary>
+	/// The text of key with the text of placeholderKey in it replaced by replacement.
+	/// </summary>
+	public string GetReplaceString(string key, string placeholderKey, string replacement)
+	{
+		return GetString(key).Replace(GetString(placeholderKey), replacement);
+	}
 }

@@ -8,14 +8,14 @@ internal sealed class StyleApplier : EventBus
     private ViewStyle _style;
     private FasterList<IFrameworkDestroyable> _items = new FasterList<IFrameworkDestroyable>();
 
-    public void AddItem(IFrameworkDestroyable item)
+    public void Register(IFrameworkDestroyable item)
     {
         this._items.Add(item);
         // A newly added item takes the current style at once.
         item.SetStyle(this._style);
     }
 
-    public void RemoveItem(IFrameworkDestroyable item)
+    public void Unregister(IFrameworkDestroyable item)
     {
         // Unordered removal, so the order of the remaining items may change.
         this._items.UnorderredRemove(item);

@@ -20,6 +20,12 @@ internal sealed class TargetLookup
 		targets[target] = id;
 	}
 
+	public bool HasTarget(TargetType type, GameObject target)
+	{
+		Dictionary<GameObject, int> targets;
+		return idByObject.TryGetValue(type, out targets) && targets.ContainsKey(target);
+	}
+
 	/// <summary>
 	/// Throws for a GameObject that is not registered under the type.
 	/// </summary>

@@ -33,12 +33,12 @@ internal class TestModeScreen : IComponent, IMainMenuState, ps
         return ShortCutMode.OnlyEsc;
     }
 
-    public bool __nce612be7ecedbf384b08060c()
+    public bool IsFullScreen()
     {
         return false;
     }
 
-    public bool __ncbdf6443cada662d05199901()
+    public bool IsPopup()
     {
         return false;
     }
@@ -52,7 +52,7 @@ internal class TestModeScreen : IComponent, IMainMenuState, ps
         return false;
     }
 
-    public ViewStyle __nb751384fafa206f9ca3b2ced()
+    public ViewStyle GetViewStyle()
     {
         return ViewStyle.Default;
     }
@@ -65,17 +65,17 @@ internal class TestModeScreen : IComponent, IMainMenuState, ps
     /// <summary>
     /// Starts test mode only when the popup flow check passes; otherwise navigation is cancelled.
     /// </summary>
-    public virtual cic GetNavigationModel()
+    public virtual NavigationModel GetNavigationModel()
     {
         if (this.PopupFlow.kgg())
         {
             this.StartTestMode();
-            return cic.Handled;
+            return NavigationModel.Handled;
         }
-        return cic.Cancelled;
+        return NavigationModel.Cancelled;
     }
 
-    public bool __nffa608ed57e1584c22fe0c71()
+    public bool Hide()
     {
         return true;
     }

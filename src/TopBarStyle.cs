@@ -1,3 +1,4 @@
 internal enum TopBarStyle
 {
+	OffScreen
 }

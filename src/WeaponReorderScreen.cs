@@ -62,11 +62,11 @@ sealed class WeaponReorderScreen : Svelto.ES.Legacy.IComponent, ITickable, IMain
     /// Entering the screen rebuilds the grid from the current loadout before the view is shown, so
     /// it never displays stale slots.
     /// </summary>
-    NavigationMode IMainMenuState.GetNavigationModel()
+    NavigationModel IMainMenuState.GetNavigationModel()
     {
         ShowReorderGrid();
         _view.Show();
-        return NavigationMode.Default;
+        return NavigationModel.Default;
     }
 
     bool IMainMenuState.Hide()
@@ -125,7 +125,7 @@ sealed class WeaponReorderScreen : Svelto.ES.Legacy.IComponent, ITickable, IMain
             // && binds tighter than ||, so an active screen reopens itself no matter which screen
             // is current.
             if (ScreenNavigator.CurrentScreen() == GuiScreens.BuildMode && ScreenNavigator.CurrentShortCutMode() == ShortCutMode.BuildShortCuts || IsActive())
-                ScreenNavigator.SetScreen(GuiScreens.ManageLoadoutScreen);
+                ScreenNavigator.ShowScreen(GuiScreens.ManageLoadoutScreen);
         }
     }
 

@@ -137,17 +137,17 @@ internal sealed class XsollaWebPopup : PopupViewBase
             message = StringTable2.GetString(302680385);
         }
         string message2 = message;
-        CallbackRegistry.njk(new ConfirmationDialog(StringTableBase<StringTable>.Instance.GetString(StringTable2.GetString(302680422)), StringTableBase<StringTable>.Instance.GetString(message2)), error, true);
+        CallbackRegistry.ShowDialog(new ConfirmationDialog(StringTableBase<StringTable>.Instance.GetString(StringTable2.GetString(302680422)), StringTableBase<StringTable>.Instance.GetString(message2)), error, true);
     }
 
     private void ShowWaitingScreen()
     {
-        this.Loading.ainf(StringTable2.GetString(302680324), StringTableBase<StringTable>.Instance.GetString(StringTable2.GetString(302680343)), false);
+        this.Loading.ShowLoading(StringTable2.GetString(302680324), StringTableBase<StringTable>.Instance.GetString(StringTable2.GetString(302680343)), false);
     }
 
     private void HideWaitingScreen()
     {
-        this.Loading.aing(StringTable2.GetString(302680324));
+        this.Loading.HideLoading(StringTable2.GetString(302680324));
     }
 
     /// <summary>

@@ -1,4 +1,5 @@
 // Stand-in for NGUI's text label widget.
 public class UILabel : UnityEngine.MonoBehaviour
 {
+    public string text { get; set; }
 }

@@ -32,6 +32,19 @@ namespace Svelto.DataStructures
         public FasterList(int initialSize) : base(initialSize)
         {
         }
+
+        /// <summary>Removes the item by moving the last one into its place.</summary>
+        public bool UnorderredRemove(T item)
+        {
+            int index = IndexOf(item);
+            if (index < 0)
+            {
+                return false;
+            }
+            this[index] = this[Count - 1];
+            RemoveAt(Count - 1);
+            return true;
+        }
     }
 }
 

@@ -39,6 +39,7 @@ namespace Svelto.Tasks
 
     public interface ITaskRoutine
     {
+        void Stop();
     }
 
     /// <summary>A task that its runner advances one step at a time.</summary>

@@ -14,6 +14,11 @@ namespace Svelto.Observer
                 Notify(value);
             }
         }
+
+        public void Dispatch(ref DispatchType value)
+        {
+            Dispatch(value);
+        }
     }
 }
 

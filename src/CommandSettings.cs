@@ -1,0 +1,6 @@
+/// <summary>
+/// The settings of the match about to start.
+/// </summary>
+internal sealed class CommandSettings
+{
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+internal sealed class GenericLoadingScreen : MonoBehaviour
+{
+	public string text { get; set; }
+}

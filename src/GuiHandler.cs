@@ -1,0 +1,78 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// Shows one main menu screen at a time, and at most one screen over it. A screen with a state
+/// is asked first; a state that cancels keeps the current screen up.
+/// </summary>
+internal sealed class GuiHandler
+{
+	[Svelto.IoC.Inject]
+	internal StyleApplier Styles { private get; set; }
+
+	private readonly Dictionary<GuiScreens, IMainMenuState> _states = new Dictionary<GuiScreens, IMainMenuState>();
+	private GuiScreens _current;
+	private ShortCutMode _shortCutMode;
+	private IMainMenuState _overlay;
+
+	public void AddState(IMainMenuState state)
+	{
+		_states[state.GetCurrentScreen()] = state;
+	}
+
+	public GuiScreens CurrentScreen()
+	{
+		return _current;
+	}
+
+	public ShortCutMode CurrentShortCutMode()
+	{
+		return _shortCutMode;
+	}
+
+	public void ShowScreen(GuiScreens screen)
+	{
+		IMainMenuState next;
+		_states.TryGetValue(screen, out next);
+		if (next != null && next.GetNavigationModel() == NavigationModel.Cancelled)
+		{
+			return;
+		}
+		IMainMenuState previous;
+		if (screen != _current && _states.TryGetValue(_current, out previous))
+		{
+			previous.Hide();
+		}
+		_current = screen;
+		if (next != null)
+		{
+			_shortCutMode = next.GetShortCutMode();
+			Styles.SetStyle2(next.GetViewStyle());
+		}
+	}
+
+	public void HideScreen(GuiScreens screen)
+	{
+		IMainMenuState state;
+		if (_states.TryGetValue(screen, out state))
+		{
+			state.Hide();
+		}
+	}
+
+	public void SetOverlayScreen(GuiScreens screen)
+	{
+		_overlay = _states[screen];
+	}
+
+	/// <summary>
+	/// With hide set, the screen that was over the current one is hidden too.
+	/// </summary>
+	public void CloseOverlayScreen(bool hide)
+	{
+		if (_overlay != null && hide)
+		{
+			_overlay.Hide();
+		}
+		_overlay = null;
+	}
+}

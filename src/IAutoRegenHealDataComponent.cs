@@ -1,0 +1,9 @@
+namespace Simulation.SinglePlayer
+{
+	internal interface IAutoRegenHealDataComponent
+	{
+		float startAutoHealTime { get; set; }
+		float autoHealRate { get; set; }
+		float respawnTime { get; set; }
+	}
+}

@@ -1,0 +1,4 @@
+internal interface IFrameworkDestroyable
+{
+	void SetStyle(ViewStyle style);
+}

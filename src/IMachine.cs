@@ -1,0 +1,7 @@
+/// <summary>
+/// The robot in use.
+/// </summary>
+internal interface IMachine
+{
+	MachineLoadout CurrentProgress();
+}

@@ -1,0 +1,7 @@
+internal sealed class InputMask
+{
+	internal enum UserInputCategory
+	{
+		BuildModeInputAxis
+	}
+}

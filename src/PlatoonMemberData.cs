@@ -1,0 +1,6 @@
+internal sealed class PlatoonMemberData
+{
+	internal struct CubeReference
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using Svelto.ServiceLayer;
+
+/// <summary>
+/// Buys one more garage slot.
+/// </summary>
+internal interface PurchaseRequest : IServiceRequest, IAnswerOnComplete<PurchaseAnswer>
+{
+}

@@ -1,0 +1,6 @@
+namespace Mothership.Recycler
+{
+	internal enum RecyclerActionType
+	{
+	}
+}

@@ -1,0 +1,12 @@
+/// <summary>
+/// Remembers whether the player finished signing in to the store before it was closed.
+/// </summary>
+internal sealed class ViewManager
+{
+	public bool storeSignedIn { get; private set; }
+
+	public void ngf(bool hasFinishedAuthenticating)
+	{
+		storeSignedIn = hasFinishedAuthenticating;
+	}
+}

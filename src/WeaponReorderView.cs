@@ -1,0 +1,47 @@
+using UnityEngine;
+
+namespace Mothership
+{
+	/// <summary>
+	/// The manage-loadout screen: a button per weapon slot, the cursor that carries a picked-up
+	/// weapon and the delete confirmation.
+	/// </summary>
+	internal sealed class WeaponReorderView : MonoBehaviour
+	{
+		public WeaponReorderButton[] buttons;
+		public WeaponReorderCursor weaponCursor;
+
+		public string confirmDeleteText { get; private set; }
+		public GameObject highlighted { get; private set; }
+
+		public void Show()
+		{
+			gameObject.SetActive(true);
+		}
+
+		public void Hide()
+		{
+			gameObject.SetActive(false);
+		}
+
+		public bool IsActive()
+		{
+			return gameObject.activeSelf;
+		}
+
+		public void ShowConfirmDeleteDialog(string text)
+		{
+			confirmDeleteText = text;
+		}
+
+		public void HideConfirmDeleteDialog()
+		{
+			confirmDeleteText = null;
+		}
+
+		public void HighlightButton(GameObject button)
+		{
+			highlighted = button;
+		}
+	}
+}

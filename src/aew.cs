@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// The name key of each player in the match.
+/// </summary>
+internal sealed class aew
+{
+	private readonly Dictionary<int, string> _names = new Dictionary<int, string>();
+
+	public void SetName(int playerId, string nameKey)
+	{
+		_names[playerId] = nameKey;
+	}
+
+	public string myb(int playerId)
+	{
+		return _names[playerId];
+	}
+}

@@ -1,0 +1,9 @@
+namespace Robocraft.GUI
+{
+	/// <summary>
+	/// A GUI component's view.
+	/// </summary>
+	internal interface bui
+	{
+	}
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// Shows the player a message; there is no message box, so it goes to the log.
+/// </summary>
+internal sealed class cgw
+{
+	public void abzf(string message)
+	{
+		Utility.Console.Log(message);
+	}
+}

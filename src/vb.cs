@@ -1,0 +1,13 @@
+/// <summary>
+/// The popup flow: the player may go on to another screen while no popup is up.
+/// </summary>
+internal sealed class vb
+{
+	[Svelto.IoC.Inject]
+	internal PopupViewBase Popup { private get; set; }
+
+	public bool kgg()
+	{
+		return !Popup.IsVisible();
+	}
+}
