@@ -2,25 +2,22 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// The actions the player tapped, by input category; a tap counts during the frame it came in.
+/// The actions the player tapped, by input category; a tap is seen during the frame after it
+/// came in, as a key pressed between frames is.
 /// </summary>
 internal sealed class InputServiceManager
 {
-	private readonly HashSet<KeyValuePair<InputMask.UserInputCategory, int>> _tapped = new HashSet<KeyValuePair<InputMask.UserInputCategory, int>>();
-	private float _tappedAt = -1f;
+	private readonly Dictionary<KeyValuePair<InputMask.UserInputCategory, int>, float> _tappedAt = new Dictionary<KeyValuePair<InputMask.UserInputCategory, int>, float>();
 
 	public void TapAction(InputMask.UserInputCategory category, int action)
 	{
-		if (_tappedAt != Time.time)
-		{
-			_tapped.Clear();
-			_tappedAt = Time.time;
-		}
-		_tapped.Add(new KeyValuePair<InputMask.UserInputCategory, int>(category, action));
+		_tappedAt[new KeyValuePair<InputMask.UserInputCategory, int>(category, action)] = Time.time;
 	}
 
 	public bool isActionTapped(InputMask.UserInputCategory category, int action)
 	{
-		return _tappedAt == Time.time && _tapped.Contains(new KeyValuePair<InputMask.UserInputCategory, int>(category, action));
+		float tappedAt;
+		return _tappedAt.TryGetValue(new KeyValuePair<InputMask.UserInputCategory, int>(category, action), out tappedAt)
+			&& Time.time > tappedAt && Time.time <= tappedAt + Time.deltaTime;
 	}
 }

@@ -47,6 +47,7 @@ internal sealed partial class MainCompositionRoot
 		EnterCodeScreenController enterCode = _container.Inject(new EnterCodeScreenController());
 		enterCode.codeScreen = BuildView<EnterCodeScreen>("EnterCodeScreen");
 		screens.AddState(enterCode);
+		_container.Bind<EnterCodeScreenController>().AsInstance(enterCode);
 
 		GameObject store = new GameObject("XsollaStore");
 		store.AddComponent<XsollaEmbeddedView>();

@@ -58,6 +58,19 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>The first active GameObject with the name, or null.</summary>
+        public static GameObject Find(string name)
+        {
+            foreach (GameObject go in FrameLoop.Objects)
+            {
+                if (go.name == name && go.activeInHierarchy)
+                {
+                    return go;
+                }
+            }
+            return null;
+        }
+
         public T AddComponent<T>() where T : Component
         {
             return (T)AddComponent(typeof(T));

@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine.WWW, Unity's web request, and for the web servers it reaches: each
 // address answers from the reply that a test or the example gives it in WWW.server (the posted
-// text in, the reply text out); an address with no reply fails as an unreachable host would.
+// text in, the reply text out, null for not found); an address with no reply fails as an
+// unreachable host would.
 // The answer is there at once; a routine that yields the request reads it on the next frame.
 using System;
 using System.Collections.Generic;
@@ -18,6 +19,10 @@ namespace UnityEngine
             if (server.TryGetValue(url, out reply))
             {
                 text = reply(Encoding.UTF8.GetString(postData));
+                if (text == null)
+                {
+                    error = "404 Not Found";
+                }
             }
             else
             {
