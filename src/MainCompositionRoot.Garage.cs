@@ -8,12 +8,15 @@ internal sealed partial class MainCompositionRoot
 	private const int WeaponSlots = 5;
 
 	/// <summary>
-	/// The garage and the main menu: the language the audio speaks, the cube placement checks, the
-	/// garage slots, the menu screens with their views (built hidden), the store popup, the
-	/// simulation tutorial with the router of its node messages, and the labels.
+	/// The garage and the main menu: the audio plug-in and the language it speaks, the cube
+	/// placement checks, the garage slots, the menu screens with their views (built hidden), the
+	/// store popup, the simulation tutorial with the router of its node messages, and the labels.
 	/// </summary>
 	partial void InstallGarage()
 	{
+		GameObject audio = new GameObject("Fabric");
+		audio.AddComponent<Fabric.EventManager>();
+		audio.AddComponent<Fabric.FabricManager>();
 		_container.BindSelf<LocalizationChangeListener>();
 		_container.BindSelf<LanguageSettingsHandler>();
 		_container.Build<LanguageSettingsHandler>();

@@ -187,7 +187,7 @@ public sealed class GarageTests
                 host.RunFrames(1);
                 Assert.Null(GameObject.Find("_GenericLoadingScreen"));
                 Assert.Equal("Bolt crate", controller.codeScreen.confirmText);
-                Assert.Equal("ValidCode", Fabric.EventManager.Instance.postedEvents[Fabric.EventManager.Instance.postedEvents.Count - 1]);
+                Assert.True(Fabric.EventManager.Instance.IsEventActive("ValidCode", controller.codeScreen.gameObject));
                 Assert.Null(sent);
 
                 controller.codeScreen.OnConfirmClicked();
@@ -283,14 +283,16 @@ public sealed class GarageTests
     {
         try
         {
+            Fabric.FabricManager audio;
             using (GameHost host = new GameHost())
             {
-                Assert.Equal("English", Fabric.FabricManager.Instance.language);
+                audio = Fabric.FabricManager.Instance;
+                Assert.Equal("English", audio.language);
                 Localization.language = "French";
-                Assert.Equal("French", Fabric.FabricManager.Instance.language);
+                Assert.Equal("French", audio.language);
             }
             Localization.language = "German";
-            Assert.Equal("French", Fabric.FabricManager.Instance.language);
+            Assert.Equal("French", audio.language);
         }
         finally
         {

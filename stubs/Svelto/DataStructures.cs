@@ -33,7 +33,7 @@ namespace Svelto.DataStructures
         {
         }
 
-        /// <summary>Removes the item by moving the last one into its place.</summary>
+        /// <summary>Removes the item by moving the last item into its place.</summary>
         public bool UnorderredRemove(T item)
         {
             int index = IndexOf(item);
