@@ -15,4 +15,14 @@ internal static class GarageStatistics
 	{
 		_capActive = active;
 	}
+
+	private static readonly System.Collections.Generic.Dictionary<string, int> _garageCounts = new System.Collections.Generic.Dictionary<string, int>();
+
+	/// <summary>
+	/// A new garage slot starts its counts afresh.
+	/// </summary>
+	public static void Reset()
+	{
+		_garageCounts.Clear();
+	}
 }

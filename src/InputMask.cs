@@ -5,6 +5,7 @@ internal static class InputMask
 {
 	internal enum UserInputCategory
 	{
-		SimulationInputAxis
+		SimulationInputAxis,
+		BuildModeInputAxis
 	}
 }

@@ -1,8 +1,26 @@
+using System.Collections.Generic;
+using UnityEngine;
+
 /// <summary>
-/// Answers whether each kind of user input is let through.
+/// The actions the player tapped, by input category; a tap is seen during the frame after it
+/// came in, as a key pressed between frames is.
 /// </summary>
 internal sealed class InputServiceManager
 {
+	private readonly Dictionary<KeyValuePair<InputMask.UserInputCategory, int>, float> _tappedAt = new Dictionary<KeyValuePair<InputMask.UserInputCategory, int>, float>();
+
+	public void TapAction(InputMask.UserInputCategory category, int action)
+	{
+		_tappedAt[new KeyValuePair<InputMask.UserInputCategory, int>(category, action)] = Time.time;
+	}
+
+	public bool isActionTapped(InputMask.UserInputCategory category, int action)
+	{
+		float tappedAt;
+		return _tappedAt.TryGetValue(new KeyValuePair<InputMask.UserInputCategory, int>(category, action), out tappedAt)
+			&& Time.time > tappedAt && Time.time <= tappedAt + Time.deltaTime;
+	}
+
 	/// <summary>
 	/// Nothing in the game masks a category, so every input is let through.
 	/// </summary>

@@ -66,5 +66,6 @@ using Svelto.ServiceLayer;
             AddRelation<BuildFriendListRequest, BuildFriendListRequestImplementation>();
             AddRelation<SetProtoniumCapRequest, SetProtoniumCapRequestImplementation>();
             AddRelation<IRequestTag, FetchFriendIdsRequest>();
+            AddRelation<ckt, cktImplementation, coq>();
         }
     }

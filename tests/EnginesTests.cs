@@ -341,7 +341,9 @@ public sealed class EnginesTests
             PlayerSettingsData slot = new PlayerSettingsData(7);
             slot.controls.verticalStrafing = true;
             presenter.LoadSettings(new FasterList<PlayerSettingsData> { slot });
-            host.container.Build<GarageStore>().SelectGarageSlot(7);
+            GarageStore garage = host.container.Build<GarageStore>();
+            garage.SetCurrentGarageSlot(7);
+            garage.RaiseGarageChanged();
             presenter.Show(7);
             RobotSettingsView view = UnityEngine.Object.FindObjectOfType<RobotSettingsView>();
             Assert.True(view.gameObject.activeSelf);

@@ -12,4 +12,20 @@ public static class Localization
     {
         return key;
     }
+
+    private static string _language = "English";
+
+    /// <summary>Setting it loads the language, then calls onLocalize.</summary>
+    public static string language
+    {
+        get { return _language; }
+        set
+        {
+            _language = value;
+            if (onLocalize != null)
+            {
+                onLocalize();
+            }
+        }
+    }
 }
