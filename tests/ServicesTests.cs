@@ -40,6 +40,16 @@ public sealed class ServicesTests
     }
 
     [Fact]
+    public void AnInjectedPageCommandOpensItsPage()
+    {
+        using (GameHost host = new GameHost())
+        {
+            host.container.Build<CommandFactory>().Build<InjectedPageCommand>().Inject("store").Execute();
+            Assert.Contains("OpenURL store", host.Log);
+        }
+    }
+
+    [Fact]
     public void TheFriendListIsFetchedOnceForEveryHandler()
     {
         PhotonServer.Clear();
