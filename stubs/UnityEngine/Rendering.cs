@@ -1,5 +1,5 @@
 // Stand-in for Unity's rendering objects: a material holds its shader's float properties, a
-// renderer its material, a texture its size. Nothing is drawn.
+// renderer its material. Nothing is drawn.
 using System.Collections.Generic;
 
 namespace UnityEngine
