@@ -7,12 +7,12 @@ using Svelto.IoC;
 using UnityEngine;
 
 /// <summary>
-/// Spawns the three capture points from SpawnDataType, whose entityIds, positions and rotations
+/// Spawns the three capture points from CapturePointData, whose entityIds, positions and rotations
 /// arrays must have at least three entries indexed by CapturePointId.
 /// </summary>
 internal sealed class CapturePointSpawnCommand : ICommand, Svelto.Command.Dispatcher.IInjectableCommand, IInjectableCommand<object>
 {
-	private SpawnDataType       _spawnData;
+	private CapturePointData    _spawnData;
 	private IGameObjectFactory  _gameObjectFactory;
 	private TargetLookup        _entityRegistry;
 	private TargetRegistry      _targetRegistry;
@@ -44,7 +44,7 @@ internal sealed class CapturePointSpawnCommand : ICommand, Svelto.Command.Dispat
 
 	public ICommand Inject(object value)
 	{
-		_spawnData = value as SpawnDataType;
+		_spawnData = value as CapturePointData;
 		return this;
 	}
 

@@ -12,9 +12,9 @@ internal sealed class CubeDestroyedAudioHandler : IWaitForFrameworkDestruction, 
 {
 	void IDependenciesInjectedListener.OnDependenciesInjected()
 	{
-		EventBus.ajmp(OnCubesDestroyed);
+		EventBus.AddCubesDestroyedListener(OnCubesDestroyed);
 		EventBus.ajmn(OnMachineDestroyed);
-		EventBus.ajml(HandleInstancePair);
+		EventBus.AddTargetKilledListener(HandleInstancePair);
 		audioObjectFactory = delegate()
 		{
 			return AudioObjectPool.AddRecycleOnDisableForAudio();
@@ -26,9 +26,9 @@ internal sealed class CubeDestroyedAudioHandler : IWaitForFrameworkDestruction, 
 
 	void Svelto.Context.IWaitForFrameworkDestruction.OnFrameworkDestroyed()
 	{
-		EventBus.ajmq(OnCubesDestroyed);
+		EventBus.RemoveCubesDestroyedListener(OnCubesDestroyed);
 		EventBus.ajmo(OnMachineDestroyed);
-		EventBus.ajmm(HandleInstancePair);
+		EventBus.RemoveTargetKilledListener(HandleInstancePair);
 	}
 
 	[Inject]
@@ -56,7 +56,7 @@ internal sealed class CubeDestroyedAudioHandler : IWaitForFrameworkDestruction, 
 		{
 			// A player target gets an unpositioned sound; others get one at their machine's centre
 			// of mass.
-			if (WeaponTargetChecker.agwr(TargetType.Player, instanceId))
+			if (WeaponTargetChecker.IsTargetOfType(TargetType.Player, instanceId))
 			{
 				Fabric.EventManager.Instance.PostEvent(StringTable2.GetString(302743371), Fabric.EventAction.PlaySound);
 			}
@@ -69,7 +69,7 @@ internal sealed class CubeDestroyedAudioHandler : IWaitForFrameworkDestruction, 
 
 	private void PlayEventAtMachine(int instanceID)
 	{
-		int playerIDFromPlayerInstanceID = TeamResolver.abet(TargetType.Player, instanceID);
+		int playerIDFromPlayerInstanceID = TeamResolver.GetPlayerId(TargetType.Player, instanceID);
 		Rigidbody rigidbody = RigidbodyLookup.aglk(TargetType.Player, playerIDFromPlayerInstanceID);
 		GameObject gameObject = SpawnAudioObject(rigidbody.worldCenterOfMass);
 		Fabric.EventManager.Instance.PostEvent(StringTable2.GetString(302743410), Fabric.EventAction.PlaySound, gameObject);
@@ -77,19 +77,19 @@ internal sealed class CubeDestroyedAudioHandler : IWaitForFrameworkDestruction, 
 
 	private void OnCubesDestroyed(BatchUpdateData impacts)
 	{
-		// Batches flagged by zgt or with no blocks play nothing; the sound is placed at the first
+		// Final batches or batches with no blocks play nothing; the sound is placed at the first
 		// block only.
-		if (!impacts.zgt && impacts.zgv.Count > 0)
+		if (!impacts.isFinal && impacts.cubes.Count > 0)
 		{
-			GameObject gameObject = SpawnAudioObjectAtBlock(impacts.zgy, impacts.zgv[0]);
-			PlayCubesDestroyedSound(impacts.zgv.Count, gameObject);
+			GameObject gameObject = SpawnAudioObjectAtBlock(impacts.zgy, impacts.cubes[0]);
+			PlayCubesDestroyedSound(impacts.cubes.Count, gameObject);
 		}
 	}
 
 	private void OnMachineDestroyed(int instanceID)
 	{
-		int playerIDFromPlayerInstanceID = TeamResolver.abet(TargetType.Player, instanceID);
-		IMachineGridView machineGrid = BlockLookup.nln(TargetType.Player, playerIDFromPlayerInstanceID);
+		int playerIDFromPlayerInstanceID = TeamResolver.GetPlayerId(TargetType.Player, instanceID);
+		IMachineGridView machineGrid = BlockLookup.GetMachineGrid(TargetType.Player, playerIDFromPlayerInstanceID);
 		HashSet<BlockInfo> blocks = machineGrid.__ncba3c0a1693f87fc463b68be();
 		Rigidbody rigidbody = RigidbodyLookup.aglk(TargetType.Player, playerIDFromPlayerInstanceID);
 		GameObject gameObject = SpawnAudioObject(rigidbody.worldCenterOfMass);
@@ -98,7 +98,7 @@ internal sealed class CubeDestroyedAudioHandler : IWaitForFrameworkDestruction, 
 
 	private GameObject SpawnAudioObjectAtBlock(Rigidbody body, BlockInfo impact)
 	{
-		Vector3 position = BlockPositionCalculator.wza(impact.zsr, body, TargetType.Player);
+		Vector3 position = BlockPositionCalculator.wza(impact.GridPosition, body, TargetType.Player);
 		GameObject gameObject = SpawnAudioObject(position);
 		return gameObject;
 	}

@@ -5,4 +5,5 @@ using UnityEngine;
 /// </summary>
 internal sealed class CubeInstance : MonoBehaviour
 {
+	public CubeTypeID cubeType;
 }

@@ -1,3 +1,4 @@
 internal sealed class CubeTypeData
 {
+	public bool isBatchable;
 }

@@ -2,19 +2,73 @@ using System;
 
 /// <summary>
 /// Tells its listeners when a target is killed: the killer's id and the killed part's id (0 for
-/// the target itself).
+/// the target itself); when a machine is destroyed, by its instance id; and when a batch of cubes
+/// is destroyed or removed.
 /// </summary>
 internal sealed class EventBus2
 {
 	private Action<int, int> _onTargetKilled = delegate { };
+	private Action<int> _onMachineDestroyed = delegate { };
+	private Action<BatchUpdateData> _onCubesDestroyed = delegate { };
+	private Action<BatchUpdateData> _onCubesRemoved = delegate { };
 
 	public void AddTargetKilledListener(Action<int, int> listener)
 	{
 		_onTargetKilled += listener;
 	}
 
+	public void RemoveTargetKilledListener(Action<int, int> listener)
+	{
+		_onTargetKilled -= listener;
+	}
+
 	public void DispatchTargetKilled(int senderId, int componentId)
 	{
 		_onTargetKilled(senderId, componentId);
+	}
+
+	public void ajmn(Action<int> listener)
+	{
+		_onMachineDestroyed += listener;
+	}
+
+	public void ajmo(Action<int> listener)
+	{
+		_onMachineDestroyed -= listener;
+	}
+
+	public void DispatchMachineDestroyed(int instanceId)
+	{
+		_onMachineDestroyed(instanceId);
+	}
+
+	public void AddCubesDestroyedListener(Action<BatchUpdateData> listener)
+	{
+		_onCubesDestroyed += listener;
+	}
+
+	public void RemoveCubesDestroyedListener(Action<BatchUpdateData> listener)
+	{
+		_onCubesDestroyed -= listener;
+	}
+
+	public void DispatchCubesDestroyed(BatchUpdateData batch)
+	{
+		_onCubesDestroyed(batch);
+	}
+
+	public void AddCubesRemovedListener(Action<BatchUpdateData> listener)
+	{
+		_onCubesRemoved += listener;
+	}
+
+	public void RemoveCubesRemovedListener(Action<BatchUpdateData> listener)
+	{
+		_onCubesRemoved -= listener;
+	}
+
+	public void DispatchCubesRemoved(BatchUpdateData batch)
+	{
+		_onCubesRemoved(batch);
 	}
 }

@@ -43,6 +43,10 @@ internal interface IMachineGridView
 	/// </summary>
 	HashSet<BlockInfo> GetSelectedCells();
 	HashSet<BlockInfo> GetHighlightedCells();
+	/// <summary>
+	/// The blocks of every occupied cell.
+	/// </summary>
+	HashSet<BlockInfo> __ncba3c0a1693f87fc463b68be();
 	void HighlightCell(BlockInfo block);
 	void UnhighlightCell(BlockInfo block);
 	int GetCellCount();

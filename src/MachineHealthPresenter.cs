@@ -20,7 +20,7 @@ internal sealed class MachineHealthPresenter : IWaitForFrameworkDestruction, IDe
     {
         // Subscriptions here must match the unsubscriptions in OnFrameworkDestroyed, which build
         // equal delegates from the same methods.
-        MessageDispatcher.Subscribe(new Action<BatchUpdateData>(OnBatchUpdate));
+        MessageDispatcher.AddCubesDestroyedListener(new Action<BatchUpdateData>(OnBatchUpdate));
         WeaponEvents.RegisterOnDamage(new Action<int, int, FasterList<BlockInfo>, TargetType>(OnBlocksChanged));
         WeaponEvents.RegisterOnHeal(new Action<int, int, FasterList<BlockInfo>, TargetType>(OnBlocksChanged));
         SetShaderKeywords();
@@ -62,15 +62,13 @@ internal sealed class MachineHealthPresenter : IWaitForFrameworkDestruction, IDe
 
     void OnBlocksChanged(int shooterId, int targetId, FasterList<BlockInfo> blocks, TargetType targetType)
     {
-        UpdateHealth(shooterId, targetId, blocks);
+        UpdateHealth(shooterId, targetId, blocks, targetType);
     }
 
-    void UpdateHealth(int shooterId, int targetId, FasterList<BlockInfo> blocks)
+    void UpdateHealth(int shooterId, int targetId, FasterList<BlockInfo> blocks, TargetType targetType)
     {
-        // The target is always looked up as a player machine, whatever target type the event
-        // carried.
-        int machineId = MachineLookup.GetMachineId(TargetType.Player, targetId);
-        IMachineGridView grid = MachineRegistry.GetMachineGrid(TargetType.Player, machineId);
+        int machineId = MachineLookup.GetPlayerId(targetType, targetId);
+        IMachineGridView grid = MachineRegistry.GetMachineGrid(targetType, machineId);
         UpdateHealth(grid, blocks);
     }
 
@@ -103,12 +101,12 @@ internal sealed class MachineHealthPresenter : IWaitForFrameworkDestruction, IDe
 
     void OnBatchUpdate(BatchUpdateData data)
     {
-        UpdateHealth(data.Grid, data.Blocks);
+        UpdateHealth(data.Grid, data.cubes);
     }
 
     public void OnFrameworkDestroyed()
     {
-        MessageDispatcher.Unsubscribe(new Action<BatchUpdateData>(OnBatchUpdate));
+        MessageDispatcher.RemoveCubesDestroyedListener(new Action<BatchUpdateData>(OnBatchUpdate));
         WeaponEvents.UnregisterOnDamage(new Action<int, int, FasterList<BlockInfo>, TargetType>(OnBlocksChanged));
         WeaponEvents.UnregisterOnHeal(new Action<int, int, FasterList<BlockInfo>, TargetType>(OnBlocksChanged));
     }

@@ -2,11 +2,12 @@ using System.Collections.Generic;
 using Simulation.Hardware.Weapons;
 
 /// <summary>
-/// The player that each spawned target belongs to.
+/// The player that each spawned target belongs to, and the spawned target of each player.
 /// </summary>
 internal sealed class MachineLookupService
 {
 	private readonly Dictionary<TargetType, Dictionary<int, int>> playerBySpawnedId = new Dictionary<TargetType, Dictionary<int, int>>();
+	private readonly Dictionary<(TargetType, int), int> spawnedIdByPlayer = new Dictionary<(TargetType, int), int>();
 
 	public void AddPlayer(TargetType type, int spawnedId, int playerId)
 	{
@@ -17,6 +18,11 @@ internal sealed class MachineLookupService
 			playerBySpawnedId[type] = players;
 		}
 		players[spawnedId] = playerId;
+	}
+
+	public void abes(TargetType type, int playerId, int spawnedId)
+	{
+		spawnedIdByPlayer[(type, playerId)] = spawnedId;
 	}
 
 	public int GetPlayerId(TargetType type, int spawnedId)

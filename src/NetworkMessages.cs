@@ -22,10 +22,34 @@ internal sealed class BrawlGameModeSettingsMsg : SerializableMessageBase
 	}
 }
 
+/// <summary>
+/// The capture points of the match, near first: for each, its entity id, position and rotation.
+/// </summary>
 internal sealed class CapturePointData : SerializableMessageBase
 {
+	public int[] entityIds;
+	public UnityEngine.Vector3[] positions;
+	public UnityEngine.Quaternion[] rotations;
+
 	public CapturePointData(byte[] data) : base(data)
 	{
+	}
+
+	public override void Deserialize(byte[] data)
+	{
+		int count = data.Length / 32;
+		entityIds = new int[count];
+		positions = new UnityEngine.Vector3[count];
+		rotations = new UnityEngine.Quaternion[count];
+		using (System.IO.BinaryReader reader = new System.IO.BinaryReader(new System.IO.MemoryStream(data)))
+		{
+			for (int i = 0; i < count; i++)
+			{
+				entityIds[i] = reader.ReadInt32();
+				positions[i] = new UnityEngine.Vector3(reader.ReadSingle(), reader.ReadSingle(), reader.ReadSingle());
+				rotations[i] = new UnityEngine.Quaternion(reader.ReadSingle(), reader.ReadSingle(), reader.ReadSingle(), reader.ReadSingle());
+			}
+		}
 	}
 }
 
@@ -323,10 +347,22 @@ internal sealed class SpawnPointMsg : SerializableMessageBase
 	}
 }
 
+/// <summary>
+/// An object to spawn: its object id, four bytes, then its grid cell, one byte an axis.
+/// </summary>
 internal sealed class SpawnRequestData : SerializableMessageBase
 {
+	public int lwy;
+	public Byte3 lwz;
+
 	public SpawnRequestData(byte[] data) : base(data)
 	{
+	}
+
+	public override void Deserialize(byte[] data)
+	{
+		lwy = System.BitConverter.ToInt32(data, 0);
+		lwz = new Byte3(data[4], data[5], data[6]);
 	}
 }
 
@@ -344,10 +380,34 @@ internal sealed class SurrenderMsg : SerializableMessageBase
 	}
 }
 
+/// <summary>
+/// The team bases of the match: the armor of their blocks, then each team's base position and
+/// rotation, team 0 first.
+/// </summary>
 internal sealed class TeamBaseDataMessage : SerializableMessageBase
 {
+	public int mxu;
+	public UnityEngine.Vector3[] mxs;
+	public UnityEngine.Quaternion[] mxt;
+
 	public TeamBaseDataMessage(byte[] data) : base(data)
 	{
+	}
+
+	public override void Deserialize(byte[] data)
+	{
+		int teams = (data.Length - 4) / 28;
+		mxs = new UnityEngine.Vector3[teams];
+		mxt = new UnityEngine.Quaternion[teams];
+		using (System.IO.BinaryReader reader = new System.IO.BinaryReader(new System.IO.MemoryStream(data)))
+		{
+			mxu = reader.ReadInt32();
+			for (int i = 0; i < teams; i++)
+			{
+				mxs[i] = new UnityEngine.Vector3(reader.ReadSingle(), reader.ReadSingle(), reader.ReadSingle());
+				mxt[i] = new UnityEngine.Quaternion(reader.ReadSingle(), reader.ReadSingle(), reader.ReadSingle(), reader.ReadSingle());
+			}
+		}
 	}
 }
 

@@ -3,6 +3,7 @@ using Simulation.Hardware.Weapons;
 using Svelto.Context;
 using Svelto.IoC;
 using System.Collections;
+using Svelto.Tasks;
 using UnityEngine;
 
 /// <summary>
@@ -12,13 +13,13 @@ internal sealed class RespawnHealEffectHandler : IWaitForFrameworkDestruction, I
 {
     void IDependenciesInjectedListener.OnDependenciesInjected()
     {
-        this.EventBus.abpk(new System.Action<TargetHitData>(this.ShowHealEffect));
+        this.EventBus.AddTargetHitListener(new System.Action<TargetHitData>(this.ShowHealEffect));
         this.TimeService.tkt(new System.Action<float, float>(this.OnHealDurationChanged));
     }
 
     void IWaitForFrameworkDestruction.OnFrameworkDestroyed()
     {
-        this.EventBus.abpl(new System.Action<TargetHitData>(this.ShowHealEffect));
+        this.EventBus.RemoveTargetHitListener(new System.Action<TargetHitData>(this.ShowHealEffect));
         this.TimeService.tku(new System.Action<float, float>(this.OnHealDurationChanged));
     }
 
@@ -174,8 +175,8 @@ internal sealed class RespawnHealEffectHandler : IWaitForFrameworkDestruction, I
     {
         GameObject effect;
         // The friendly or enemy prefab is chosen by whether the player is on the local side.
-        int playerLocalId = this.TargetRegistry.abet(TargetType.Player, arg.fwp);
-        if (this.TeamRegistry.agwy(TargetType.Player, arg.fwp))
+        int playerLocalId = this.TargetRegistry.GetPlayerId(TargetType.Player, arg.targetId);
+        if (this.TeamRegistry.agwy(TargetType.Player, arg.targetId))
         {
             // Pool names are the prefab names; the factory runs only when the pool is empty.
             effect = this.EffectPool.Use(this.healEffectData.respawnHealEffectPrefab.name, () => this.EffectPool.AddRecycleOnDisableForGameObject(this.healEffectData.respawnHealEffectPrefab, true, true));
@@ -198,7 +199,7 @@ internal sealed class RespawnHealEffectHandler : IWaitForFrameworkDestruction, I
         effect.SetActive(true);
         // Resets the end flag because pooled effects may keep it from an earlier use.
         component.SetBool(StringTable2.GetString(302718553), false);
-        TaskRunner.Instance.Run(this.RunHealEffect(Time.timeSinceLevelLoad, arg.fwp, effect, component));
+        TaskRunner.Instance.Run(this.RunHealEffect(Time.timeSinceLevelLoad, arg.targetId, effect, component));
     }
 
     /// <summary>

@@ -6,8 +6,8 @@ using Svelto.Factories;
 using Svelto.IoC;
 
 /// <summary>
-/// Spawns and registers both team bases. The payload must be an aeu whose position and rotation
-/// arrays are indexed by team 0 and 1.
+/// Spawns and registers both team bases. The payload must be a TeamBaseDataMessage whose position
+/// and rotation arrays are indexed by team 0 and 1.
 /// </summary>
 internal sealed class SpawnBaseCommand : ICommand, IInjectableCommand, IInjectableCommand<object>
 {
@@ -221,7 +221,7 @@ internal sealed class SpawnBaseCommand : ICommand, IInjectableCommand, IInjectab
         }
     }
 
-    private aeu spawnData;
+    private TeamBaseDataMessage spawnData;
     private MachineLookupService baseTeamRegistry;
     private ProjectilePool baseTransformRegistry;
     private dzr damageRegistry;
@@ -240,7 +240,7 @@ internal sealed class SpawnBaseCommand : ICommand, IInjectableCommand, IInjectab
 
     public ICommand Inject(object value)
     {
-        this.spawnData = (value as aeu);
+        this.spawnData = (value as TeamBaseDataMessage);
         return this;
     }
 
@@ -301,14 +301,14 @@ internal sealed class SpawnBaseCommand : ICommand, IInjectableCommand, IInjectab
         // two bases.
         int baseId = factionServerType;
         info.abdz = baseId;
-        this.BaseTeamRegistry.abem(TargetType.TeamBase, factionServerType, baseId);
+        this.BaseTeamRegistry.AddPlayer(TargetType.TeamBase, factionServerType, baseId);
         this.BaseTeamRegistry.abes(TargetType.TeamBase, factionServerType, baseId);
         this.BaseTransformRegistry.aguk(TargetType.TeamBase, baseId, info.abdu);
-        this.TargetResolver.ankp(TargetType.TeamBase, baseId, info.abds);
+        this.TargetResolver.AddTarget(TargetType.TeamBase, baseId, info.abds);
         this.ColliderRegistry.agli(TargetType.TeamBase, baseId, info.abdq[0].agin);
         this.BaseHealthRegistry.nll(TargetType.TeamBase, baseId, info.abdw);
         this.TeamStateRegistry.rch(TargetType.TeamBase, factionServerType);
-        this.BaseOwnershipRegistry.agws(TargetType.TeamBase, factionServerType, factionServerType);
+        this.BaseOwnershipRegistry.RegisterTarget(TargetType.TeamBase, factionServerType, factionServerType);
     }
 
     private void AttachTeamMarker(bool isEnemy, UnityEngine.Transform cubeBase)

@@ -24,7 +24,7 @@ internal sealed class TargetSelectionCommand : ICommand, Svelto.Command.Dispatch
 	{
 		// Whether the target is a player picks which of the two cooldown values is applied to the
 		// same entry.
-		if (TargetingService.agwr(TargetType.Player, _dependency.aife))
+		if (TargetingService.IsTargetOfType(TargetType.Player, _dependency.aife))
 		{
 			ProjectileService.xti(_dependency.aiff, ProjectileService.xsk());
 		}

@@ -2,6 +2,8 @@ namespace Simulation.Hardware.Weapons
 {
 	internal enum TargetType
 	{
-		Player
+		Player,
+		TeamBase,
+		CapturePoint
 	}
 }

@@ -59,7 +59,7 @@ internal class TeamBaseRewardsController : IWaitForFrameworkDestruction, IDepend
 		// sends.
 		_protoniumDestroyedData = new TeamBaseProtoniumDestroyedData(0);
 		BaseEvents.AddCubesDestroyedListener(OnCubesDestroyed);
-		WeaponEvents.AddCubesHitListener(OnCubesHit);
+		WeaponEvents.RegisterOnDamage(OnCubesHit);
 		PlayerSpawnEvents.AddTargetHitListener(OnTargetHit);
 		BaseEvents.AddCubesRemovedListener(OnCubesRemoved);
 	}
@@ -68,7 +68,7 @@ internal class TeamBaseRewardsController : IWaitForFrameworkDestruction, IDepend
 	{
 		WorldSwitchEvents.RemoveModeChangedListener(OnWorldSwitchModeChanged);
 		BaseEvents.RemoveCubesDestroyedListener(OnCubesDestroyed);
-		WeaponEvents.RemoveCubesHitListener(OnCubesHit);
+		WeaponEvents.UnregisterOnDamage(OnCubesHit);
 		PlayerSpawnEvents.RemoveTargetHitListener(OnTargetHit);
 		BaseEvents.RemoveCubesRemovedListener(OnCubesRemoved);
 	}
@@ -133,7 +133,7 @@ internal class TeamBaseRewardsController : IWaitForFrameworkDestruction, IDepend
 			_protoniumDestroyedData.SetCubeCount(data.cubes.Count);
 			_protoniumDestroyedData.SetPlayerId(data.playerId);
 			_protoniumDestroyedData.SetCubeTypeId(data.cubes[0].GetCube().cubeType.ID);
-			NetworkEventSender.SendEventToServer(RCNetwork.Events.NetworkEvent.AwardTeamBaseProtoniumDestroyedRequest, _protoniumDestroyedData);
+			NetworkEventSender.DispatchEvent(RCNetwork.Events.NetworkEvent.AwardTeamBaseProtoniumDestroyedRequest, _protoniumDestroyedData);
 		}
 	}
 

@@ -22,7 +22,7 @@ using Svelto.IoC;
 
         void IDependenciesInjectedListener.OnDependenciesInjected()
         {
-            uint localTeamId = menuNavigator.GetLocalTeamId();
+            uint localTeamId = menuNavigator.GetLocalTeam();
             HashSet<int> teamIds = menuNavigator.GetTeamIds();
             foreach (int teamId in teamIds)
             {

@@ -1,4 +1,5 @@
 internal enum ViewStyle
 {
-	Default
+	Default,
+	Hidden
 }

@@ -39,6 +39,17 @@ namespace Fabric
             return _active.Remove(sound);
         }
 
+        /// <summary>An event that plays on no particular object.</summary>
+        public bool PostEvent(string eventName, EventAction eventAction)
+        {
+            return PostEvent(eventName, eventAction, null, null);
+        }
+
+        public bool PostEvent(string eventName, EventAction eventAction, GameObject parentGameObject)
+        {
+            return PostEvent(eventName, eventAction, null, parentGameObject);
+        }
+
         public bool IsEventActive(string eventName, GameObject parentGameObject)
         {
             return _active.Contains(new KeyValuePair<string, GameObject>(eventName, parentGameObject));

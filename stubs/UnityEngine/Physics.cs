@@ -6,6 +6,8 @@ namespace UnityEngine
 {
     public class Collider : Component
     {
+        /// <summary>A disabled collider is not collided with.</summary>
+        public bool enabled { get; set; } = true;
     }
 
     public sealed class Rigidbody : Component
@@ -14,6 +16,13 @@ namespace UnityEngine
         public Vector3 worldCenterOfMass
         {
             get { return transform.position; }
+        }
+
+        /// <summary>The body moves its transform.</summary>
+        public Vector3 position
+        {
+            get { return transform.position; }
+            set { transform.position = value; }
         }
     }
 

@@ -19,6 +19,13 @@ namespace UnityEngine
             set { position = _parent == null ? value : _parent.position + value; }
         }
 
+        /// <summary>The rotation relative to the parent's.</summary>
+        public Quaternion localRotation
+        {
+            get { return _parent == null ? rotation : Quaternion.Inverse(_parent.rotation) * rotation; }
+            set { rotation = _parent == null ? value : _parent.rotation * value; }
+        }
+
         public Transform parent
         {
             get { return _parent; }

@@ -1,0 +1,7 @@
+namespace Simulation.BattleArena.CapturePoint
+{
+	internal enum CaptureState
+	{
+		Neutral
+	}
+}

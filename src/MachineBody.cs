@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// One rigid part of a machine: its body and the object that carries it.
+/// </summary>
+internal sealed class MachineBody
+{
+	public Rigidbody agin;
+	public GameObject agio;
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// The resources tracked in the local player's life.
+/// </summary>
+internal sealed class ResourceTrackerService
+{
+	public void Reset()
+	{
+	}
+}

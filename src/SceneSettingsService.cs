@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using Simulation.Hardware.Weapons;
+
+/// <summary>
+/// The targets that are in the arena, spawned and not yet gone.
+/// </summary>
+internal sealed class SceneSettingsService
+{
+	private readonly HashSet<(TargetType, int)> spawned = new HashSet<(TargetType, int)>();
+
+	public void rch(TargetType type, int id)
+	{
+		spawned.Add((type, id));
+	}
+
+	public bool rcj(TargetType type, int id)
+	{
+		return spawned.Contains((type, id));
+	}
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// The target that an event is about.
+/// </summary>
+internal sealed class TargetHitData
+{
+	public int targetId;
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// The armor that a team's base blocks get.
+/// </summary>
+internal sealed class brp
+{
+	public int xpb;
+}
