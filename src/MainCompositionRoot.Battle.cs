@@ -1,8 +1,7 @@
-using Svelto.Context;
 using Svelto.DataStructures;
 using UnityEngine;
 
-internal sealed partial class MainCompositionRoot : IWaitForFrameworkInitialization
+internal sealed partial class MainCompositionRoot
 {
 	/// <summary>
 	/// The battle: the registries of the targets in play, the battle's events, the team bases built
@@ -44,17 +43,10 @@ internal sealed partial class MainCompositionRoot : IWaitForFrameworkInitializat
 		_container.BindSelf<CubeDestroyedAudioHandler>();
 		_container.BindSelf<RespawnHealEffectHandler>();
 		_container.BindSelf<TeamBaseStatsPresenter>();
+		// The machine health presenter reads its shader keywords while it is built, so it is built
+		// by whoever first asks for it.
 		_container.BindSelf<MachineHealthPresenter>();
-		_contextNotifier.AddFrameworkInitializationListener(this);
-	}
 
-	/// <summary>
-	/// The battle's listeners inject services that the later parts bind, so they are built once
-	/// every part has bound its own. The machine health presenter reads its shader keywords while
-	/// it is built, so it is built by whoever first asks for it.
-	/// </summary>
-	void IWaitForFrameworkInitialization.OnFrameworkInitialized()
-	{
 		_container.Build<TeamBaseRewardsController>();
 		_container.Build<CubeDestroyedAudioHandler>();
 		RespawnHealEffectData healEffects = new RespawnHealEffectData();

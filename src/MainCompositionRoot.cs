@@ -34,8 +34,8 @@ internal sealed partial class MainCompositionRoot : ICompositionRoot
 		InstallChat();
 		InstallSocial();
 		InstallLobby();
-		InstallBattle();
 		InstallGarage();
+		InstallBattle();
 	}
 
 	// Each area of the game joins its classes in its own part of the root.

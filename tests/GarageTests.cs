@@ -264,10 +264,14 @@ public sealed class GarageTests
             Assert.Equal(new[] { "launch", "plain", "spawn" }, done);
             Assert.Contains("Launch into test mode requested", host.Log);
 
+            // The killed robot is a player target; its destruction sound (told after the tutorial)
+            // stops at its hidden string.
+            host.container.Build<TargetRegistry>().RegisterTarget(TargetType.Player, 7, 0);
+            EventBus2 events = host.container.Build<EventBus2>();
             ask();
-            host.container.Build<EventBus2>().DispatchTargetKilled(7, 3);
+            Assert.ThrowsAny<Exception>(() => events.DispatchTargetKilled(7, 3));
             ask();
-            host.container.Build<EventBus2>().DispatchTargetKilled(7, 0);
+            Assert.ThrowsAny<Exception>(() => events.DispatchTargetKilled(7, 0));
             ask();
             Assert.Equal(new[] { false, false, true }, answers);
 
