@@ -78,13 +78,13 @@ internal sealed class ClanSearchTab : axk
             case MessageType.OnFocus:
                 // The current shortcut mode is saved before keyboard shortcuts are blocked, so
                 // typing in the field does not trigger them.
-                this._previousShortCutMode = this.ShortCutService.__ncbcb6ef6d77be2dd76c853c9();
-                this.ShortCutService.__nb810a49c64670bde5b07b3b6(ShortCutMode.NoKeyboardInputAllowed);
+                this._previousShortCutMode = this.ShortCutService.CurrentShortCutMode();
+                this.ShortCutService.SetShortCutMode(ShortCutMode.NoKeyboardInputAllowed);
                 break;
             case MessageType.OnUnfocus:
                 // Restores the saved mode; an unfocus with no earlier focus restores the default
                 // value.
-                this.ShortCutService.__nb810a49c64670bde5b07b3b6(this._previousShortCutMode);
+                this.ShortCutService.SetShortCutMode(this._previousShortCutMode);
                 break;
         }
     }
@@ -94,7 +94,7 @@ internal sealed class ClanSearchTab : axk
         // Reloading on tab activation refreshes the list each time the tab is shown.
         if (message.messageDispatched == SocialMessageType.ActivateSearchClansTab)
         {
-            this.Loading.ainf(StringTable2.GetString(302694701), false);
+            this.Loading.ShowLoading(StringTable2.GetString(302694701), false);
             this._service.__n5f92770b7ad21e53439ea5ea(new Action(this.OnClansLoaded), new Action<ServiceBehaviour>(this.OnServiceError));
         }
     }
@@ -114,7 +114,7 @@ internal sealed class ClanSearchTab : axk
     {
         SearchClansView searchView = view as SearchClansView;
         this.SectionViews.alvp(searchView, this._service);
-        this.Loading.ainf(StringTable2.GetString(302694701), false);
+        this.Loading.ShowLoading(StringTable2.GetString(302694701), false);
         this._service.__n5f92770b7ad21e53439ea5ea(new Action(this.OnClansLoaded), new Action<ServiceBehaviour>(this.OnServiceError));
     }
 
@@ -133,7 +133,7 @@ internal sealed class ClanSearchTab : axk
 
     private void FetchDefaultClans()
     {
-        this.Loading.ainf(StringTable2.GetString(302694701), false);
+        this.Loading.ShowLoading(StringTable2.GetString(302694701), false);
         // The default list is requested before fetching, so results replace any earlier search.
         this._service.wbn();
         this._service.__n5f92770b7ad21e53439ea5ea(new Action(this.OnDefaultClansLoaded), new Action<ServiceBehaviour>(this.OnServiceError));
@@ -151,13 +151,13 @@ internal sealed class ClanSearchTab : axk
         {
             this._service.wbo(this._searchText, false);
         }
-        this.Loading.ainf(StringTable2.GetString(302694701), false);
+        this.Loading.ShowLoading(StringTable2.GetString(302694701), false);
         this._service.__n5f92770b7ad21e53439ea5ea(new Action(this.OnClansLoaded), new Action<ServiceBehaviour>(this.OnServiceError));
     }
 
     private void OnDefaultClansLoaded()
     {
-        this.Loading.aing(StringTable2.GetString(302694701));
+        this.Loading.HideLoading(StringTable2.GetString(302694701));
         this.DispatchGenericMessage(new GenericComponentMessage(MessageType.RefreshData, StringTable2.GetString(302710355), string.Empty));
         // Default results also reset the list scroll position.
         this.DispatchGenericMessage(new GenericComponentMessage(MessageType.SetScroll, StringTable2.GetString(302710355), string.Empty, (IGenericComponentDataContainer)new cth(1f)));
@@ -165,7 +165,7 @@ internal sealed class ClanSearchTab : axk
 
     private void OnClansLoaded()
     {
-        this.Loading.aing(StringTable2.GetString(302694701));
+        this.Loading.HideLoading(StringTable2.GetString(302694701));
         this.DispatchGenericMessage(new GenericComponentMessage(MessageType.RefreshData, StringTable2.GetString(302710355), string.Empty));
     }
 
@@ -175,11 +175,11 @@ internal sealed class ClanSearchTab : axk
     /// </summary>
     private void OnServiceError(ServiceBehaviour behaviour)
     {
-        this.Loading.aing(StringTable2.GetString(302694701));
+        this.Loading.HideLoading(StringTable2.GetString(302694701));
         string buttonText = StringTableBase<StringTable>.Instance.GetString(StringTable2.GetString(302651906));
-        CallbackRegistry.njk(new ConfirmationDialog(behaviour.errorTitle, behaviour.errorBody, buttonText, behaviour.alternativeText, delegate()
+        CallbackRegistry.ShowDialog(new ConfirmationDialog(behaviour.errorTitle, behaviour.errorBody, buttonText, behaviour.alternativeText, delegate()
         {
-            this.Loading.ainf(StringTable2.GetString(302694701), false);
+            this.Loading.ShowLoading(StringTable2.GetString(302694701), false);
             behaviour.MainBehaviour();
         }, behaviour.Alternative), null, true);
     }

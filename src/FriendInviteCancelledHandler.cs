@@ -5,19 +5,19 @@ using SocialServiceLayer.Photon;
 /// <summary>
 /// Handles a FriendInviteCancelled message from the server.
 /// </summary>
-sealed class FriendInviteCancelledHandler : SocialEventHandler<SocialEventArgs>, IEventHandler, IAnswerOnComplete<SocialEventArgs>, LogoutCompleted
+sealed class FriendInviteCancelledHandler : SocialEventHandler<SocialEventArgs>, IEventHandler, IDataEventListener<SocialEventArgs>, LogoutCompleted
 {
     public FriendInviteCancelledHandler()
     {
 
     }
     
-    public override SocialEventCode EventCode
+    public override SocialEventCode GetEventCode()
     {
-        get { return SocialEventCode.FriendInviteCancelled; }
+        return SocialEventCode.FriendInviteCancelled;
     }
     
-    protected override void OnEvent(EventData eventData)
+    protected override void OnEventReceived(EventData eventData)
     {
         // Parameter 1 must be a string, or the cast throws. A missing key throws
         // KeyNotFoundException.

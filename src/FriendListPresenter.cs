@@ -82,7 +82,7 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 			{
 				if (a.Originator == StringTable2.GetString(302708659) && a.Message == MessageType.ButtonClicked)
 				{
-					SocialMessageDispatcher.uid(new SocialMessage(SocialMessageType.MaximizeFriendScreen, string.Empty, null));
+					SocialMessageDispatcher.owm(new SocialMessage(SocialMessageType.MaximizeFriendScreen, string.Empty, null));
 					a.Consume();
 				}
 				else
@@ -96,7 +96,7 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 						if (a.Message == MessageType.ButtonWithinListClicked)
 						{
 							ListItemData.ListItemClickData b = a.Data.UnpackData<ListItemData.ListItemClickData>();
-							HandleListButton(b.aasz, b.aatc);
+							HandleListButton((Friend)b.aasz, b.aatc);
 						}
 					}
 				}
@@ -119,7 +119,7 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 		{
 			// The model is told whether the battle countdown screen is active, then the view
 			// reloads its data.
-			bool a = ScreenState.__n71c93252ef0cbc9f48240c96() == GuiScreens.BattleCountdown;
+			bool a = ScreenState.CurrentScreen() == GuiScreens.BattleCountdown;
 			friendListModel.ugn(a);
 			DispatchGenericMessage(new GenericComponentMessage(MessageType.RefreshData, StringTable2.GetString(302660636), string.Empty));
 		}
@@ -229,7 +229,7 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 		{
 			friendListModel = new FriendListModel(ServiceClient, RequestFactory);
 			friendRequestModel = new FriendRequestModel(ServiceClient, RequestFactory);
-			eventRegistry = ConnectionProvider.__n324a3ef16ff96562c2203e96();
+			eventRegistry = ConnectionProvider.CreateEventRegistry();
 			eventRegistry.AddStartListener(RefreshFriendList);
 			eventRegistry.Register<InitialLoadCompleted, SocialEventArgs>(delegate(SocialEventArgs a) { RefreshFriendList(); }, null);
 			eventRegistry.Register<ProfileLoaded, SocialEventArgs>(delegate(SocialEventArgs a) { RefreshFriendList(); }, null);
@@ -337,14 +337,14 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 				// Unexpected errors fall back to an alternative behaviour with a no-op callback
 				// instead of the error dialog.
 				a.SetAlternativeBehaviour(delegate { }, StringTableBase<StringTable>.Instance.GetString(StringTable2.GetString(302673061)));
-				CallbackRegistry.njj(a);
+				CallbackRegistry.ShowError(a, null);
 			}
 		}
 
 		private void ShowErrorDialog(string a)
 		{
 			ConfirmationDialog message = new ConfirmationDialog(StringTableBase<StringTable>.Instance.GetString(StringTable2.GetString(302708493)), a);
-			CallbackRegistry.njk(message, null, true);
+			CallbackRegistry.ShowDialog(message, null, true);
 		}
 
 		private string GetLocalUsername()
@@ -394,14 +394,14 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 		{
 			// The UI flag is set for the whole load and cleared below once both tasks have
 			// finished, whether they succeeded or failed.
-			UiFlagStore.ainf(StringTable2.GetString(302694926), false);
+			UiFlagStore.ShowLoading(StringTable2.GetString(302694926), false);
 			ServiceBehaviour lastBehaviour = null;
 			ParallelTaskCollection parallelTasks = new ParallelTaskCollection();
 			parallelTasks.Add(friendListModel.ugk(delegate { }, delegate(ServiceBehaviour behaviour) { lastBehaviour = behaviour; }));
 			parallelTasks.Add(friendRequestModel.ugk(delegate { }, delegate(ServiceBehaviour behaviour) { lastBehaviour = behaviour; }));
 			yield return parallelTasks;
 
-			UiFlagStore.aing(StringTable2.GetString(302694926));
+			UiFlagStore.HideLoading(StringTable2.GetString(302694926));
 			if (lastBehaviour != null)
 			{
 				string t = StringTable2.GetString(302708704);
@@ -412,7 +412,7 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 				// again.
 				Action okCallback = RefreshFriendList;
 				ConfirmationDialog message2 = new ConfirmationDialog(t, text, message, okText, okCallback, delegate { });
-				CallbackRegistry.njk(message2, null, true);
+				CallbackRegistry.ShowDialog(message2, null, true);
 			}
 			// The view reloads its data even after a failure, showing whatever the models hold.
 			DispatchGenericMessage(new GenericComponentMessage(MessageType.RefreshData, StringTable2.GetString(302660636), string.Empty));

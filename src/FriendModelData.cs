@@ -1,11 +1,18 @@
+using System.Collections.Generic;
+
 /// <summary>
 /// The player's currency cap as the service reports it: whether capping is on, and the cap when
-/// one is set.
+/// one is set. It also holds the members of the player's platoon.
 /// </summary>
 internal sealed class FriendModelData
 {
 	private readonly bool _enabled;
 	private readonly long? _cap;
+	private List<PlatoonMemberData> _platoon = new List<PlatoonMemberData>();
+
+	public FriendModelData()
+	{
+	}
 
 	public FriendModelData(bool enabled, long? cap)
 	{
@@ -26,5 +33,46 @@ internal sealed class FriendModelData
 	public long GetCap()
 	{
 		return _cap.Value;
+	}
+
+	public void AddPlatoonMember(PlatoonMemberData member)
+	{
+		_platoon.Add(member);
+	}
+
+	public bool IsInPlatoon()
+	{
+		return _platoon.Count > 0;
+	}
+
+	/// <summary>
+	/// Whether the platoon has a member of that name.
+	/// </summary>
+	public bool agjy(string name)
+	{
+		return agjx(name) != null;
+	}
+
+	/// <summary>
+	/// The member of that name; null when there is none.
+	/// </summary>
+	public PlatoonMemberData agjx(string name)
+	{
+		return _platoon.Find(member => member.Name == name);
+	}
+
+	public void agjw(string name, PlatoonMemberData.MemberStatus status)
+	{
+		agjx(name).astp = status;
+	}
+
+	/// <summary>
+	/// A copy with copies of the members, so that changes to either leave the other as it is.
+	/// </summary>
+	public object Clone()
+	{
+		FriendModelData copy = (FriendModelData)MemberwiseClone();
+		copy._platoon = _platoon.ConvertAll(member => member.Copy());
+		return copy;
 	}
 }

@@ -5,9 +5,9 @@ internal sealed class GameInstallerRegistry : cqn, duh, IDataTypeMap
 {
     public GameInstallerRegistry()
     {
-        this.aemt<cgn, dez>();
-        this.aemt<dug, dbl>();
-        this.aemt<bik, hb>();
-        this.aemt<bxn, cjd>();
+        this.aemt<LogoutCompleted, FriendInviteCancelledHandler>();
+        this.aemt<IEventSource, PlatoonMemberAddedHandler>();
+        this.aemt<dsy, PlatoonMemberStatusHandler>();
+        this.aemt<gs, SocialAvatarEventHandler>();
     }
 }

@@ -16,6 +16,34 @@ internal static class GarageStatistics
 		_capActive = active;
 	}
 
+	private static int _invitesAccepted;
+	private static int _invitesDeclined;
+	private static int _friendsRemovedOrReinvited;
+
+	/// <summary>
+	/// Counts a friend invite that the player accepted.
+	/// </summary>
+	public static void akbu()
+	{
+		_invitesAccepted++;
+	}
+
+	/// <summary>
+	/// Counts a friend invite that the player declined.
+	/// </summary>
+	public static void akbv()
+	{
+		_invitesDeclined++;
+	}
+
+	/// <summary>
+	/// Counts an invite sent again or a friend removed.
+	/// </summary>
+	public static void akbw()
+	{
+		_friendsRemovedOrReinvited++;
+	}
+
 	private static readonly System.Collections.Generic.Dictionary<string, int> _garageCounts = new System.Collections.Generic.Dictionary<string, int>();
 
 	/// <summary>

@@ -5,10 +5,15 @@ namespace Robocraft.GUI
 	/// </summary>
 	internal sealed class GenericComponentMessage
 	{
-		public readonly MessageType Message;
+		public MessageType Message;
 		public readonly string Originator;
 		public readonly string Target;
 		public readonly IGenericComponentDataContainer Data;
+		private bool _consumed;
+
+		public GenericComponentMessage(MessageType message, string originator, string target) : this(message, originator, target, null)
+		{
+		}
 
 		public GenericComponentMessage(MessageType message, string originator, string target, IGenericComponentDataContainer data)
 		{
@@ -16,6 +21,19 @@ namespace Robocraft.GUI
 			Originator = originator;
 			Target = target;
 			Data = data;
+		}
+
+		/// <summary>
+		/// A consumed message goes no further up the views.
+		/// </summary>
+		public void Consume()
+		{
+			_consumed = true;
+		}
+
+		public bool IsConsumed()
+		{
+			return _consumed;
 		}
 	}
 }

@@ -1,10 +1,12 @@
+using System;
 using System.Collections.Generic;
 
 /// <summary>
 /// Shows one main menu screen at a time, and at most one screen over it. A screen with a state
-/// is asked first; a state that cancels keeps the current screen up.
+/// is asked first; a state that cancels keeps the current screen up. Leaving a screen closes the
+/// dialogs that hold the focus over it; each screen shown is told to the screen-change listeners.
 /// </summary>
-internal sealed class GuiHandler
+internal sealed class GuiHandler : ScreenStateService
 {
 	[Svelto.IoC.Inject]
 	internal StyleApplier Styles { private get; set; }
@@ -13,6 +15,8 @@ internal sealed class GuiHandler
 	private GuiScreens _current;
 	private ShortCutMode _shortCutMode;
 	private IMainMenuState _overlay;
+	private readonly List<IImplementGuiFocus> _focus = new List<IImplementGuiFocus>();
+	private Action _onScreenChanged;
 
 	public void AddState(IMainMenuState state)
 	{
@@ -37,6 +41,13 @@ internal sealed class GuiHandler
 		{
 			return;
 		}
+		if (screen != _current)
+		{
+			foreach (IImplementGuiFocus dialog in _focus.ToArray())
+			{
+				dialog.RequestClose();
+			}
+		}
 		IMainMenuState previous;
 		if (screen != _current && _states.TryGetValue(_current, out previous))
 		{
@@ -48,6 +59,35 @@ internal sealed class GuiHandler
 			_shortCutMode = next.GetShortCutMode();
 			Styles.SetStyle2(next.GetViewStyle());
 		}
+		if (_onScreenChanged != null)
+		{
+			_onScreenChanged();
+		}
+	}
+
+	public void SetShortCutMode(ShortCutMode mode)
+	{
+		_shortCutMode = mode;
+	}
+
+	public void __n3a9d2aae08a0750a05935af2(Action onScreenChanged)
+	{
+		_onScreenChanged += onScreenChanged;
+	}
+
+	public void __nf6abad34a83c20c37886728f(Action onScreenChanged)
+	{
+		_onScreenChanged -= onScreenChanged;
+	}
+
+	public void AddFocus(IImplementGuiFocus dialog)
+	{
+		_focus.Add(dialog);
+	}
+
+	public void RemoveFocus(IImplementGuiFocus dialog)
+	{
+		_focus.Remove(dialog);
 	}
 
 	public void HideScreen(GuiScreens screen)

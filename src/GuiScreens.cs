@@ -4,5 +4,6 @@ internal enum GuiScreens
 	ManageLoadoutScreen,
 	EnterCodeScreen,
 	TestMode,
-	SimulationTutorialScreen
+	SimulationTutorialScreen,
+	BattleCountdown
 }

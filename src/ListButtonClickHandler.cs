@@ -35,7 +35,7 @@ internal sealed class ListButtonClickHandler : ListComponentBase<ListItemViewMod
 				}
 				else
 				{
-					(__n4ae661cd2842b9bfdd8d64a5() as GenericComponentViewBase).BubbleMessageUp(new GenericComponentMessage(MessageType.ButtonWithinListClicked, string.Empty, __n123d5fb41b64155b88ba2fb6(), new ListItemData(clickData.aatb, indexOfGameObjectInList, clickData.aasz, clickData.aatc)));
+					(GetView() as GenericComponentViewBase).BubbleMessageUp(new GenericComponentMessage(MessageType.ButtonWithinListClicked, string.Empty, __n123d5fb41b64155b88ba2fb6(), new ListItemData(clickData.aatb, indexOfGameObjectInList, clickData.aasz, clickData.aatc)));
 				}
 			}
 			break;

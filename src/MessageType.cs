@@ -3,6 +3,18 @@ namespace Robocraft.GUI
 	internal enum MessageType
 	{
 		RefreshData,
-		SetData
+		SetData,
+		ButtonClicked,
+		ButtonWithinListClicked,
+		TextEntryChanged,
+		TextEntrySubmitted,
+		OnFocus,
+		OnUnfocus,
+		SetFocus,
+		SetUnfocus,
+		SetScroll,
+		Show,
+		Hide,
+		UpdateView
 	}
 }

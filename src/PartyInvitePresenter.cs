@@ -104,7 +104,7 @@ internal sealed class PartyInvitePresenter : IImplementGuiFocus
 
 				// Restores the mode captured in ShowView; calling this without a prior show would
 				// apply the field's default value.
-				GuiFocusService.SetShouldHandleShortcuts( _storedLocalShouldHandleShortcuts );
+				GuiFocusService.SetShortCutMode( _storedLocalShouldHandleShortcuts );
 				GuiFocusService.RemoveFocus( this );
 			}
 		}
@@ -119,8 +119,8 @@ internal sealed class PartyInvitePresenter : IImplementGuiFocus
 
 			// Capture must come before the Esc-only mode is set, or the restored value on hide
 			// would be Esc-only itself.
-			_storedLocalShouldHandleShortcuts = GuiFocusService.CaptureShouldHandleShortcuts();
-			GuiFocusService.SetShouldHandleShortcuts( ShortCutMode.OnlyEsc );
+			_storedLocalShouldHandleShortcuts = GuiFocusService.CurrentShortCutMode();
+			GuiFocusService.SetShortCutMode( ShortCutMode.OnlyEsc );
 			GuiFocusService.AddFocus( this );
 		}
 

@@ -2,13 +2,15 @@ using System;
 using ExitGames.Client.Photon;
 
 /// <summary>
-/// The game's connection to its Photon services: sends operations and passes on each reply.
+/// The game's connection to its Photon services: sends operations and passes on each reply and
+/// each event that the server pushes.
 /// </summary>
 internal class PhotonPeerBase : IPhotonPeerListener
 {
 	private readonly PhotonPeer _peer;
 
 	public Action<OperationResponse> onResponseEvent;
+	public Action<EventData> onEventEvent;
 
 	public PhotonPeerBase(ConnectionProtocol protocol)
 	{
@@ -33,6 +35,14 @@ internal class PhotonPeerBase : IPhotonPeerListener
 		if (onResponseEvent != null)
 		{
 			onResponseEvent(operationResponse);
+		}
+	}
+
+	public virtual void OnEvent(EventData eventData)
+	{
+		if (onEventEvent != null)
+		{
+			onEventEvent(eventData);
 		}
 	}
 }

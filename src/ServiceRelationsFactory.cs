@@ -67,5 +67,6 @@ using Svelto.ServiceLayer;
             AddRelation<SetProtoniumCapRequest, SetProtoniumCapRequestImplementation>();
             AddRelation<IRequestTag, FetchFriendIdsRequest>();
             AddRelation<ckt, cktImplementation, coq>();
+            AddRelation<SearchClansRequest, SearchClansRequestImplementation, string>();
         }
     }

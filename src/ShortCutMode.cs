@@ -1,5 +1,6 @@
 internal enum ShortCutMode
 {
 	BuildShortCuts,
-	OnlyEsc
+	OnlyEsc,
+	NoKeyboardInputAllowed
 }

@@ -1,31 +1,31 @@
 using SocialServiceLayer.Photon;
 
-internal sealed class SocialAvatarEventHandler : dyb<at>, IEventHandler, aik<at>, gs
+internal sealed class SocialAvatarEventHandler : SocialEventHandler<at>, IEventHandler, IDataEventListener<at>, gs
 {
-    public override int GetEventCode()
+    public override SocialEventCode GetEventCode()
     {
-        return 14;
+        return SocialEventCode.AvatarChanged;
     }
 
     /// <summary>
     /// Updates a friend's avatar only if the user is already known; unknown users are ignored.
     /// </summary>
-    protected override void HandleEvent(ExitGames.Client.Photon.EventData data)
+    protected override void OnEventReceived(ExitGames.Client.Photon.EventData data)
     {
         System.Collections.Generic.Dictionary<byte, object> parameters = data.Parameters;
         string userId = EnumDictionaryExtensions.GetEnumEntry<string>(parameters, SocialParameterCode.UserName);
         bool useCustomAvatar = EnumDictionaryExtensions.GetEnumEntry<bool>(parameters, SocialParameterCode.UseCustomAvatar);
         int avatarId = EnumDictionaryExtensions.GetEnumEntry<int>(parameters, SocialParameterCode.AvatarId);
-        if (!bzb.zpf.agjy(userId))
+        if (!PlayerInfo.Instance.agjy(userId))
         {
             return;
         }
 
-        PlatoonMemberData member = bzb.zpf.agjx(userId);
+        PlatoonMemberData member = PlayerInfo.Instance.agjx(userId);
         bqz avatarData = new bqz(useCustomAvatar, avatarId);
         member.astq = avatarData;
-        this.amzf(new at(userId, avatarData));
+        this._DispatchComplete(new at(userId, avatarData));
         // Listeners get a clone of the friend model, not the live instance.
-        bdg.tvk().tvn<FriendModelChanged, FriendModelData>((FriendModelData)bzb.zpf.Clone());
+        SocialEventHub.Instance().Publish<FriendModelChanged, FriendModelData>((FriendModelData)PlayerInfo.Instance.Clone());
     }
 }

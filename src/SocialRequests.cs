@@ -366,36 +366,52 @@ internal sealed class SocialRequest48 : SocialRequest, ISocialRequest48
 {
 }
 
-internal interface AcceptInviteRequest : IServiceRequest<string>
+internal interface AcceptInviteRequest : IServiceRequest<string>, IAnswerOnComplete<IList<Friend>>
 {
 }
 
-internal sealed class AcceptInviteRequestImplementation : SocialRequest<string>, AcceptInviteRequest
+internal sealed class AcceptInviteRequestImplementation : FriendActionRequest, AcceptInviteRequest
+{
+	protected override byte GetOperationCode()
+	{
+		return 131;
+	}
+}
+
+internal interface DeclineInviteRequest : IServiceRequest<string>, IAnswerOnComplete<IList<Friend>>
 {
 }
 
-internal interface DeclineInviteRequest : IServiceRequest<string>
+internal sealed class DeclineInviteRequestImplementation : FriendActionRequest, DeclineInviteRequest
+{
+	protected override byte GetOperationCode()
+	{
+		return 132;
+	}
+}
+
+internal interface ResendInviteRequest : IServiceRequest<string>, IAnswerOnComplete<IList<Friend>>
 {
 }
 
-internal sealed class DeclineInviteRequestImplementation : SocialRequest<string>, DeclineInviteRequest
+internal sealed class ResendInviteRequestImplementation : FriendActionRequest, ResendInviteRequest
+{
+	protected override byte GetOperationCode()
+	{
+		return 133;
+	}
+}
+
+internal interface RemoveFriendRequest : IServiceRequest<string>, IAnswerOnComplete<IList<Friend>>
 {
 }
 
-internal interface ResendInviteRequest : IServiceRequest<string>
+internal sealed class RemoveFriendRequestImplementation : FriendActionRequest, RemoveFriendRequest
 {
-}
-
-internal sealed class ResendInviteRequestImplementation : SocialRequest<string>, ResendInviteRequest
-{
-}
-
-internal interface RemoveFriendRequest : IServiceRequest<string>
-{
-}
-
-internal sealed class RemoveFriendRequestImplementation : SocialRequest<string>, RemoveFriendRequest
-{
+	protected override byte GetOperationCode()
+	{
+		return 134;
+	}
 }
 
 internal sealed class SocialRequest13Data

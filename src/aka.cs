@@ -7,6 +7,8 @@ namespace Robocraft.GUI
 	internal abstract class aka
 	{
 		private dqc _dataSource;
+		private string _name;
+		private GUIScreenRoot _screenRoot;
 
 		public abstract bui GetView();
 
@@ -14,6 +16,36 @@ namespace Robocraft.GUI
 
 		public virtual void HandleMessage(GenericComponentMessage message)
 		{
+		}
+
+		public void ComponentName(string name)
+		{
+			_name = name;
+		}
+
+		/// <summary>
+		/// The component's name: the originator of the messages that it sends.
+		/// </summary>
+		public string __n123d5fb41b64155b88ba2fb6()
+		{
+			return _name;
+		}
+
+		internal void SetScreenRoot(GUIScreenRoot screenRoot)
+		{
+			_screenRoot = screenRoot;
+		}
+
+		/// <summary>
+		/// Once named, the component hears the messages that its screen sends to its name; one built
+		/// without a screen hears none.
+		/// </summary>
+		public void SetupComponent()
+		{
+			if (_screenRoot != null)
+			{
+				_screenRoot.Add(this);
+			}
 		}
 
 		public void SetDataSource(dqc dataSource)

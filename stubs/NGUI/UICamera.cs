@@ -1,5 +1,7 @@
-// Stand-in for NGUI's event camera: the widget that has the focus (null for none).
+// Stand-in for NGUI's event camera: the widget that has the focus and the one under the mouse
+// (null for none).
 public static class UICamera
 {
     public static UnityEngine.GameObject selectedObject;
+    public static UnityEngine.GameObject hoveredObject;
 }

@@ -89,7 +89,34 @@ namespace Svelto.Tasks
         }
     }
 
-    public sealed class ParallelTaskCollection
+    /// <summary>
+    /// Tasks that run side by side: each step advances every unfinished task, and the collection
+    /// runs until all of them have finished.
+    /// </summary>
+    public sealed class ParallelTaskCollection : IEnumerator
     {
+        private readonly System.Collections.Generic.List<IEnumerator> _tasks = new System.Collections.Generic.List<IEnumerator>();
+
+        public ParallelTaskCollection Add(IEnumerator task)
+        {
+            _tasks.Add(task);
+            return this;
+        }
+
+        public object Current
+        {
+            get { return null; }
+        }
+
+        public bool MoveNext()
+        {
+            _tasks.RemoveAll(task => !task.MoveNext());
+            return _tasks.Count > 0;
+        }
+
+        public void Reset()
+        {
+            _tasks.Clear();
+        }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.Application and Random. The player runs as a standalone program, not
-// a web player, so it has no page URL.
+// a web player, so it has no page URL; its data folder lies beside the program.
 namespace UnityEngine
 {
     public static class Application
@@ -12,6 +12,11 @@ namespace UnityEngine
         public static bool isWebPlayer
         {
             get { return false; }
+        }
+
+        public static string dataPath
+        {
+            get { return System.AppContext.BaseDirectory.TrimEnd('/', '\\') + "/Data"; }
         }
 
         /// <summary>The player has no browser here: the page it would open is written to the log.</summary>

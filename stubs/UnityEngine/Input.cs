@@ -1,5 +1,5 @@
-// Stand-in for UnityEngine.Input: the named axes read this frame. The host (the example or a
-// test) sets them, as the player's keys and mouse would.
+// Stand-in for UnityEngine.Input: the named axes and the mouse buttons pressed this frame. The
+// host (the example or a test) sets them, as the player's keys and mouse would.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -17,6 +17,25 @@ namespace UnityEngine
         public static void SetAxis(string axisName, float value)
         {
             _axes[axisName] = value;
+        }
+
+        private static readonly HashSet<int> _mouseButtonsDown = new HashSet<int>();
+
+        public static bool GetMouseButtonDown(int button)
+        {
+            return _mouseButtonsDown.Contains(button);
+        }
+
+        public static void SetMouseButtonDown(int button, bool down)
+        {
+            if (down)
+            {
+                _mouseButtonsDown.Add(button);
+            }
+            else
+            {
+                _mouseButtonsDown.Remove(button);
+            }
         }
     }
 }

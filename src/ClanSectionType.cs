@@ -1,0 +1,5 @@
+internal enum ClanSectionType
+{
+	SearchClan,
+	YourClan
+}

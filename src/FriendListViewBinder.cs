@@ -1,0 +1,11 @@
+/// <summary>
+/// Binds the friend list view to the models that it shows.
+/// </summary>
+internal sealed class FriendListViewBinder
+{
+	public void xgq(Mothership.FriendListView view, FriendListModel friends, FriendRequestModel requests)
+	{
+		view.friends = friends;
+		view.requests = requests;
+	}
+}

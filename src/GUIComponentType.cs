@@ -1,0 +1,9 @@
+namespace Robocraft.GUI
+{
+	internal enum GUIComponentType
+	{
+		Button,
+		Image,
+		TextLabel
+	}
+}

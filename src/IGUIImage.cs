@@ -1,0 +1,7 @@
+namespace Robocraft.GUI
+{
+	internal interface IGUIImage
+	{
+		void SetImageShiftDir(int direction);
+	}
+}

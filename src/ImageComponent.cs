@@ -1,0 +1,26 @@
+namespace Robocraft.GUI
+{
+	/// <summary>
+	/// An image, and the direction that its picture is shifted in.
+	/// </summary>
+	internal sealed class ImageComponent : aka, IGUIImage
+	{
+		private GenericComponentViewBase _view;
+		private int _shiftDirection;
+
+		public override bui GetView()
+		{
+			return _view;
+		}
+
+		public override void SetView(bui view)
+		{
+			_view = view as GenericComponentViewBase;
+		}
+
+		public void SetImageShiftDir(int direction)
+		{
+			_shiftDirection = direction;
+		}
+	}
+}

@@ -1,0 +1,5 @@
+using Svelto.ServiceLayer;
+
+internal interface SearchClansRequest : IServiceRequest<string>, IAnswerOnComplete<yb.yc[]>
+{
+}

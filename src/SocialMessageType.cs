@@ -1,0 +1,8 @@
+internal enum SocialMessageType
+{
+	Refresh,
+	MaximizeFriendScreen,
+	ActivateSearchClansTab,
+	ChangeTabTypeAndBringToTop,
+	ConfigureYourClanData
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A social alert's data.
+/// </summary>
+internal sealed class SocialStatusData
+{
+}

@@ -1,0 +1,14 @@
+/// <summary>
+/// An avatar: the player's own picture, or one of the stock avatars by number.
+/// </summary>
+internal struct bqz
+{
+	public readonly bool useCustomAvatar;
+	public readonly int avatarId;
+
+	public bqz(bool useCustomAvatar, int avatarId)
+	{
+		this.useCustomAvatar = useCustomAvatar;
+		this.avatarId = avatarId;
+	}
+}

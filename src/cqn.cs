@@ -1,0 +1,21 @@
+using System;
+using System.Collections.Generic;
+
+/// <summary>
+/// Makes one handler of each type it is given and keeps it under the listener type that the
+/// handler implements.
+/// </summary>
+internal abstract class cqn
+{
+	private readonly Dictionary<Type, IEventHandler> _handlers = new Dictionary<Type, IEventHandler>();
+
+	protected void aemt<TListener, THandler>() where THandler : IEventHandler, TListener, new()
+	{
+		_handlers.Add(typeof(TListener), new THandler());
+	}
+
+	public Dictionary<Type, IEventHandler> GetTypeHandlers()
+	{
+		return _handlers;
+	}
+}
