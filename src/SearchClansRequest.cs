@@ -1,5 +1,8 @@
 using Svelto.ServiceLayer;
 
+/// <summary>
+/// Searches the clans by name (null for the default list); the answer is the clans found.
+/// </summary>
 internal interface SearchClansRequest : IServiceRequest<string>, IAnswerOnComplete<yb.yc[]>
 {
 }

@@ -366,11 +366,14 @@ internal sealed class SocialRequest48 : SocialRequest, ISocialRequest48
 {
 }
 
+// The actions on a friend take the friend's name and are answered with the friend list as it
+// then stands.
+
 internal interface AcceptInviteRequest : IServiceRequest<string>, IAnswerOnComplete<IList<Friend>>
 {
 }
 
-internal sealed class AcceptInviteRequestImplementation : FriendActionRequest, AcceptInviteRequest
+internal sealed class AcceptInviteRequestImplementation : SocialNameRequest<IList<Friend>>, AcceptInviteRequest
 {
 	protected override byte GetOperationCode()
 	{
@@ -382,7 +385,7 @@ internal interface DeclineInviteRequest : IServiceRequest<string>, IAnswerOnComp
 {
 }
 
-internal sealed class DeclineInviteRequestImplementation : FriendActionRequest, DeclineInviteRequest
+internal sealed class DeclineInviteRequestImplementation : SocialNameRequest<IList<Friend>>, DeclineInviteRequest
 {
 	protected override byte GetOperationCode()
 	{
@@ -394,7 +397,7 @@ internal interface ResendInviteRequest : IServiceRequest<string>, IAnswerOnCompl
 {
 }
 
-internal sealed class ResendInviteRequestImplementation : FriendActionRequest, ResendInviteRequest
+internal sealed class ResendInviteRequestImplementation : SocialNameRequest<IList<Friend>>, ResendInviteRequest
 {
 	protected override byte GetOperationCode()
 	{
@@ -406,7 +409,7 @@ internal interface RemoveFriendRequest : IServiceRequest<string>, IAnswerOnCompl
 {
 }
 
-internal sealed class RemoveFriendRequestImplementation : FriendActionRequest, RemoveFriendRequest
+internal sealed class RemoveFriendRequestImplementation : SocialNameRequest<IList<Friend>>, RemoveFriendRequest
 {
 	protected override byte GetOperationCode()
 	{
