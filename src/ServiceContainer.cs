@@ -24,7 +24,7 @@ internal sealed class ServiceContainer
 	}
 
 	/// <summary>
-	/// An object that already has the view keeps it. The last argument is not read here.
+	/// An object that already has the view keeps it; the last argument changes nothing here.
 	/// </summary>
 	public GUIComponentController Build(GUIComponentType type, GUIScreenRoot screenRoot, GameObject viewObject, bool flag)
 	{
