@@ -38,6 +38,7 @@ internal sealed partial class MainCompositionRoot
 		_container.Bind<EventBus>().AsInstance(styles);
 		_container.BindSelf<GuiHandler>();
 		GuiHandler screens = _container.Build<GuiHandler>();
+		_container.Bind<ScreenStateService>().AsInstance(screens);
 
 		GameObjectFactory prefabs = new GameObjectFactory();
 		prefabs.RegisterPrefab(BuildView<GenericLoadingScreen>("GenericLoadingScreen").gameObject, "Mothership_Templates/GenericLoadingScreen");

@@ -32,9 +32,9 @@ internal sealed partial class MainCompositionRoot : ICompositionRoot
 		InstallServices();
 		InstallEngines();
 		InstallChat();
+		InstallGarage();
 		InstallSocial();
 		InstallLobby();
-		InstallGarage();
 		InstallBattle();
 	}
 

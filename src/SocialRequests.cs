@@ -366,36 +366,55 @@ internal sealed class SocialRequest48 : SocialRequest, ISocialRequest48
 {
 }
 
-internal interface AcceptInviteRequest : IServiceRequest<string>
+// The actions on a friend take the friend's name and are answered with the friend list as it
+// then stands.
+
+internal interface AcceptInviteRequest : IServiceRequest<string>, IAnswerOnComplete<IList<Friend>>
 {
 }
 
-internal sealed class AcceptInviteRequestImplementation : SocialRequest<string>, AcceptInviteRequest
+internal sealed class AcceptInviteRequestImplementation : SocialNameRequest<IList<Friend>>, AcceptInviteRequest
+{
+	protected override byte GetOperationCode()
+	{
+		return 131;
+	}
+}
+
+internal interface DeclineInviteRequest : IServiceRequest<string>, IAnswerOnComplete<IList<Friend>>
 {
 }
 
-internal interface DeclineInviteRequest : IServiceRequest<string>
+internal sealed class DeclineInviteRequestImplementation : SocialNameRequest<IList<Friend>>, DeclineInviteRequest
+{
+	protected override byte GetOperationCode()
+	{
+		return 132;
+	}
+}
+
+internal interface ResendInviteRequest : IServiceRequest<string>, IAnswerOnComplete<IList<Friend>>
 {
 }
 
-internal sealed class DeclineInviteRequestImplementation : SocialRequest<string>, DeclineInviteRequest
+internal sealed class ResendInviteRequestImplementation : SocialNameRequest<IList<Friend>>, ResendInviteRequest
+{
+	protected override byte GetOperationCode()
+	{
+		return 133;
+	}
+}
+
+internal interface RemoveFriendRequest : IServiceRequest<string>, IAnswerOnComplete<IList<Friend>>
 {
 }
 
-internal interface ResendInviteRequest : IServiceRequest<string>
+internal sealed class RemoveFriendRequestImplementation : SocialNameRequest<IList<Friend>>, RemoveFriendRequest
 {
-}
-
-internal sealed class ResendInviteRequestImplementation : SocialRequest<string>, ResendInviteRequest
-{
-}
-
-internal interface RemoveFriendRequest : IServiceRequest<string>
-{
-}
-
-internal sealed class RemoveFriendRequestImplementation : SocialRequest<string>, RemoveFriendRequest
-{
+	protected override byte GetOperationCode()
+	{
+		return 134;
+	}
 }
 
 internal sealed class SocialRequest13Data

@@ -1,0 +1,7 @@
+internal sealed class SearchClansRequestImplementation : SocialNameRequest<yb.yc[]>, SearchClansRequest
+{
+	protected override byte GetOperationCode()
+	{
+		return 130;
+	}
+}
