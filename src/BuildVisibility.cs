@@ -1,3 +1,5 @@
 internal enum BuildVisibility
 {
+	Tutorial,
+	All
 }

@@ -19,6 +19,12 @@ internal sealed class ConfirmationDialog
 		this.body = body;
 	}
 
+	public ConfirmationDialog(string title, string body, string confirmText, Action onConfirm) : this(title, body)
+	{
+		this.confirmText = confirmText;
+		this.onConfirm = onConfirm;
+	}
+
 	public ConfirmationDialog(string title, string body, string confirmText, string alternativeText, Action onConfirm, Action onAlternative) : this(title, body)
 	{
 		this.confirmText = confirmText;

@@ -20,6 +20,8 @@ internal interface CubeTypeRegistry
 
 	BuildVisibility GetBuildVisibility(CubeTypeID p0);
 
+	bool IsDefault(CubeTypeID p0);
+
 	int GetCubeLevel(uint p0);
 
 	int GetCubeCost(uint p0);

@@ -7,6 +7,20 @@ internal sealed class FrameworkEventBus
 {
 	private readonly Dictionary<int, cey> players = new Dictionary<int, cey>();
 	private readonly Dictionary<string, HubCachedRobotData> robots = new Dictionary<string, HubCachedRobotData>();
+	private System.Action _onReady = delegate { };
+
+	/// <summary>
+	/// Heard when the battle's framework is ready.
+	/// </summary>
+	public void AddListener(System.Action listener)
+	{
+		_onReady += listener;
+	}
+
+	public void RemoveListener(System.Action listener)
+	{
+		_onReady -= listener;
+	}
 
 	/// <summary>
 	/// Null for a player the battle has no entry for.

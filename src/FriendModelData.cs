@@ -46,6 +46,19 @@ internal sealed class FriendModelData
 	}
 
 	/// <summary>
+	/// The platoon's first member leads it.
+	/// </summary>
+	public bool IsLeader()
+	{
+		return IsInPlatoon() && _platoon[0].Name == Authentication.User.Instance().Username;
+	}
+
+	public int GetPlatoonSize()
+	{
+		return _platoon.Count;
+	}
+
+	/// <summary>
 	/// Whether the platoon has a member of that name.
 	/// </summary>
 	public bool agjy(string name)

@@ -61,7 +61,7 @@ internal sealed class GameLostCommand : ICommand, IInjectableCommand, IInjectabl
     }
 
     [Inject]
-    internal ShortCutService InputModeService
+    internal ScreenStateService InputModeService
     {
         private get
         {
@@ -75,7 +75,7 @@ internal sealed class GameLostCommand : ICommand, IInjectableCommand, IInjectabl
     }
 
     [Inject]
-    internal dsa InputController
+    internal InputManager InputController
     {
         private get
         {
@@ -89,7 +89,7 @@ internal sealed class GameLostCommand : ICommand, IInjectableCommand, IInjectabl
     }
 
     [Inject]
-    internal chw HudController
+    internal HudService HudController
     {
         private get
         {
@@ -106,14 +106,14 @@ internal sealed class GameLostCommand : ICommand, IInjectableCommand, IInjectabl
     private doj matchService;
     private LoadingIndicator cameraController;
     private wf gameStateService;
-    private ShortCutService inputModeService;
-    private dsa inputController;
-    private chw hudController;
+    private ScreenStateService inputModeService;
+    private InputManager inputController;
+    private HudService hudController;
 
     public ICommand Inject(object value)
     {
         // A payload of the wrong type leaves commandData null, and Execute then throws.
-        this.commandData = (value as aqs);
+        this.commandData = (value as GameEndStateMessage);
         return this;
     }
 
@@ -125,16 +125,16 @@ internal sealed class GameLostCommand : ICommand, IInjectableCommand, IInjectabl
     public void Execute()
     {
         this.GameStateService.kqq(Simulation.GameStateResult.Lost);
-        this.HudController.acfc(false);
-        this.CameraController.aefu();
-        this.InputModeService.__nb810a49c64670bde5b07b3b6(ShortCutMode.OnlyEsc);
+        this.HudController.ShowHud(false);
+        this.CameraController.Hide();
+        this.InputModeService.SetShortCutMode(ShortCutMode.OnlyEsc);
         this.InputController.akxr = false;
         this.MatchService.ajyd(this.commandData.puj, delegate()
         {
-            ICommand command = this.GameFactory.Build<akn>();
+            ICommand command = this.GameFactory.Build<ResetAndShowCommand>();
             command.Execute();
         });
     }
 
-    private aqs commandData;
+    private GameEndStateMessage commandData;
 }

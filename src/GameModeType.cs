@@ -1,4 +1,9 @@
 internal enum GameModeType
 {
-	TestMode
+	TestMode,
+	Normal,
+	TeamDeathMatch,
+	BrawlTeamDeathmatch,
+	Pit,
+	SuddenDeath
 }

@@ -44,6 +44,16 @@ internal static class GarageStatistics
 		_friendsRemovedOrReinvited++;
 	}
 
+	internal static readonly System.Collections.Generic.Dictionary<string, int[]> designEvents = new System.Collections.Generic.Dictionary<string, int[]>();
+
+	/// <summary>
+	/// A design event for the analytics: its name with a value and the minutes played.
+	/// </summary>
+	public static void AddDesignEvent(string name, int value, int minutes)
+	{
+		designEvents[name] = new[] { value, minutes };
+	}
+
 	private static readonly System.Collections.Generic.Dictionary<string, int> _garageCounts = new System.Collections.Generic.Dictionary<string, int>();
 
 	/// <summary>

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 /// is asked first; a state that cancels keeps the current screen up. Leaving a screen closes the
 /// dialogs that hold the focus over it; each screen shown is told to the screen-change listeners.
 /// </summary>
-internal sealed class GuiHandler : ScreenStateService
+internal sealed class GuiHandler : ScreenNavigation
 {
 	[Svelto.IoC.Inject]
 	internal StyleApplier Styles { private get; set; }
@@ -17,6 +17,8 @@ internal sealed class GuiHandler : ScreenStateService
 	private IMainMenuState _overlay;
 	private readonly List<IImplementGuiFocus> _focus = new List<IImplementGuiFocus>();
 	private Action _onScreenChanged;
+	private Action<GuiScreens> _onScreenOpened = delegate { };
+	internal bool menuEnabled = true;
 
 	public void AddState(IMainMenuState state)
 	{
@@ -63,6 +65,50 @@ internal sealed class GuiHandler : ScreenStateService
 		{
 			_onScreenChanged();
 		}
+		_onScreenOpened(screen);
+	}
+
+	public void AddOnScreenOpened(Action<GuiScreens> subscriber)
+	{
+		_onScreenOpened += subscriber;
+	}
+
+	public void RemoveOnScreenOpened(Action<GuiScreens> subscriber)
+	{
+		_onScreenOpened -= subscriber;
+	}
+
+	public string GetCurrentScreenName()
+	{
+		return _current.ToString();
+	}
+
+	public bool IsScreenOpen()
+	{
+		return _states.ContainsKey(_current);
+	}
+
+	/// <summary>
+	/// Screens change at once, with no transition.
+	/// </summary>
+	public bool IsTransitioning()
+	{
+		return false;
+	}
+
+	public bool IsScreenVisible(GuiScreens screen)
+	{
+		return screen == _current || (_overlay != null && _overlay.GetCurrentScreen() == screen);
+	}
+
+	public void Refresh()
+	{
+		ShowScreen(_current);
+	}
+
+	public void SetMenuEnabled(bool enabled)
+	{
+		menuEnabled = enabled;
 	}
 
 	public void SetShortCutMode(ShortCutMode mode)

@@ -5,10 +5,19 @@ using Svelto.Ticker.Legacy;
 /// <summary>
 /// Registers each input listener with each input source and reads the sources once a frame.
 /// </summary>
-internal sealed class InputManager : ITickable
+internal sealed class InputManager : ITickable, IEntitySystemContext
 {
 	private readonly FasterList<dvp> _sources = new FasterList<dvp>();
 	private readonly FasterList<IInputListener> _listeners = new FasterList<IInputListener>();
+	private bool _enabled = true;
+
+	/// <summary>
+	/// Whether the player's input is read; off, the sources are left alone.
+	/// </summary>
+	public bool akxr
+	{
+		set { _enabled = value; }
+	}
 
 	public void AddComponent(IComponent component)
 	{
@@ -28,7 +37,7 @@ internal sealed class InputManager : ITickable
 
 	public void Tick(float deltaSec)
 	{
-		for (int i = 0; i < _sources.Count; i++)
+		for (int i = 0; _enabled && i < _sources.Count; i++)
 		{
 			_sources[i].ReadInput();
 		}

@@ -1,5 +1,6 @@
-internal class InputWrapper
+internal class InputWrapper : UnityEngine.MonoBehaviour
 {
+	public bool toggleLight;
 	public bool moveUpwards;
 	public bool moveDown;
 	public float horizontalAxis;

@@ -2,4 +2,8 @@ using UnityEngine;
 
 internal sealed class LobbyPlayerListView : MonoBehaviour
 {
+	public bool IsOpen()
+	{
+		return gameObject.activeInHierarchy;
+	}
 }

@@ -52,7 +52,7 @@ internal abstract class MachineCommandBinder
     private void AddNetworkEventsListeners()
     {
         // The mode is read once here; a mode change later does not re-register handlers.
-        GameModeType currentGameModeType = PanelControllerService.GetCurrentGameModeType();
+        GameModeType currentGameModeType = PanelControllerService.GetGameMode();
         // A mode with no case gets only the shared handlers after the switch.
         switch (currentGameModeType)
         {

@@ -25,6 +25,11 @@ internal sealed class MachineLookupService
 		spawnedIdByPlayer[(type, playerId)] = spawnedId;
 	}
 
+	public int GetSpawnedId(TargetType type, int playerId)
+	{
+		return spawnedIdByPlayer[(type, playerId)];
+	}
+
 	public int GetPlayerId(TargetType type, int spawnedId)
 	{
 		return playerBySpawnedId[type][spawnedId];

@@ -2,12 +2,12 @@ using Svelto.Command;
 using Svelto.IoC;
 
 /// <summary>
-/// Shows end-of-match results; the injected object must be a MatchResultData, because any other
+/// Shows end-of-match results; the injected object must be a GameModeTimeStateMessage, because any other
 /// type becomes null and Execute throws.
 /// </summary>
 internal sealed class MatchEndCommand : ICommand, Svelto.Command.Dispatcher.IInjectableCommand, IInjectableCommand<object>
 {
-	private MatchResultData  _matchResult;
+	private GameModeTimeStateMessage  _matchResult;
 	private ResultsPresenter _matchService;
 	private ReadyStateChecker _statsService;
 	private HudService       _progressService;
@@ -23,7 +23,7 @@ internal sealed class MatchEndCommand : ICommand, Svelto.Command.Dispatcher.IInj
 
 	public ICommand Inject(object value)
 	{
-		_matchResult = value as MatchResultData;
+		_matchResult = value as GameModeTimeStateMessage;
 		return this;
 	}
 
@@ -36,6 +36,6 @@ internal sealed class MatchEndCommand : ICommand, Svelto.Command.Dispatcher.IInj
 		MatchService.SetResults(_matchResult.results);
 		MatchService.Show();
 		StatsService.Reset();
-		ProgressService.ShowHud();
+		ProgressService.ShowHud(true);
 	}
 }

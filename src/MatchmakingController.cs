@@ -8,6 +8,7 @@ using Services.Web.Photon;
 using Svelto.Context;
 using Svelto.IoC;
 using Svelto.ServiceLayer;
+using Svelto.Tasks;
 using UnityEngine;
 
 internal sealed partial class MatchmakingController : IWaitForFrameworkDestruction, IDependenciesInjectedListener
@@ -25,19 +26,19 @@ internal sealed partial class MatchmakingController : IWaitForFrameworkDestructi
 	private Action<long>                   _onQuitBlocked;
 
 	private CommandFactory            _commandBuilder;
-	private LobbyRequestProvider      _lobbyRequestFactory;
-	private LobbyConnector            _sessionFactory;
+	private IServiceRelations         _lobbyRequestFactory;
+	private SocialConnectionProvider  _sessionFactory;
 	private IServiceRequestFactory    _requestFactory;
-	private MatchDataProvider         _matchResultStore;
+	private ConnectionSettings        _matchResultStore;
 	private MatchInfoSource           _matchConfigProvider;
 	private GarageStore               _playerProfile;
 	private ScreenNavigation          _hudController;
-	private LoadingControl            _screenOverlay;
+	private LoadingIndicator          _screenOverlay;
 	private HudControl                _lobbyRoomService;
 	private SocialConnectionProvider  _connectionFactory;
 	private IServiceRelations         _statsRequestFactory;
 	private DialogService             _loadingScreen;
-	private HostRequests              _requestFactoryProvider;
+	private IServiceRelations         _requestFactoryProvider;
 
 	private FriendModelData _friendModel = new FriendModelData();
 
@@ -112,16 +113,16 @@ internal sealed partial class MatchmakingController : IWaitForFrameworkDestructi
 	internal CommandFactory           CommandBuilder         { private get { return _commandBuilder;         } set { _commandBuilder         = value; } }
 
 	[Inject]
-	internal LobbyRequestProvider     LobbyRequestFactory    { private get { return _lobbyRequestFactory;    } set { _lobbyRequestFactory    = value; } }
+	internal IServiceRelations        LobbyRequestFactory    { private get { return _lobbyRequestFactory;    } set { _lobbyRequestFactory    = value; } }
 
 	[Inject]
-	internal LobbyConnector           SessionFactory         { private get { return _sessionFactory;         } set { _sessionFactory         = value; } }
+	internal SocialConnectionProvider SessionFactory         { private get { return _sessionFactory;         } set { _sessionFactory         = value; } }
 
 	[Inject]
 	internal IServiceRequestFactory   RequestFactory         { private get { return _requestFactory;         } set { _requestFactory         = value; } }
 
 	[Inject]
-	internal MatchDataProvider        MatchResultStore       { private get { return _matchResultStore;       } set { _matchResultStore       = value; } }
+	internal ConnectionSettings       MatchResultStore       { private get { return _matchResultStore;       } set { _matchResultStore       = value; } }
 
 	[Inject]
 	internal MatchInfoSource          MatchConfigProvider    { private get { return _matchConfigProvider;    } set { _matchConfigProvider    = value; } }
@@ -133,7 +134,7 @@ internal sealed partial class MatchmakingController : IWaitForFrameworkDestructi
 	internal ScreenNavigation         HudController          { private get { return _hudController;          } set { _hudController          = value; } }
 
 	[Inject]
-	internal LoadingControl           ScreenOverlay          { private get { return _screenOverlay;          } set { _screenOverlay          = value; } }
+	internal LoadingIndicator         ScreenOverlay          { private get { return _screenOverlay;          } set { _screenOverlay          = value; } }
 
 	[Inject]
 	internal HudControl               LobbyRoomService       { private get { return _lobbyRoomService;       } set { _lobbyRoomService       = value; } }
@@ -148,7 +149,7 @@ internal sealed partial class MatchmakingController : IWaitForFrameworkDestructi
 	internal DialogService            LoadingScreen          { private get { return _loadingScreen;          } set { _loadingScreen          = value; } }
 
 	[Inject]
-	internal HostRequests             RequestFactoryProvider { private get { return _requestFactoryProvider; } set { _requestFactoryProvider = value; } }
+	internal IServiceRelations        RequestFactoryProvider { private get { return _requestFactoryProvider; } set { _requestFactoryProvider = value; } }
 
 	public bool IsInMatch()
 	{
@@ -232,7 +233,7 @@ internal sealed partial class MatchmakingController : IWaitForFrameworkDestructi
 		ScreenOverlay.Show(false);
 		_matchAborted = true;
 
-		LobbyRequestFactory.Create<LeaveMatchRequest>().SetAnswer(new ServiceAnswer(() => OnLeaveCompleted(onDone), OnLeaveFailed)).Execute();
+		LobbyRequestFactory.Create<LeaveMatchRequest>().SetAnswer(new ServiceAnswer(() => OnLeaveCompleted(onDone), OnRequestFailed)).Execute();
 	}
 
 	/// <summary>
@@ -490,7 +491,7 @@ internal sealed partial class MatchmakingController : IWaitForFrameworkDestructi
 			ErrorLogger.Report(behaviour.exceptionThrown);
 			LeaveQueue();
 			HudController.SetMenuEnabled(true);
-			CallbackRegistry.ShowError(behaviour);
+			CallbackRegistry.ShowError(behaviour, null);
 		}));
 		request.Execute();
 	}
@@ -519,7 +520,7 @@ internal sealed partial class MatchmakingController : IWaitForFrameworkDestructi
 	/// </summary>
 	private IEnumerator WaitForMatchStart(MatchInfo matchInfo)
 	{
-		LoadingScreen.Show(StringTable2.GetString(302704563), false);
+		LoadingScreen.ShowLoading(StringTable2.GetString(302704563), false);
 		MatchResultStore.SetMatchInfo(matchInfo);
 		LobbyRequestFactory.Create<LeaveMatchRequest>().Execute();
 		HudController.SetMenuEnabled(true);
@@ -530,7 +531,7 @@ internal sealed partial class MatchmakingController : IWaitForFrameworkDestructi
 			if (_connectionFailed)
 			{
 				_onMatchFailed();
-				LoadingScreen.Hide(StringTable2.GetString(302704563));
+				LoadingScreen.HideLoading(StringTable2.GetString(302704563));
 				CommandBuilder.Build<ErrorScreenCommand>().Inject(StringTableBase<StringTable>.Instance.GetString(StringTable2.GetString(302704461))).Execute();
 				yield break;
 			}
@@ -538,9 +539,9 @@ internal sealed partial class MatchmakingController : IWaitForFrameworkDestructi
 			yield return null;
 		}
 
-		LoadingScreen.Hide(StringTable2.GetString(302704563));
+		LoadingScreen.HideLoading(StringTable2.GetString(302704563));
 
-		MatchParameters matchSettings = new MatchParameters(matchInfo.details.matchId, matchInfo.details.settings.isRanked, matchInfo.details.settings.type);
+		CommandSettings matchSettings = new CommandSettings(matchInfo.details.matchId, matchInfo.details.settings.isRanked, matchInfo.details.settings.type);
 		CommandBuilder.Build<ServiceRequestCommand>().Inject(matchSettings).Execute();
 	}
 

@@ -3,7 +3,7 @@ using Svelto.Context;
 /// <summary>
 /// Switches music from the main loop to the end-game loop as rounds advance.
 /// </summary>
-internal sealed class MusicLoopController : IWaitForFrameworkDestruction, IDependenciesInjectedListener, IMusicManagerOwner
+internal sealed class MusicLoopController : IWaitForFrameworkDestruction, IDependenciesInjectedListener, IMusicListener
 {
 	[Svelto.IoC.Inject]
 	internal AudioEventSource AudioEvents { private get; set; }
@@ -18,7 +18,7 @@ internal sealed class MusicLoopController : IWaitForFrameworkDestruction, IDepen
 		AudioEvents.RemoveVolumeChangedListener(OnVolumeChanged);
 	}
 
-	public void SetMusicManager(MusicManager musicManager)
+	public void OnMusicManager(MusicManager musicManager)
 	{
 		_musicManager = musicManager;
 	}

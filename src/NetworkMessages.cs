@@ -83,8 +83,15 @@ internal sealed class DamageCubeData : SerializableMessageBase
 
 internal sealed class DelayParameter : SerializableMessageBase
 {
+	public float delay;
+
 	public DelayParameter(byte[] data) : base(data)
 	{
+	}
+
+	public DelayParameter(float delay)
+	{
+		this.delay = delay;
 	}
 }
 
@@ -137,10 +144,25 @@ internal sealed class EqualizerNotificationMessage : SerializableMessageBase
 	}
 }
 
+/// <summary>
+/// A warning for the player: the error code, four bytes, then the server's own text.
+/// </summary>
 internal sealed class ErrorPopupData : SerializableMessageBase
 {
+	public ServerErrorCode reason;
+	public string message;
+
 	public ErrorPopupData(byte[] data) : base(data)
 	{
+	}
+
+	public override void Deserialize(byte[] data)
+	{
+		using (System.IO.BinaryReader reader = new System.IO.BinaryReader(new System.IO.MemoryStream(data)))
+		{
+			reason = (ServerErrorCode)reader.ReadInt32();
+			message = reader.ReadString();
+		}
 	}
 }
 
@@ -165,10 +187,20 @@ internal sealed class FullHealMessage : SerializableMessageBase
 	}
 }
 
+/// <summary>
+/// How the game ended for the player, one byte.
+/// </summary>
 internal sealed class GameEndStateMessage : SerializableMessageBase
 {
+	public byte puj;
+
 	public GameEndStateMessage(byte[] data) : base(data)
 	{
+	}
+
+	public override void Deserialize(byte[] data)
+	{
+		puj = data[0];
 	}
 }
 
@@ -186,10 +218,21 @@ internal sealed class GameModeSettingsMsg : SerializableMessageBase
 	}
 }
 
+/// <summary>
+/// The match's results, four bytes each.
+/// </summary>
 internal sealed class GameModeTimeStateMessage : SerializableMessageBase
 {
+	public int[] results;
+
 	public GameModeTimeStateMessage(byte[] data) : base(data)
 	{
+	}
+
+	public override void Deserialize(byte[] data)
+	{
+		results = new int[data.Length / 4];
+		System.Buffer.BlockCopy(data, 0, results, 0, results.Length * 4);
 	}
 }
 

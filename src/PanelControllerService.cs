@@ -5,6 +5,7 @@ internal sealed class PanelControllerService
 {
 	private static GameModeType _gameMode;
 	private CommandSettings _settings;
+	internal bool panelShown;
 
 	/// <summary>
 	/// The mode of the match being played.
@@ -17,5 +18,14 @@ internal sealed class PanelControllerService
 	public void ApplySettings(CommandSettings settings)
 	{
 		_settings = settings;
+		_gameMode = settings.type;
+	}
+
+	/// <summary>
+	/// Shows or hides the panel of the match's end.
+	/// </summary>
+	public void jyn(bool show)
+	{
+		panelShown = show;
 	}
 }

@@ -68,6 +68,7 @@ internal abstract class PhotonRequest : IServiceRequest, IPhotonRequestHandler
 
 	public void HandleException(Exception exception)
 	{
+		fdl.exceptionThrown = exception;
 		Complete();
 		if (_retries > 0)
 		{

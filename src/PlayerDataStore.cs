@@ -6,4 +6,7 @@ using System.Collections.Generic;
 internal static class PlayerDataStore
 {
 	public static List<int> FriendIds { get; set; }
+	public static long coins;
+	public static Dictionary<uint, uint> customizations;
+	public static List<BuildingEntry> purchaseableCustomizations;
 }

@@ -11,21 +11,20 @@ internal sealed class ProgressReporter : IWaitForFrameworkInitialization
 {
 	void IWaitForFrameworkInitialization.OnFrameworkInitialized()
 	{
-		competitionWorldDictionary = new Dictionary<int, uint>();
 		CoroutineRunner.GetTaskCollection().Add( updateScoreInfo());
 	}
 
 	[Svelto.IoC.Inject]
-	internal TargetRegistry ProgressSource { private get; set; }
+	internal IWorldSwitchPresenter ProgressSource { private get; set; }
 
 	[Svelto.IoC.Inject]
 	internal Svelto.ServiceLayer.IServiceRequestFactory RequestFactory { private get; set; }
 
 	[Svelto.IoC.Inject]
-	internal PanelControllerService CoroutineRunner { private get; set; }
+	internal IWorldSwitchPresenter CoroutineRunner { private get; set; }
 	
 	[Svelto.IoC.Inject]
-	internal MatchTimer TimeProvider { private get; set; }
+	internal ConnectionSettings TimeProvider { private get; set; }
 	
 	/// <summary>
 	/// Overwrites any earlier score for that world type.
@@ -41,10 +40,10 @@ internal sealed class ProgressReporter : IWaitForFrameworkInitialization
 	/// </summary>
 	private IEnumerator updateScoreInfo()
 	{
-		if ( this.ProgressSource.IsReady() == false )
+		if ( this.ProgressSource.IsSwitching() == false )
 			yield break;
 
-		int thisWorldType = this.ProgressSource.GetCurrentId();
+		int thisWorldType = (int)this.ProgressSource.GetCurrentMode();
 
 		uint score;
 
@@ -59,5 +58,5 @@ internal sealed class ProgressReporter : IWaitForFrameworkInitialization
 		yield return null;
 	}
 	
-	Dictionary<int, uint> competitionWorldDictionary;
+	Dictionary<int, uint> competitionWorldDictionary = new Dictionary<int, uint>();
 }

@@ -12,4 +12,6 @@ interface ScreenNavigation : ScreenStateService
 	bool IsTransitioning();
 	bool IsScreenVisible( GuiScreens screen );
 	void Refresh();
+	void ShowScreen( GuiScreens screen );
+	void SetMenuEnabled( bool enabled );
 }

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using LobbyServiceLayer;
+using Services.Web.Photon;
 using Svelto.ServiceLayer;
 
     /// <summary>
@@ -68,5 +70,17 @@ using Svelto.ServiceLayer;
             AddRelation<IRequestTag, FetchFriendIdsRequest>();
             AddRelation<ckt, cktImplementation, coq>();
             AddRelation<SearchClansRequest, SearchClansRequestImplementation, string>();
+            AddRelation<MatchJoinRequest, MatchJoinRequestImplementation>();
+            AddRelation<LobbyQuitterRequest, LobbyQuitterRequestImplementation>();
+            AddRelation<LeaveMatchRequest, LeaveMatchRequestImplementation>();
+            AddRelation<LobbyInfoRequest, LobbyInfoRequestImplementation, FriendModelData>();
+            AddRelation<JoinMatchRequest, JoinMatchRequestImplementation, JoinMatchData>();
+            AddRelation<BrawlVersionRequest, BrawlVersionRequestImplementation>();
+            AddRelation<ReadyRequest, ReadyRequestImplementation, bool>();
+            AddRelation<ProfileUpdateRequest, ProfileUpdateRequestImplementation, ProfileUpdateData>();
+            AddRelation<LobbySyncRequest, LobbySyncRequestImplementation>();
+            AddRelation<GetServerTimeUnixTimestampRequest, GetServerTimeUnixTimestampRequestImplementation, bool>();
+            AddRelation<ISyncRequest, ProgressUpdateRequest, Dictionary<uint, uint>>();
+            AddRelation<IRemoveEntryRequest, RemoveEntryRequest, CustomizationRequest>();
         }
     }

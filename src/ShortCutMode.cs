@@ -2,5 +2,6 @@ internal enum ShortCutMode
 {
 	BuildShortCuts,
 	OnlyEsc,
-	NoKeyboardInputAllowed
+	NoKeyboardInputAllowed,
+	AllShortCuts
 }

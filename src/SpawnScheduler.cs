@@ -57,7 +57,7 @@ class SpawnScheduler : IWaitForFrameworkDestruction, IDependenciesInjectedListen
 	/// </summary>
 	void SpawnSpawnPointOnOtherMachine( int playerId, int waitFrames )
 	{
-		if ( TargetRegistry.IsPlayerTarget( TargetType.Player, playerId ) )
+		if ( TargetRegistry.IsTargetOfType( TargetType.Player, playerId ) )
 		{
 			_startSpawnCoroutine = TaskRunner.Instance.AllocateNewTaskRoutine().SetEnumeratorProvider(() => StartSpawning(playerId, waitFrames));
 			_startSpawnCoroutine.Start(null, null);

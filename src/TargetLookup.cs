@@ -27,6 +27,21 @@ internal sealed class TargetLookup
 	}
 
 	/// <summary>
+	/// Null for an id that no GameObject of the type is registered under.
+	/// </summary>
+	public GameObject GetTargetObject(TargetType type, int id)
+	{
+		foreach (KeyValuePair<GameObject, int> target in idByObject[type])
+		{
+			if (target.Value == id)
+			{
+				return target.Key;
+			}
+		}
+		return null;
+	}
+
+	/// <summary>
 	/// Throws for a GameObject that is not registered under the type.
 	/// </summary>
 	public int GetTargetId(TargetType type, GameObject target)

@@ -4,10 +4,19 @@
 internal sealed class UiEventSource
 {
 	private readonly cey[] _bases;
+	private System.Action _onConfirmed = delegate { };
 
 	public UiEventSource(params cey[] bases)
 	{
 		_bases = bases;
+	}
+
+	/// <summary>
+	/// Heard when the player confirms the lobby's screen.
+	/// </summary>
+	public void AddListener(System.Action listener)
+	{
+		_onConfirmed += listener;
 	}
 
 	public cey acug(int team)

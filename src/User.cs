@@ -9,6 +9,7 @@ namespace Authentication
 
 		public string Username;
 		public int UserBuildNo;
+		public string SessionId;
 
 		public static User Instance()
 		{

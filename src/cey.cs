@@ -10,4 +10,5 @@ internal sealed class cey
 	public Transform abdu;
 	public MachineBody[] abdq;
 	public IMachineGridView abdw;
+	public InputWrapper[] inputWrappers;
 }

@@ -16,7 +16,7 @@ sealed partial class ErrorDialogCommand : Svelto.Command.ICommand, Svelto.Comman
   bool openedDialog;
 
   [Svelto.IoC.Inject]
-  internal ShortCutService ShortCuts { private get; set; }
+  internal ScreenStateService ShortCuts { private get; set; }
 
   [Svelto.IoC.Inject]
   internal CommandFactory Commands { private get; set; }
@@ -65,12 +65,7 @@ sealed partial class ErrorDialogCommand : Svelto.Command.ICommand, Svelto.Comman
     // Keyboard shortcuts stay blocked while the dialog is open, and nothing here restores them
     // after OK is pressed.
     ShortCuts.SetShortCutMode(ShortCutMode.NoKeyboardInputAllowed);
-    CallbackRegistry.OpenErrorDialog(errorScreenParams, null, true);
-  }
-
-  void OnDialogFinished()
-  {
-    FinishConnection(Settings.GetReconnectTarget());
+    CallbackRegistry.ShowDialog(errorScreenParams, null, true);
   }
 
   void GoBackToMenu()
@@ -329,7 +324,7 @@ sealed class EmpMainBeamFactory
 /// <summary>
 /// Sends the known customizations and reads back the player's progress.
 /// </summary>
-sealed class ProgressUpdateRequest : ServiceRequestBase<ProgressResponse>, Svelto.ServiceLayer.IServiceRequest, Svelto.ServiceLayer.IAnswerOnComplete<ProgressResponse>, Svelto.ServiceLayer.IServiceRequest<Dictionary<uint, uint>>, ISyncRequest
+sealed class ProgressUpdateRequest : PhotonAnswerRequest<ProgressResponse>, Svelto.ServiceLayer.IServiceRequest, Svelto.ServiceLayer.IAnswerOnComplete<ProgressResponse>, Svelto.ServiceLayer.IServiceRequest<Dictionary<uint, uint>>, ISyncRequest
 {
   Dictionary<uint, uint> _customizations;
 
@@ -349,7 +344,7 @@ sealed class ProgressUpdateRequest : ServiceRequestBase<ProgressResponse>, Svelt
     _customizations = new Dictionary<uint, uint>(customizations);
   }
 
-  protected override OperationRequest BuildRequest()
+  protected override OperationRequest CreateRequest()
   {
     OperationRequest request = new OperationRequest();
     request.Parameters = new Dictionary<byte, object>();
@@ -362,9 +357,11 @@ sealed class ProgressUpdateRequest : ServiceRequestBase<ProgressResponse>, Svelt
 
     // BinaryFormatter writes the .NET Dictionary type itself, so the receiving side must read that
     // format.
+#pragma warning disable SYSLIB0011
     System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
     System.IO.MemoryStream ms = new System.IO.MemoryStream();
     bFormatter.Serialize(ms, uintCustomizations);
+#pragma warning restore SYSLIB0011
 
     request.Parameters[(byte)72] = ms.ToArray();
     request.OperationCode = GetOperationCode();
@@ -598,7 +595,7 @@ sealed class CubeBuildPermissions : ICubeCategoryRules
     // The cube must be active and belong to the given category.
     bool isVisible = CubeTypes.GetCubeData(customizationId).active && CubeTypes.GetCubeData(customizationId).cubeData.category == customizationCategory;
     // It must also have Tutorial or All visibility to count as in the category.
-    bool checkVisible = isVisible && (CubeTypes.GetVisibility(customizationId) == BuildVisibility.Tutorial || CubeTypes.GetVisibility(customizationId) == BuildVisibility.All);
+    bool checkVisible = isVisible && (CubeTypes.GetBuildVisibility(customizationId) == BuildVisibility.Tutorial || CubeTypes.GetBuildVisibility(customizationId) == BuildVisibility.All);
     return (isVisible && checkVisible);
   }
 }
@@ -606,7 +603,7 @@ sealed class CubeBuildPermissions : ICubeCategoryRules
 /// <summary>
 /// Removes an entry on the server and updates the saved customizations.
 /// </summary>
-sealed class RemoveEntryRequest : ServiceRequestBase<bool>, Svelto.ServiceLayer.IServiceRequest, Svelto.ServiceLayer.IAnswerOnComplete<bool>, Svelto.ServiceLayer.IServiceRequest<CustomizationRequest>, IRemoveEntryRequest
+sealed class RemoveEntryRequest : PhotonAnswerRequest<bool>, Svelto.ServiceLayer.IServiceRequest, Svelto.ServiceLayer.IAnswerOnComplete<bool>, Svelto.ServiceLayer.IServiceRequest<CustomizationRequest>, IRemoveEntryRequest
 {
   string _customizationId;
 
@@ -624,7 +621,7 @@ sealed class RemoveEntryRequest : ServiceRequestBase<bool>, Svelto.ServiceLayer.
     _customizationId = request.customizationID;
   }
 
-  protected override OperationRequest BuildRequest()
+  protected override OperationRequest CreateRequest()
   {
     OperationRequest request = new OperationRequest();
     request.OperationCode = GetOperationCode();

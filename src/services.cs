@@ -2,6 +2,7 @@ using Svelto.IoC;
 using System;
 using System.Collections;
 using System.Runtime.CompilerServices;
+using Svelto.Tasks;
 using UnityEngine;
 
 /// <summary>
@@ -27,7 +28,7 @@ class MultiplayerLobbyController : Svelto.Context.IWaitForFrameworkDestruction, 
   FrameworkEventBus _frameworkEvents;
   IContainer _container;
   Svelto.Factories.IGameObjectFactory _gameObjectFactory;
-  ShortCutService _shortCuts;
+  ScreenStateService _shortCuts;
   CommandFactory _commands;
   UiEventSource _uiEvents;
   MenuNavigator _menus;
@@ -53,10 +54,10 @@ class MultiplayerLobbyController : Svelto.Context.IWaitForFrameworkDestruction, 
 
   void IDependenciesInjectedListener.OnDependenciesInjected()
   {
-    Connection.Initialise();
+    Connection.Start();
     FrameworkEvents.AddListener(OnFrameworkEvent);
 
-    if(PlatformChecker.IsMatch(PanelControllerService.GetCurrent()))
+    if(PlatformChecker.IsSupported(PanelControllerService.GetGameMode()))
     {
       UiEvents.AddListener(() => uiConfirmed = true);
     }
@@ -118,7 +119,7 @@ class MultiplayerLobbyController : Svelto.Context.IWaitForFrameworkDestruction, 
   }
 
   [Inject]
-  public ShortCutService ShortCuts
+  public ScreenStateService ShortCuts
   {
     private get { return _shortCuts; }
     set { _shortCuts = value; }
@@ -212,7 +213,7 @@ class MultiplayerLobbyController : Svelto.Context.IWaitForFrameworkDestruction, 
     while(ShouldWork(playerListView) == false)
       yield return null;
 
-    Connection.Refresh();
+    Connection.Reset();
     Commands.Build<LobbyJoinCommand>().Execute();
     Utility.Console.Log(StringTable2.GetString(302738103));
 
@@ -231,12 +232,12 @@ class MultiplayerLobbyController : Svelto.Context.IWaitForFrameworkDestruction, 
     // Destroyed before the second Refresh. The reference is cleared, so OnFrameworkDestroyed will
     // not destroy it again.
     DestroyLoadingScreen();
-    Connection.Refresh();
+    Connection.Reset();
 
     while(ReadyState.IsReady() == false)
       yield return null;
 
-    Connection.Complete();
+    Connection.Enable();
     ShortCuts.SetShortCutMode(ShortCutMode.AllShortCuts);
 
     // Listeners are notified only after the player state has finished loading.
@@ -247,7 +248,7 @@ class MultiplayerLobbyController : Svelto.Context.IWaitForFrameworkDestruction, 
 
   bool ShouldWork(LobbyPlayerListView playerListView)
   {
-    return frameworkReady && (PlatformChecker.IsMatch(PanelControllerService.GetCurrent()) == false || uiConfirmed) && playerListView.IsOpen();
+    return frameworkReady && (PlatformChecker.IsSupported(PanelControllerService.GetGameMode()) == false || uiConfirmed) && playerListView.IsOpen();
   }
 
   void DestroyLoadingScreen()

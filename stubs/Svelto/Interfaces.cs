@@ -5,6 +5,12 @@ namespace Svelto.ES.Legacy
     public interface IComponent
     {
     }
+
+    /// <summary>The context that the systems' components are added to.</summary>
+    public interface IEntitySystemContext
+    {
+        void AddComponent(IComponent component);
+    }
 }
 
 namespace Svelto.ECS.Legacy
@@ -61,6 +67,11 @@ namespace Svelto.Tasks
     public interface ITaskRoutine
     {
         void Stop();
+
+        /// <summary>What the routine runs when it is started.</summary>
+        ITaskRoutine SetEnumeratorProvider(System.Func<System.Collections.IEnumerator> provider);
+
+        void Start(System.Action<System.Exception> onFail, System.Action onStop);
     }
 
     /// <summary>A task that its runner advances one step at a time.</summary>

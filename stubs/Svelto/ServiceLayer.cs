@@ -42,8 +42,21 @@ namespace Svelto.ServiceLayer
         public Action<ServiceBehaviour> failed { get; private set; }
     }
 
+    /// <summary>An answer with no data: what to do when the request succeeds and when it fails.</summary>
     public sealed class ServiceAnswer
     {
+        public ServiceAnswer(Action<ServiceBehaviour> failed) : this(null, failed)
+        {
+        }
+
+        public ServiceAnswer(Action succeed, Action<ServiceBehaviour> failed)
+        {
+            this.succeed = succeed;
+            this.failed = failed;
+        }
+
+        public Action succeed { get; private set; }
+        public Action<ServiceBehaviour> failed { get; private set; }
     }
 
     /// <summary>
@@ -55,6 +68,7 @@ namespace Svelto.ServiceLayer
         public readonly string errorTitle;
         public readonly string errorBody;
         public int errorCode;
+        public Exception exceptionThrown;
 
         public ServiceBehaviour(string errorTitle, string errorBody, Action mainBehaviour)
         {

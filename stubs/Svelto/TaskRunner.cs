@@ -22,7 +22,13 @@ namespace Svelto.Tasks
             {
                 _runner = new UnityEngine.GameObject("Svelto.Tasks.TaskRunner").AddComponent<RunnerBehaviour>();
             }
-            return new TaskRoutine(_runner.StartCoroutine(task));
+            return new TaskRoutine(this, _runner.StartCoroutine(task));
+        }
+
+        /// <summary>A routine that runs once it is given its task and started.</summary>
+        public ITaskRoutine AllocateNewTaskRoutine()
+        {
+            return new TaskRoutine(this, null);
         }
 
         private sealed class RunnerBehaviour : UnityEngine.MonoBehaviour
@@ -31,16 +37,34 @@ namespace Svelto.Tasks
 
         private sealed class TaskRoutine : ITaskRoutine
         {
-            private readonly UnityEngine.Coroutine _coroutine;
+            private readonly TaskRunner _taskRunner;
+            private UnityEngine.Coroutine _coroutine;
+            private Func<IEnumerator> _provider;
 
-            public TaskRoutine(UnityEngine.Coroutine coroutine)
+            public TaskRoutine(TaskRunner taskRunner, UnityEngine.Coroutine coroutine)
             {
+                _taskRunner = taskRunner;
                 _coroutine = coroutine;
             }
 
             public void Stop()
             {
-                _coroutine.Stop();
+                if (_coroutine != null)
+                {
+                    _coroutine.Stop();
+                }
+            }
+
+            public ITaskRoutine SetEnumeratorProvider(Func<IEnumerator> provider)
+            {
+                _provider = provider;
+                return this;
+            }
+
+            public void Start(Action<Exception> onFail, Action onStop)
+            {
+                Stop();
+                _coroutine = ((TaskRoutine)_taskRunner.Run(_provider()))._coroutine;
             }
         }
     }

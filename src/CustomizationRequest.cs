@@ -1,0 +1,4 @@
+internal sealed class CustomizationRequest
+{
+	public string customizationID;
+}

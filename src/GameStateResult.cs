@@ -1,0 +1,7 @@
+namespace Simulation
+{
+	internal enum GameStateResult
+	{
+		Lost
+	}
+}

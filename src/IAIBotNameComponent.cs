@@ -1,0 +1,6 @@
+namespace Simulation.SinglePlayer.AlignmentRectifier
+{
+	internal interface IAIBotNameComponent : Svelto.ES.Legacy.IComponent
+	{
+	}
+}

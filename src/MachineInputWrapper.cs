@@ -1,0 +1,6 @@
+/// <summary>
+/// The input that drives a machine, on the machine's object.
+/// </summary>
+internal sealed class MachineInputWrapper : InputWrapper
+{
+}

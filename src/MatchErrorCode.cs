@@ -1,0 +1,7 @@
+internal enum MatchErrorCode
+{
+	Kicked,
+	ServerFull,
+	VersionMismatch,
+	PlatoonMismatch
+}

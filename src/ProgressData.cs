@@ -1,0 +1,4 @@
+internal sealed class ProgressData
+{
+	public uint currentScore;
+}
