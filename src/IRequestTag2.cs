@@ -1,3 +1,3 @@
-internal interface IRequestTag2
+internal interface IRequestTag2 : Svelto.ServiceLayer.IServiceRequest
 {
 }

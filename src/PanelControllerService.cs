@@ -1,3 +1,5 @@
+using Svelto.Tasks;
+
 /// <summary>
 /// Holds the settings of the match being played.
 /// </summary>
@@ -5,6 +7,7 @@ internal sealed class PanelControllerService
 {
 	private static GameModeType _gameMode;
 	private CommandSettings _settings;
+	private readonly ParallelTaskCollection _tasks = new ParallelTaskCollection();
 	internal bool panelShown;
 
 	/// <summary>
@@ -19,6 +22,28 @@ internal sealed class PanelControllerService
 	{
 		_settings = settings;
 		_gameMode = settings.type;
+		TaskRunner.Instance.Run(_tasks);
+	}
+
+	/// <summary>
+	/// The tasks that run once the match's settings are applied.
+	/// </summary>
+	public ParallelTaskCollection GetTaskCollection()
+	{
+		return _tasks;
+	}
+
+	public bool IsReady()
+	{
+		return _settings != null;
+	}
+
+	/// <summary>
+	/// The match's mode, as a number.
+	/// </summary>
+	public int GetCurrentId()
+	{
+		return (int)_gameMode;
 	}
 
 	/// <summary>

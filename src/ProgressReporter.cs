@@ -15,13 +15,13 @@ internal sealed class ProgressReporter : IWaitForFrameworkInitialization
 	}
 
 	[Svelto.IoC.Inject]
-	internal IWorldSwitchPresenter ProgressSource { private get; set; }
+	internal PanelControllerService ProgressSource { private get; set; }
 
 	[Svelto.IoC.Inject]
 	internal Svelto.ServiceLayer.IServiceRequestFactory RequestFactory { private get; set; }
 
 	[Svelto.IoC.Inject]
-	internal IWorldSwitchPresenter CoroutineRunner { private get; set; }
+	internal PanelControllerService CoroutineRunner { private get; set; }
 	
 	[Svelto.IoC.Inject]
 	internal ConnectionSettings TimeProvider { private get; set; }
@@ -40,10 +40,10 @@ internal sealed class ProgressReporter : IWaitForFrameworkInitialization
 	/// </summary>
 	private IEnumerator updateScoreInfo()
 	{
-		if ( this.ProgressSource.IsSwitching() == false )
+		if ( this.ProgressSource.IsReady() == false )
 			yield break;
 
-		int thisWorldType = (int)this.ProgressSource.GetCurrentMode();
+		int thisWorldType = this.ProgressSource.GetCurrentId();
 
 		uint score;
 

@@ -82,5 +82,6 @@ using Svelto.ServiceLayer;
             AddRelation<GetServerTimeUnixTimestampRequest, GetServerTimeUnixTimestampRequestImplementation, bool>();
             AddRelation<ISyncRequest, ProgressUpdateRequest, Dictionary<uint, uint>>();
             AddRelation<IRemoveEntryRequest, RemoveEntryRequest, CustomizationRequest>();
+            AddRelation<IRequestTag2, FetchAccountRequest>();
         }
     }
