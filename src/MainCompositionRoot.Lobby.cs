@@ -18,6 +18,8 @@ internal sealed partial class MainCompositionRoot
 	/// </summary>
 	partial void InstallLobby()
 	{
+		// The progress request sends the customizations through the binary formatter.
+		AppContext.SetSwitch("System.Runtime.Serialization.EnableUnsafeBinaryFormatterSerialization", true);
 		_container.BindSelf<ConnectionSettings>();
 		_container.BindSelf<MatchInfoSource>();
 		_container.BindSelf<HudControl>();
