@@ -8,14 +8,9 @@ internal interface GetServerTimeUnixTimestampRequest : IServiceRequest<bool>, IA
 {
 }
 
-internal sealed class GetServerTimeUnixTimestampRequestImplementation : PhotonDataRequest<long>, GetServerTimeUnixTimestampRequest
+internal sealed class GetServerTimeUnixTimestampRequestImplementation : PhotonDataRequest<long, bool>, GetServerTimeUnixTimestampRequest
 {
 	public GetServerTimeUnixTimestampRequestImplementation() : base(149)
 	{
-	}
-
-	public void Inject(bool connectionStart)
-	{
-		SetParameter(connectionStart);
 	}
 }

@@ -3,6 +3,21 @@ using Svelto.Command;
 // The commands that the lobby and the battle start-up build and no file defines: each keeps what it
 // is given; what it goes on to do is not in these files.
 
+internal abstract class DataCommand<T> : IInjectableCommand<T>
+{
+	protected T data;
+
+	public ICommand Inject(T value)
+	{
+		data = value;
+		return this;
+	}
+
+	public void Execute()
+	{
+	}
+}
+
 internal sealed class MatchRejoinCommand : ICommand
 {
 	public void Execute()
@@ -24,49 +39,16 @@ internal sealed class HostConnectData
 	}
 }
 
-internal sealed class HostConnectCommand : IInjectableCommand<HostConnectData>
+internal sealed class HostConnectCommand : DataCommand<HostConnectData>
 {
-	private HostConnectData _host;
-
-	public ICommand Inject(HostConnectData host)
-	{
-		_host = host;
-		return this;
-	}
-
-	public void Execute()
-	{
-	}
 }
 
-internal sealed class ErrorScreenCommand : IInjectableCommand<string>
+internal sealed class ErrorScreenCommand : DataCommand<string>
 {
-	private string _message;
-
-	public ICommand Inject(string message)
-	{
-		_message = message;
-		return this;
-	}
-
-	public void Execute()
-	{
-	}
 }
 
-internal sealed class GameplayInitCommand : IInjectableCommand<bool>
+internal sealed class GameplayInitCommand : DataCommand<bool>
 {
-	private bool _backToMenu;
-
-	public ICommand Inject(bool backToMenu)
-	{
-		_backToMenu = backToMenu;
-		return this;
-	}
-
-	public void Execute()
-	{
-	}
 }
 
 internal sealed class LobbyJoinCommand : ICommand
@@ -108,17 +90,6 @@ internal sealed class UserSessionData
 	}
 }
 
-internal sealed class SessionStartCommand : IInjectableCommand<UserSessionData>
+internal sealed class SessionStartCommand : DataCommand<UserSessionData>
 {
-	private UserSessionData _session;
-
-	public ICommand Inject(UserSessionData session)
-	{
-		_session = session;
-		return this;
-	}
-
-	public void Execute()
-	{
-	}
 }

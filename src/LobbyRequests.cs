@@ -1,4 +1,3 @@
-using ExitGames.Client.Photon;
 using Svelto.ServiceLayer;
 
 // The lobby service's requests as ServiceRelationsFactory relates them, with the data that they
@@ -126,27 +125,17 @@ namespace Services.Web.Photon
 		}
 	}
 
-	internal sealed class LobbyInfoRequestImplementation : PhotonDataRequest<object>, LobbyInfoRequest
+	internal sealed class LobbyInfoRequestImplementation : PhotonDataRequest<object, FriendModelData>, LobbyInfoRequest
 	{
 		public LobbyInfoRequestImplementation() : base(143)
 		{
 		}
-
-		public void Inject(FriendModelData platoon)
-		{
-			SetParameter(platoon);
-		}
 	}
 
-	internal sealed class JoinMatchRequestImplementation : PhotonDataRequest<int>, JoinMatchRequest
+	internal sealed class JoinMatchRequestImplementation : PhotonDataRequest<int, JoinMatchData>, JoinMatchRequest
 	{
 		public JoinMatchRequestImplementation() : base(144)
 		{
-		}
-
-		public void Inject(JoinMatchData joinData)
-		{
-			SetParameter(joinData);
 		}
 	}
 
@@ -157,27 +146,17 @@ namespace Services.Web.Photon
 		}
 	}
 
-	internal sealed class ReadyRequestImplementation : PhotonDataRequest<object>, ReadyRequest
+	internal sealed class ReadyRequestImplementation : PhotonDataRequest<object, bool>, ReadyRequest
 	{
 		public ReadyRequestImplementation() : base(146)
 		{
 		}
-
-		public void Inject(bool ready)
-		{
-			SetParameter(ready);
-		}
 	}
 
-	internal sealed class ProfileUpdateRequestImplementation : PhotonDataRequest<object>, ProfileUpdateRequest
+	internal sealed class ProfileUpdateRequestImplementation : PhotonDataRequest<object, ProfileUpdateData>, ProfileUpdateRequest
 	{
 		public ProfileUpdateRequestImplementation() : base(147)
 		{
-		}
-
-		public void Inject(ProfileUpdateData update)
-		{
-			SetParameter(update);
 		}
 	}
 

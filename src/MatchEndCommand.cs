@@ -2,8 +2,8 @@ using Svelto.Command;
 using Svelto.IoC;
 
 /// <summary>
-/// Shows end-of-match results; the injected object must be a GameModeTimeStateMessage, because any other
-/// type becomes null and Execute throws.
+/// Shows end-of-match results; the injected object must be a GameModeTimeStateMessage, because
+/// any other type becomes null and Execute throws.
 /// </summary>
 internal sealed class MatchEndCommand : ICommand, Svelto.Command.Dispatcher.IInjectableCommand, IInjectableCommand<object>
 {

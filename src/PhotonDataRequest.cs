@@ -68,3 +68,18 @@ internal abstract class PhotonDataRequest<TAnswer> : PhotonAnswerRequest<TAnswer
 		base.HandleFailure(behaviour);
 	}
 }
+
+/// <summary>
+/// A request that sends the one value it is given.
+/// </summary>
+internal abstract class PhotonDataRequest<TAnswer, TParameter> : PhotonDataRequest<TAnswer>, IServiceRequest<TParameter>
+{
+	protected PhotonDataRequest(byte operationCode) : base(operationCode)
+	{
+	}
+
+	public void Inject(TParameter parameter)
+	{
+		SetParameter(parameter);
+	}
+}

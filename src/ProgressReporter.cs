@@ -35,8 +35,8 @@ internal sealed class ProgressReporter : IWaitForFrameworkInitialization
 	}
 	
 	/// <summary>
-	/// Runs one time when the framework initializes; if the source is not ready then, nothing is
-	/// reported later.
+	/// Runs one time, when the match's settings are applied; a score set for the match's mode by
+	/// then is reported.
 	/// </summary>
 	private IEnumerator updateScoreInfo()
 	{

@@ -67,7 +67,7 @@ public sealed class LobbyTests
     [Fact]
     public void InPitTheGameTimeMessageShowsTheResultsAndResetsTheReadyState()
     {
-        host(GameModeType.Pit, (host, server) =>
+        InMode(GameModeType.Pit, (host, server) =>
         {
             host.container.Build<ReadyStateChecker>().ready = true;
             host.container.Build<HudService>().ShowHud(false);
@@ -85,7 +85,7 @@ public sealed class LobbyTests
         });
     }
 
-    private static void host(GameModeType mode, Action<GameHost, BattleServer> act)
+    private static void InMode(GameModeType mode, Action<GameHost, BattleServer> act)
     {
         PanelControllerService settings = new PanelControllerService();
         settings.ApplySettings(new CommandSettings("pit", false, mode));
