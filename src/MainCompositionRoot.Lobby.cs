@@ -12,9 +12,9 @@ internal sealed partial class MainCompositionRoot
 	/// <summary>
 	/// The lobby and the match's flow: the match found and where its battle is, the matchmaking
 	/// (made when first asked for, as it reads a hidden key while it is built), the network's
-	/// events with the commands that the match's end runs, the music and the progress report. The
-	/// lobby's start-up behind its loading screen belongs to the battle's scene: made when first
-	/// asked for, it reports the battle joined, and the battle's connection and presenters start.
+	/// events with the commands that the match's end runs, the music and the progress report, and
+	/// the lobby's start-up behind its loading screen: when it reports the battle joined, the
+	/// battle's connection and presenters start.
 	/// </summary>
 	partial void InstallLobby()
 	{
@@ -54,12 +54,9 @@ internal sealed partial class MainCompositionRoot
 		GameObject services = new GameObject("Multiplayer_Services");
 		services.SetActive(false);
 		((GameObjectFactory)_container.Build<IGameObjectFactory>()).RegisterPrefab(services, "Multiplayer_Services");
-		_container.Bind<INetworkEventSource>().ToProvider(new FirstRequestProvider<INetworkEventSource>(() =>
-		{
-			MultiplayerLobbyController lobby = new MultiplayerLobbyController();
-			lobby.AddJoinedListener((host, port, config) => StartBattle(host, port, config));
-			return lobby;
-		}));
+		MultiplayerLobbyController lobby = new MultiplayerLobbyController();
+		lobby.AddJoinedListener((host, port, config) => StartBattle(host, port, config));
+		_container.Bind<INetworkEventSource>().AsInstance(_container.Inject(lobby));
 	}
 
 	/// <summary>

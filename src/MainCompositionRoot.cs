@@ -34,8 +34,8 @@ internal sealed partial class MainCompositionRoot : ICompositionRoot
 		InstallChat();
 		InstallGarage();
 		InstallSocial();
-		InstallLobby();
 		InstallBattle();
+		InstallLobby();
 	}
 
 	// Each area of the game joins its classes in its own part of the root.

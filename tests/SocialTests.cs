@@ -161,6 +161,7 @@ public sealed class SocialTests
             GuiHandler screens = host.container.Build<GuiHandler>();
             GameObject party = GameObject.Find("PartyGUIView");
             InvitePlayerToPartyGuiView dialog = party.GetComponentInChildren<InvitePlayerToPartyGuiView>(true);
+            screens.SetShortCutMode(ShortCutMode.BuildShortCuts);
 
             new SignalChain(party.transform).DeepBroadcast(new ReferFriendRequest("ann"));
             Heard partyScreen = party.AddComponent<Heard>();
