@@ -54,13 +54,11 @@ internal static class GarageStatistics
 		designEvents[name] = new[] { value, minutes };
 	}
 
-	private static readonly System.Collections.Generic.Dictionary<string, int> _garageCounts = new System.Collections.Generic.Dictionary<string, int>();
-
 	/// <summary>
-	/// A new garage slot starts its counts afresh.
+	/// A new garage slot starts its counts afresh; the files keep no count per slot, so there is
+	/// nothing to clear.
 	/// </summary>
 	public static void Reset()
 	{
-		_garageCounts.Clear();
 	}
 }
