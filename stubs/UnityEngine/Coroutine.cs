@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine.Coroutine and its yield instructions: a routine that advances once a
 // frame; `yield return null` waits a frame, WaitForSeconds waits on Time.time, a yielded
-// IEnumerator runs nested and a yielded Coroutine is waited for.
+// IEnumerator runs nested and a yielded Coroutine is waited for. An exception thrown in a step is
+// logged, as Unity's player loop logs it, and ends the routine.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -53,7 +54,18 @@ namespace UnityEngine
             while (_stack.Count > 0)
             {
                 IEnumerator top = _stack.Peek();
-                if (!top.MoveNext())
+                bool moved;
+                try
+                {
+                    moved = top.MoveNext();
+                }
+                catch (System.Exception e)
+                {
+                    Debug.LogException(e);
+                    _stack.Clear();
+                    return;
+                }
+                if (!moved)
                 {
                     _stack.Pop();
                     continue;
