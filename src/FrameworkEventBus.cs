@@ -23,6 +23,14 @@ internal sealed class FrameworkEventBus
 	}
 
 	/// <summary>
+	/// The battle's framework is up: its connection is open and its bootstrap has begun.
+	/// </summary>
+	public void RaiseReady()
+	{
+		_onReady();
+	}
+
+	/// <summary>
 	/// Null for a player the battle has no entry for.
 	/// </summary>
 	public cey woa(int playerId)

@@ -61,7 +61,8 @@ internal sealed partial class MainCompositionRoot
 
 	/// <summary>
 	/// The battle starts once its server answers: the presenters of the headlights and of the
-	/// surrender's cooldown, ticked, and the scheduler of the spawns.
+	/// surrender's cooldown, ticked, and the scheduler of the spawns; then the battle's framework
+	/// is ready, for the lobby's start-up to go on.
 	/// </summary>
 	private bool StartBattle(string host, int port, NetworkConfig config)
 	{
@@ -81,6 +82,7 @@ internal sealed partial class MainCompositionRoot
 		surrender.SetView(view);
 		_ticker.Add(surrender);
 		_container.Build<SpawnScheduler>();
+		_container.Build<FrameworkEventBus>().RaiseReady();
 		return true;
 	}
 

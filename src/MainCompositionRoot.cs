@@ -62,7 +62,7 @@ internal sealed partial class MainCompositionRoot : ICompositionRoot
 		_container.Bind<TransformChangeNotifier>().ToProvider(new InstanceProvider<TransformChangeNotifier>());
 		_container.Bind<PhysicTaskRunner>().ToProvider(new InstanceProvider<PhysicTaskRunner>());
 		_container.Bind<TargetLookup>().ToProvider(new InstanceProvider<TargetLookup>());
-		_container.Bind<FrameworkEventBus>().ToProvider(new InstanceProvider<FrameworkEventBus>());
+		_container.BindSelf<FrameworkEventBus>();
 		_ticker.Add(new WobbleMotion());
 	}
 
