@@ -4,7 +4,8 @@ using System.Collections.Generic;
 /// <summary>
 /// The surrender cooldowns: the seconds each one lasts, by key, started from one of two lengths,
 /// one for a player target and one for the others. Its listeners hear when one starts, each whole
-/// second it counts down, and when its timer is to be shown or hidden.
+/// second it counts down, and when the timer is to be shown (the first starts) or hidden (the last
+/// ends).
 /// </summary>
 internal sealed class CooldownService
 {
@@ -27,14 +28,14 @@ internal sealed class CooldownService
 	}
 
 	/// <summary>
-	/// A cooldown that is already running starts again without its timer being shown twice.
+	/// While any cooldown runs the timer is already shown, so it is not shown twice.
 	/// </summary>
 	public void xti(int key, float seconds)
 	{
-		bool running = cooldowns.ContainsKey(key);
+		bool shown = cooldowns.Count > 0;
 		cooldowns[key] = seconds;
 		_onStarted();
-		if (!running)
+		if (!shown)
 		{
 			_onVisibilityChanged();
 		}
@@ -42,7 +43,7 @@ internal sealed class CooldownService
 	}
 
 	/// <summary>
-	/// Counts each cooldown down; one that runs out hides its timer.
+	/// Counts each cooldown down; the timer is hidden when the last one runs out.
 	/// </summary>
 	public void Tick(float deltaSec)
 	{
@@ -53,7 +54,10 @@ internal sealed class CooldownService
 			if (left <= 0f)
 			{
 				cooldowns.Remove(key);
-				_onVisibilityChanged();
+				if (cooldowns.Count == 0)
+				{
+					_onVisibilityChanged();
+				}
 			}
 			else
 			{

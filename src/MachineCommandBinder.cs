@@ -163,7 +163,7 @@ internal abstract class MachineCommandBinder
         this._serversideReceiversDispatcher.Add<BaseDataMessage>(NetworkEvent.TeamBaseSectionComplete, this._intentMachineProvider.Build<TeamBaseSectionCompleteCommand>());
         this._serversideReceiversDispatcher.Add<BaseDataMessage>(NetworkEvent.TeamBaseFinalSectionComplete, this._intentMachineProvider.Build<TeamBaseFinalSectionCompleteCommand>());
         this._serversideReceiversDispatcher.Add<BaseDataMessage>(NetworkEvent.TeamBaseInitialise, this._intentMachineProvider.Build<TeamBaseInitialiseCommand>());
-        this._serversideReceiversDispatcher.Add<PingRequestData>(NetworkEvent.GetClientPings, this._intentMachineProvider.Build<GetClientPingsClientCommand>());
+        this._serversideReceiversDispatcher.Add<PingRequestData>(NetworkEvent.GetClientPings, this._intentMachineProvider.Build<SetClientPingCommand>());
         this._serversideReceiversDispatcher.Add<PingRequestData>(NetworkEvent.SetClientPing, this._intentMachineProvider.Build<SetClientPingClientCommand>());
         // Runs before the client's machine is unregistered, as its name requires, so it must not
         // depend on that machine being removed.

@@ -159,10 +159,6 @@ internal sealed class GameWonCommand : NetworkCommand<EmptyNetworkData>
 {
 }
 
-internal sealed class GetClientPingsClientCommand : NetworkCommand<PingRequestData>
-{
-}
-
 internal sealed class HealAllyCommand : NetworkCommand<HealCubeData>
 {
 }
@@ -325,6 +321,14 @@ internal sealed class SurrenderCurrentVotesClientCommand : NetworkCommand<Surren
 
 internal sealed class SurrenderTimeLimitsBroadcastCommand : NetworkCommand<SetSurrenderTimeMessage>
 {
+	[Svelto.IoC.Inject]
+	internal CooldownService Cooldowns { private get; set; }
+
+	public override void Execute()
+	{
+		Cooldowns.playerCooldown = message.playerCooldown;
+		Cooldowns.otherCooldown = message.otherCooldown;
+	}
 }
 
 internal sealed class SurrenderVoteStartClientCommand : NetworkCommand<SurrenderMsg>

@@ -369,10 +369,23 @@ internal sealed class SetRespawnWaitingTimeMsg : SerializableMessageBase
 	}
 }
 
+/// <summary>
+/// The two lengths of the surrender's cooldown in seconds: for a player target, then for the
+/// others, four bytes each.
+/// </summary>
 internal sealed class SetSurrenderTimeMessage : SerializableMessageBase
 {
+	public float playerCooldown;
+	public float otherCooldown;
+
 	public SetSurrenderTimeMessage(byte[] data) : base(data)
 	{
+	}
+
+	public override void Deserialize(byte[] data)
+	{
+		playerCooldown = System.BitConverter.ToSingle(data, 0);
+		otherCooldown = System.BitConverter.ToSingle(data, 4);
 	}
 }
 
