@@ -15,7 +15,7 @@ public static class UICamera
         selectedObject = target;
         foreach (Component component in target.components.ToArray())
         {
-            if (component is MonoBehaviour behaviour && behaviour.isActiveAndEnabled)
+            if (component is MonoBehaviour behaviour && !behaviour.destroyed && behaviour.isActiveAndEnabled)
             {
                 FrameLoop.Send(behaviour, "OnClick");
             }
