@@ -3,10 +3,8 @@
 /// </summary>
 internal sealed class AuthenticationService
 {
-	private string _sessionId;
-
 	public string GetSessionId()
 	{
-		return _sessionId;
+		return Authentication.User.Instance().SessionId;
 	}
 }
