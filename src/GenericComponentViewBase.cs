@@ -20,6 +20,17 @@ namespace Robocraft.GUI
 			}
 		}
 
+		/// <summary>
+		/// A click on a button's view is the button's ButtonClicked, sent under its name.
+		/// </summary>
+		private void OnClick()
+		{
+			if (component is ButtonComponent)
+			{
+				BubbleMessageUp(new GenericComponentMessage(MessageType.ButtonClicked, component.__n123d5fb41b64155b88ba2fb6(), string.Empty));
+			}
+		}
+
 		public void BubbleMessageUp(GenericComponentMessage message)
 		{
 			for (Transform node = transform.parent; node != null && !message.IsConsumed(); node = node.parent)

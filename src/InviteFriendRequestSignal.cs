@@ -11,5 +11,10 @@ namespace Mothership.GUI.Party
 		{
 			_username = username;
 		}
+
+		public string GetUsername()
+		{
+			return _username;
+		}
 	}
 }

@@ -5,8 +5,9 @@ internal sealed partial class MainCompositionRoot
 {
 	/// <summary>
 	/// The chat: its hub (which keeps the input in free mode while the chat is up and relabels
-	/// the chat views on a language change), the services the hub listens to, and the chat GUI,
-	/// built here and handed to the installer that binds its presenters.
+	/// the chat views on a language change), the services the hub listens to, and the chat GUI
+	/// (the field a line is typed in, the history label), built here and handed to the installer
+	/// that binds its presenters.
 	/// </summary>
 	partial void InstallChat()
 	{
@@ -29,6 +30,10 @@ internal sealed partial class MainCompositionRoot
 			part.transform.SetParent(chat.transform);
 			part.AddComponent(view);
 		}
+		ChatInputView inputView = chat.GetComponentInChildren<ChatInputView>();
+		inputView.input = inputView.gameObject.AddComponent<UIInput>();
+		ChatHistoryView historyView = chat.GetComponentInChildren<ChatHistoryView>();
+		historyView.label = historyView.gameObject.AddComponent<UILabel>();
 		_container.Inject(new ChatInstaller()).Install(chatRoot);
 	}
 }

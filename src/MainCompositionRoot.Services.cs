@@ -13,6 +13,7 @@ internal sealed partial class MainCompositionRoot
 		_container.Bind<Svelto.ServiceLayer.IServiceRequestFactory>().AsInstance(requestFactory);
 		_container.Bind<IServiceRelations>().AsInstance(requestFactory);
 		_ticker.Add(TaskHost.GetInstance());
+		_contextNotifier.AddFrameworkDestructionListener(TaskHost.GetInstance());
 
 		_container.Bind<dri>().AsInstance(new GameObject("ApplicationEvents").AddComponent<dri>());
 		_container.BindSelf<PageNavigatorService>();
@@ -21,6 +22,7 @@ internal sealed partial class MainCompositionRoot
 		_container.BindSelf<AuthenticationService>();
 		_container.BindSelf<AntiCheatClient>();
 		_container.BindSelf<CachedSessionHandler>();
+		_container.Build<CachedSessionHandler>();
 		_container.BindSelf<ServiceInitializer>();
 		_container.Build<ServiceInitializer>();
 	}

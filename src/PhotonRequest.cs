@@ -78,7 +78,8 @@ internal abstract class PhotonRequest : IServiceRequest, IPhotonRequestHandler
 		else
 		{
 			Utility.Console.LogWarning(GetType().Name + ": " + exception.Message);
-			HandleFailure(fdl);
+			// A request written without an error text of its own hands on the server's.
+			HandleFailure(fdl.errorBody != null ? fdl : new ServiceBehaviour(fdl.errorTitle, exception.Message, Execute));
 		}
 	}
 

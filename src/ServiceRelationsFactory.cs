@@ -20,6 +20,7 @@ using Svelto.ServiceLayer;
             AddRelation<DeclineInviteRequest, DeclineInviteRequestImplementation, string>();
             AddRelation<ResendInviteRequest, ResendInviteRequestImplementation, string>();
             AddRelation<RemoveFriendRequest, RemoveFriendRequestImplementation, string>();
+            AddRelation<InviteToPartyRequest, InviteToPartyRequestImplementation, string>();
             AddRelation<ISocialRequest07, SocialRequest07>();
             AddRelation<ISocialRequest08, SocialRequest08>();
             AddRelation<ISocialRequest09, SocialRequest09>();

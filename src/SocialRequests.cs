@@ -417,6 +417,21 @@ internal sealed class RemoveFriendRequestImplementation : SocialNameRequest<ILis
 	}
 }
 
+// The party invite takes the invited player's name and is answered with the name as the server
+// knows it.
+
+internal interface InviteToPartyRequest : IServiceRequest<string>, IAnswerOnComplete<string>
+{
+}
+
+internal sealed class InviteToPartyRequestImplementation : SocialNameRequest<string>, InviteToPartyRequest
+{
+	protected override byte GetOperationCode()
+	{
+		return 135;
+	}
+}
+
 internal sealed class SocialRequest13Data
 {
 }

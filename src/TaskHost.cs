@@ -1,12 +1,14 @@
 using System.Collections.Generic;
 using ExitGames.Client.Photon;
+using Svelto.Context;
 using Svelto.Ticker.Legacy;
 
 /// <summary>
 /// Runs the Photon requests one at a time over the one connection: a request begun while another
-/// is running waits until that one ends. Replies reach the running request's tracker.
+/// is running waits until that one ends. Replies reach the running request's tracker. The
+/// connection and its waiting requests end with the framework; the next start opens a new one.
 /// </summary>
-internal sealed class TaskHost : ITickable
+internal sealed class TaskHost : ITickable, IWaitForFrameworkDestruction
 {
 	private static TaskHost _instance;
 
@@ -43,6 +45,11 @@ internal sealed class TaskHost : ITickable
 		{
 			Send(_requests.Peek());
 		}
+	}
+
+	void IWaitForFrameworkDestruction.OnFrameworkDestroyed()
+	{
+		_instance = null;
 	}
 
 	public void Tick(float deltaSec)

@@ -1,13 +1,13 @@
 using Robocraft.GUI;
 
 /// <summary>
-/// A message's number, such as a list's scroll position.
+/// A message's value, such as a list's scroll position or a text field's text.
 /// </summary>
 internal sealed class cth : IGenericComponentDataContainer
 {
-	private readonly float _value;
+	private readonly object _value;
 
-	public cth(float value)
+	public cth(object value)
 	{
 		_value = value;
 	}

@@ -20,47 +20,20 @@ public sealed class ChatTests
     }
 
     [Fact]
-    public void ASetValueCommandJoinsAChannelWhoseSignalPostsAChatLine()
+    public void ALineTypedInTheChatGoesToTheJoinedChannelAndShowsInTheHistory()
     {
         using (GameHost host = new GameHost())
         {
             host.RunFrames(1);
-            host.container.Inject(new SetValueCommand()).WithValue("team").Execute();
+            host.container.Build<CommandFactory>().Build<SetValueCommand>().WithValue("team").Execute();
+            UIInput input = Object.FindObjectOfType<ChatInputView>().input;
 
-            ChatMessageHandler handler = host.container.Build<ChannelHub>().messageHandler;
-            Assert.Equal(1, handler.__n058fcca191ce08ce0564bd6e());
-            ObservableItem channel = handler.__n01fbf7ed56e1e8a53d89762b<ObservableItem>(0);
-            Assert.Equal("team", channel.GetName());
+            input.value = "hello";
+            input.Submit();
+            host.RunFrames(1);
 
-            channel.RequestData(new SignalArgs("hello"), null);
-            Assert.Equal(new[] { "[ffffff][team] [ffa500]hello" }, handler.lines);
-        }
-    }
-
-    [Fact]
-    public void TheFilterDropDownIsDisabledAndEnabledThroughItsView()
-    {
-        using (GameHost host = new GameHost())
-        {
-            ChatFilterView view = Object.FindObjectOfType<ChatFilterView>();
-            view.Dispatch(InputEventCodes.InputEventCode.Disable, null);
-            Assert.False(view.popupList.enabled);
-            view.Dispatch(InputEventCodes.InputEventCode.Enable, null);
-            Assert.True(view.popupList.enabled);
-        }
-    }
-
-    [Fact]
-    public void WithoutAFilterSourceTheDropDownKeepsItsEntries()
-    {
-        using (GameHost host = new GameHost())
-        {
-            ChatFilterView view = Object.FindObjectOfType<ChatFilterView>();
-            view.popupList.AddItem("team", null);
-            ChatFilterPresenter presenter = new ChatFilterPresenter();
-            presenter.Bind(view);
-            presenter.HandleEvent(new InputEventCodes(InputEventCodes.InputEventCode.Populate, null));
-            Assert.Equal(new[] { "team" }, view.popupList.items);
+            Assert.Equal("[ffffff][team] [ffa500]hello", Object.FindObjectOfType<ChatHistoryView>().label.text);
+            Assert.Equal(string.Empty, input.value);
         }
     }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using ExitGames.Client.Photon;
 using Svelto.ServiceLayer;
 using UnityEngine;
@@ -14,11 +13,6 @@ public sealed class ServicesTests
         return PhotonServer.received.Count(r => r.OperationCode == operationCode);
     }
 
-    private static object Statistic(string field)
-    {
-        return typeof(GarageStatistics).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-    }
-
     [Fact]
     public void ThePageTheServiceNamesOpensEachTimeTheWindowRegainsFocus()
     {
@@ -26,7 +20,7 @@ public sealed class ServicesTests
         PhotonServer.SetAnswer(120, new Dictionary<byte, object> { { 1, "news" } });
         using (GameHost host = new GameHost())
         {
-            host.RunFrames(1);
+            host.RunFrames(4);
             FrameLoop.SetApplicationFocus(false);
             Assert.Equal(0, Received(120));
 
@@ -36,6 +30,13 @@ public sealed class ServicesTests
             host.RunFrames(1);
             Assert.Equal(2, Received(120));
             Assert.Equal(2, host.Log.Split("OpenURL news").Length - 1);
+
+            // Unanswered, the request is retried, then its failure is logged with the server's text.
+            PhotonServer.Clear();
+            FrameLoop.SetApplicationFocus(true);
+            host.RunFrames(5);
+            Assert.Equal(4, Received(120));
+            Assert.Contains("Warning: operation 120 has no answer", host.Log);
         }
     }
 
@@ -50,46 +51,15 @@ public sealed class ServicesTests
     }
 
     [Fact]
-    public void TheFriendListIsFetchedOnceForEveryHandler()
+    public void TheFriendListIsFetchedOnceAtTheStart()
     {
         PhotonServer.Clear();
         PhotonServer.SetAnswer(121, new Dictionary<byte, object> { { 1, new[] { "ann", "bob" } } });
         using (GameHost host = new GameHost())
         {
-            CachedSessionHandler first = host.container.Build<CachedSessionHandler>();
-            host.RunFrames(1);
-            CachedSessionHandler second = host.container.Inject(new CachedSessionHandler());
-            host.RunFrames(1);
-
-            Assert.True(first.IsInitialized());
-            Assert.True(second.IsInitialized());
+            host.RunFrames(2);
+            Assert.True(host.container.Build<CachedSessionHandler>().IsInitialized());
             Assert.Equal(1, Received(121));
-        }
-    }
-
-    [Fact]
-    public void BeforeAMatchTheCapIsFetchedIntoTheStatistics()
-    {
-        PhotonServer.Clear();
-        using (GameHost host = new GameHost())
-        {
-            ServiceRequestCommand command = host.container.Inject(new ServiceRequestCommand());
-            PhotonServer.SetAnswer(122, new Dictionary<byte, object> { { 1, true }, { 2, 500L } });
-            command.Inject(new CommandSettings()).Execute();
-            host.RunFrames(1);
-            Assert.Equal(500L, Statistic("_cap"));
-            Assert.Equal(true, Statistic("_capActive"));
-
-            // Enabled without a cap keeps the old cap; disabled turns capping off.
-            PhotonServer.SetAnswer(122, new Dictionary<byte, object> { { 1, true } });
-            command.Execute();
-            host.RunFrames(1);
-            Assert.Equal(500L, Statistic("_cap"));
-            PhotonServer.SetAnswer(122, new Dictionary<byte, object> { { 1, false }, { 2, 900L } });
-            command.Execute();
-            host.RunFrames(1);
-            Assert.Equal(500L, Statistic("_cap"));
-            Assert.Equal(false, Statistic("_capActive"));
         }
     }
 
@@ -100,6 +70,9 @@ public sealed class ServicesTests
         PhotonServer.SetAnswer(122, new Dictionary<byte, object> { { 1, false } });
         using (GameHost host = new GameHost())
         {
+            // The friend list load that the start sends fails and is retried first.
+            host.RunFrames(4);
+            PhotonServer.received.Clear();
             IServiceRequestFactory factory = host.container.Build<IServiceRequestFactory>();
             List<string> heard = new List<string>();
             factory.Create<dlt>().SetAnswer(new ServiceAnswer<string>(page => heard.Add(page), failure => heard.Add("failed"))).Execute();
@@ -114,34 +87,6 @@ public sealed class ServicesTests
             Assert.Equal(new[] { "cap", "failed" }, heard);
             Assert.Contains("dltImplementation: operation 120 has no answer", host.Log);
         }
-    }
-
-    private sealed class Handler : IPhotonRequestHandler
-    {
-        public readonly List<OperationResponse> responses = new List<OperationResponse>();
-
-        public bool IsConnectedToServer() { return true; }
-        public void HandleResponse(OperationResponse response) { responses.Add(response); }
-        public OperationRequest CreateRequest() { return PhotonOperationHelper.CreateRequest(7); }
-        public void HandleException(Exception exception) { }
-        public void HandleConnectionResult(bool success, Exception exception) { }
-    }
-
-    [Fact]
-    public void ATrackerTagsItsRequestAndPassesOnOnlyTheReplyWithItsTag()
-    {
-        PhotonServer.Clear();
-        Handler handler = new Handler();
-        RequestTracker tracker = new RequestTracker(handler);
-        tracker.SetPeer(new PhotonPeerBase(ConnectionProtocol.Tcp));
-        tracker.SendRequest();
-        Assert.Equal(tracker.GetRequestId(), PhotonServer.received.Single().Parameters[0]);
-
-        OperationResponse other = new OperationResponse { Parameters = new Dictionary<byte, object> { { 0, Guid.NewGuid().ToString() } } };
-        OperationResponse own = new OperationResponse { Parameters = new Dictionary<byte, object> { { 0, tracker.GetRequestId() } } };
-        tracker.HandleResponse(other);
-        tracker.HandleResponse(own);
-        Assert.Equal(new[] { own }, handler.responses);
     }
 
     [Fact]

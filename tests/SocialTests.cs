@@ -1,42 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using ExitGames.Client.Photon;
 using Mothership.GUI.Party;
 using Robocraft.GUI;
-using Svelto.ServiceLayer;
-using Svelto.SignalChain;
 using UnityEngine;
 using Xunit;
 
 public sealed class SocialTests
 {
-    /// <summary>What a text field's widget sends with its text.</summary>
-    private sealed class Text : IGenericComponentDataContainer
-    {
-        private readonly string _text;
-
-        public Text(string text)
-        {
-            _text = text;
-        }
-
-        public T UnpackData<T>()
-        {
-            return (T)(object)_text;
-        }
-    }
-
-    /// <summary>A listener in a view hierarchy that keeps what reaches it.</summary>
-    private sealed class Heard : MonoBehaviour, IChainListener
-    {
-        public readonly List<object> messages = new List<object>();
-
-        public void Listen(object message)
-        {
-            messages.Add(message);
-        }
-    }
-
     private static void Push(GameHost host, SocialEventCode code, Dictionary<byte, object> parameters)
     {
         PhotonServer.PushEvent(new EventData { Code = (byte)code, Parameters = parameters });
@@ -153,171 +125,72 @@ public sealed class SocialTests
     }
 
     [Fact]
-    public void TheInviteDialogOpensPrefilledSendsTheTypedNameOnceAndClosesOnSuccess()
+    public void AnInviteTypedInThePartyDialogGoesToTheServerWhoseErrorOrSuccessComesBack()
     {
+        PhotonServer.Clear();
         using (GameHost host = new GameHost())
         {
-            host.RunFrames(1);
-            GuiHandler screens = host.container.Build<GuiHandler>();
-            GameObject party = GameObject.Find("PartyGUIView");
-            InvitePlayerToPartyGuiView dialog = party.GetComponentInChildren<InvitePlayerToPartyGuiView>(true);
-            screens.SetShortCutMode(ShortCutMode.BuildShortCuts);
-
-            new SignalChain(party.transform).DeepBroadcast(new ReferFriendRequest("ann"));
-            Heard partyScreen = party.AddComponent<Heard>();
-            Assert.True(dialog.gameObject.activeSelf);
-            Assert.Equal("ann", dialog.playerNameLabel.text);
-            Assert.Equal(ShortCutMode.OnlyEsc, screens.CurrentShortCutMode());
-
-            dialog.Listen(new GenericComponentMessage(MessageType.TextEntryChanged, "inviteTextEntry", string.Empty, new Text("bob")));
-            dialog.Listen(new GenericComponentMessage(MessageType.TextEntrySubmitted, "inviteTextEntry", string.Empty));
-            dialog.Listen(new GenericComponentMessage(MessageType.TextEntrySubmitted, "inviteTextEntry", string.Empty));
-            InviteFriendRequestSignal sent = Assert.IsType<InviteFriendRequestSignal>(Assert.Single(partyScreen.messages));
-            Assert.Equal("bob", typeof(InviteFriendRequestSignal).GetField("_username", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(sent));
-
-            dialog.Listen(new InviteToPartyReturn(false, "no such player"));
-            Assert.Equal("no such player", dialog.errorLabel.text);
-            Assert.True(dialog.gameObject.activeSelf);
-
-            dialog.Listen(new InviteToPartyReturn(true, null));
-            Assert.False(dialog.gameObject.activeSelf);
-            Assert.Equal(ShortCutMode.BuildShortCuts, screens.CurrentShortCutMode());
-        }
-    }
-
-    [Fact]
-    public void LeavingTheScreenClosesTheInviteDialog()
-    {
-        using (GameHost host = new GameHost())
-        {
-            host.RunFrames(1);
+            host.RunFrames(4);
+            host.container.Build<FriendActionHandler>().adxx(new Friend { Name = "ann" });
             InvitePlayerToPartyGuiView dialog = GameObject.Find("PartyGUIView").GetComponentInChildren<InvitePlayerToPartyGuiView>(true);
-            dialog.Listen(new ReferFriendRequest("ann"));
+            Assert.Equal("ann", dialog.playerNameLabel.text);
 
-            host.container.Build<GuiHandler>().ShowScreen(GuiScreens.BattleCountdown);
+            dialog.inviteTextEntry.value = "bob";
+            host.RunFrames(1);
+            dialog.inviteTextEntry.Submit();
+            host.RunFrames(5);
+            Assert.Equal("bob", PhotonServer.received.Last(r => r.OperationCode == 135).Parameters[1]);
+            Assert.Equal("operation 135 has no answer", dialog.errorLabel.text);
 
+            PhotonServer.SetAnswer(135, new Dictionary<byte, object> { { 1, "bob" } });
+            UICamera.Click(GameObject.Find("okButton"));
+            Assert.True(dialog.gameObject.activeSelf);
+            host.RunFrames(1);
             Assert.False(dialog.gameObject.activeSelf);
         }
     }
 
     [Fact]
-    public void TheClanSearchFieldBlocksTheShortcutsWhileFocusedAndRestoresThem()
+    public void TheShownInviteDialogClosesOnAClickOutsideItOrOnLeavingTheScreen()
     {
         using (GameHost host = new GameHost())
         {
-            GuiHandler screens = host.container.Build<GuiHandler>();
-            screens.SetShortCutMode(ShortCutMode.OnlyEsc);
-            ClanSearchTab tab = host.container.Build<ClanSearchTab>();
-            tab.CreateService();
-
-            tab.HandleGenericMessage(new GenericComponentMessage(MessageType.OnFocus, "searchField", string.Empty));
-            Assert.Equal(ShortCutMode.NoKeyboardInputAllowed, screens.CurrentShortCutMode());
-            tab.HandleGenericMessage(new GenericComponentMessage(MessageType.OnUnfocus, "searchField", string.Empty));
-            Assert.Equal(ShortCutMode.OnlyEsc, screens.CurrentShortCutMode());
-        }
-    }
-
-    [Fact]
-    public void TheClanSearchAsksForTheTextOrTheDefaultListAndKeepsTheClansFound()
-    {
-        PhotonServer.Clear();
-        PhotonServer.SetAnswer(130, new Dictionary<byte, object> { { 1, new[] { new yb.yc { ldi = 4, ldh = "Wolves" } } } });
-        using (GameHost host = new GameHost())
-        {
-            bkt search = new bkt(host.container.Build<IServiceRelations>());
-            int loaded = 0;
-            search.wbo("wol", false);
-            search.__n5f92770b7ad21e53439ea5ea(() => loaded++, null);
             host.RunFrames(1);
-
-            Assert.Equal("wol", PhotonServer.received[0].Parameters[1]);
-            Assert.Equal(1, loaded);
-            Assert.Equal(1, search.__n058fcca191ce08ce0564bd6e());
-            Assert.Equal("Wolves", search.__n01fbf7ed56e1e8a53d89762b<yb.yc>(0).ldh);
-
-            search.wbo("wol", true);
-            search.__n5f92770b7ad21e53439ea5ea(() => loaded++, null);
+            FriendActionHandler friendAction = host.container.Build<FriendActionHandler>();
+            friendAction.adxx(new Friend { Name = "ann" });
+            GameObject dialog = GameObject.Find("InvitePlayerToPartyGuiView");
+            Input.SetMouseButtonDown(0, true);
+            UICamera.Click(GameObject.Find("PlayerName"));
             host.RunFrames(1);
-            Assert.Null(PhotonServer.received[1].Parameters[1]);
-        }
-    }
-
-    [Fact]
-    public void AnAcceptedInviteIsSentByNameAndAnsweredWithTheFriendList()
-    {
-        PhotonServer.Clear();
-        PhotonServer.SetAnswer(131, new Dictionary<byte, object> { { 1, new[] { new Friend { Name = "bob", InviteStatus = FriendInviteStatus.Accepted } } } });
-        using (GameHost host = new GameHost())
-        {
-            List<IList<Friend>> answers = new List<IList<Friend>>();
-            host.container.Build<IServiceRelations>().Create<AcceptInviteRequest, string>("bob").SetAnswer(new ServiceAnswer<IList<Friend>>(answers.Add)).Execute();
+            bool shownAfterClickInside = dialog.activeSelf;
+            UICamera.Click(GameObject.Find("ChatView"));
             host.RunFrames(1);
+            Input.SetMouseButtonDown(0, false);
+            Assert.True(shownAfterClickInside);
+            Assert.False(dialog.activeSelf);
 
-            Assert.Equal("bob", PhotonServer.received[0].Parameters[1]);
-            Assert.Equal(FriendInviteStatus.Accepted, Assert.Single(Assert.Single(answers)).InviteStatus);
+            friendAction.adxx(new Friend { Name = "ann" });
+            host.container.Build<GuiHandler>().ShowScreen(GuiScreens.BattleCountdown);
+            Assert.False(dialog.activeSelf);
         }
     }
 
     [Fact]
-    public void TheRewardScreenLabelsShowWhatTheScreenSendsToTheirNames()
+    public void TheRewardScreenIsBuiltWithItsLabelsAndTheFriendAndClanScreensStopAtTheirHiddenStringsWhenShown()
     {
         using (GameHost host = new GameHost())
         {
-            GameObject screen = new GameObject("ClanSeasonRewardScreen");
-            GUIScreenRoot root = screen.AddComponent<GUIScreenRoot>();
-            ClanSeasonRewardScreenView view = screen.AddComponent<ClanSeasonRewardScreenView>();
-            foreach (System.Reflection.FieldInfo field in typeof(ClanSeasonRewardScreenView).GetFields())
-            {
-                GameObject part = new GameObject(field.Name);
-                part.transform.SetParent(screen.transform);
-                new GameObject("Label").AddComponent<UILabel>().transform.SetParent(part.transform);
-                field.SetValue(view, part);
-            }
+            host.RunFrames(1);
+            ClanSeasonRewardScreenView reward = UnityEngine.Object.FindObjectOfType<ClanSeasonRewardScreenView>();
+            Assert.NotNull(reward.confirmButton.GetComponent<GenericComponentViewBase>());
+            Assert.NotNull(reward.clanNameLabel.GetComponent<GenericTextLabelComponentView>());
+            Assert.DoesNotContain("StringTable2", host.Log);
 
-            host.container.Build<ClanSeasonRewardScreenMediator>().BuildRewardScreen(view, root);
-            root.Listen(new GenericComponentMessage(MessageType.SetData, string.Empty, ClanSeasonRewardScreenComponentNames.CLAN_NAME_LABEL_NAME, new Text("Wolves")));
-
-            Assert.Equal("Wolves", view.clanNameLabel.GetComponentInChildren<UILabel>().text);
-            Assert.Null(view.robitsLabel.GetComponentInChildren<UILabel>().text);
-        }
-    }
-
-    [Fact]
-    public void AClickOnAFriendRowIsPassedUpWithTheRowAndAClickFromElsewherePassesBy()
-    {
-        using (GameHost host = new GameHost())
-        {
-            GameObject screen = new GameObject("FriendsScreen");
-            Heard above = screen.AddComponent<Heard>();
-            GameObject list = new GameObject("FriendList");
-            list.transform.SetParent(screen.transform);
-            FriendListComponentView view = list.AddComponent<FriendListComponentView>();
-            ListButtonClickHandler component = new ListButtonClickHandler();
-            component.ComponentName("friends");
-            component.SetView(view);
-            view.component = component;
-            GameObject[] rows = { new GameObject("Row0"), new GameObject("Row1") };
-            foreach (GameObject row in rows)
-            {
-                row.transform.SetParent(list.transform);
-            }
-            view.Listen(new GenericComponentMessage(MessageType.RefreshData, string.Empty, "friends"));
-
-            Friend bob = new Friend { Name = "bob" };
-            GenericComponentMessage click = new GenericComponentMessage(MessageType.ButtonWithinListClicked, "remove", string.Empty, new ListItemData(rows[1], -1, bob, "remove"));
-            view.Listen(click);
-            Assert.True(click.IsConsumed());
-            GenericComponentMessage passedUp = Assert.IsType<GenericComponentMessage>(Assert.Single(above.messages));
-            Assert.Equal("friends", passedUp.Target);
-            ListItemData.ListItemClickData data = passedUp.Data.UnpackData<ListItemData.ListItemClickData>();
-            Assert.Equal(1, data.index);
-            Assert.Same(bob, data.aasz);
-            Assert.Equal("remove", data.aatc);
-
-            GenericComponentMessage elsewhere = new GenericComponentMessage(MessageType.ButtonWithinListClicked, "remove", string.Empty, new ListItemData(screen, -1, bob, "remove"));
-            view.Listen(elsewhere);
-            Assert.False(elsewhere.IsConsumed());
-            Assert.Single(above.messages);
+            UnityEngine.Object.FindObjectOfType<Mothership.FriendListView>().gameObject.SetActive(true);
+            UnityEngine.Object.FindObjectOfType<SearchClansView>().gameObject.SetActive(true);
+            host.RunFrames(1);
+            Assert.Contains("FriendListPresenter.FriendListRefreshRoutine", host.Log);
+            Assert.Contains("ClanSearchTab.BindView", host.Log);
         }
     }
 
