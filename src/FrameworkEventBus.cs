@@ -39,4 +39,15 @@ internal sealed class FrameworkEventBus
 	{
 		return robots[owner];
 	}
+
+	/// <summary>
+	/// Keeps the player's machine, and its body as its owner's robot.
+	/// </summary>
+	public void AddPlayer(int playerId, string owner, cey machine)
+	{
+		HubCachedRobotData.Frame frame = new HubCachedRobotData.Frame();
+		frame.robot = machine.abdq[0].agin;
+		players[playerId] = machine;
+		robots[owner] = new HubCachedRobotData { Frames = new[] { frame } };
+	}
 }

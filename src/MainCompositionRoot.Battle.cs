@@ -43,8 +43,8 @@ internal sealed partial class MainCompositionRoot
 		_container.BindSelf<CubeDestroyedAudioHandler>();
 		_container.BindSelf<RespawnHealEffectHandler>();
 		_container.BindSelf<TeamBaseStatsPresenter>();
-		// The machine health presenter reads its shader keywords while it is built, so it is built
-		// by whoever first asks for it.
+		// The machine health presenter reads its shader keywords while it is built, so the battle's
+		// start builds it as a scene script (BuildAsSceneScript).
 		_container.BindSelf<MachineHealthPresenter>();
 
 		_container.Build<TeamBaseRewardsController>();
@@ -74,6 +74,7 @@ internal sealed partial class MainCompositionRoot
 		BlockInfo block = new BlockInfo(cubeRoot.AddComponent<CubeInstance>(), new CubeTypeData());
 		cubeRoot.AddComponent<BaseBeamTeamSwitcher>();
 		cubeRoot.AddComponent<Collider>();
+		cubeRoot.AddComponent<MachinePartColorUpdater>();
 		MachineGrid grid = new MachineGrid();
 		grid.AddCellObject(block.GridPosition, block, cubeRoot);
 		MachineBody body = new MachineBody();
@@ -88,6 +89,22 @@ internal sealed partial class MainCompositionRoot
 		teamBase.abdx = new cho();
 		root.SetActive(false);
 		return teamBase;
+	}
+
+	/// <summary>
+	/// Builds a part as Unity builds a scene script: a stop while it is built is logged as Unity
+	/// logs a script's exception, and the rest goes on.
+	/// </summary>
+	private static void BuildAsSceneScript(System.Action build)
+	{
+		try
+		{
+			build();
+		}
+		catch (System.Exception e)
+		{
+			Debug.LogException(e);
+		}
 	}
 
 	private static GameObject BuildHealEffect(string name)

@@ -24,8 +24,8 @@ internal sealed partial class MainCompositionRoot
 		InstallEngine(enginesRoot, new RocketSpawnEngine(projectileSignal, new ObserverRegistry(launchParams)));
 		InstallEngine(enginesRoot, new VehicleLiftEngine());
 
-		// The key mapper reads its key tables when it is built, so it joins the input manager when
-		// play begins, built with the mode controller.
+		// The key mapper reads its key tables when it is built, so the battle's start builds it with
+		// the mode controller and adds it to the input manager (StartBattle).
 		_container.Bind<ConnectionController>().AsInstance(new ModeController());
 		_container.Bind<InputServiceManager>().AsSingle<InputServiceManager>();
 		InputManager inputManager = new InputManager();

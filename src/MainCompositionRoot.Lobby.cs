@@ -69,6 +69,8 @@ internal sealed partial class MainCompositionRoot
 		{
 			return false;
 		}
+		BuildAsSceneScript(() => _container.Build<MachineHealthPresenter>());
+		BuildAsSceneScript(() => _container.Build<InputManager>().AddComponent(_container.Inject(new CharacterInputMapper(_container.Build<ConnectionController>()))));
 		_ticker.Add(_container.Build<HeadLightToggler>());
 		SurrenderCooldownView view = new GameObject("SurrenderCooldownView").AddComponent<SurrenderCooldownView>();
 		view.cooldownLabel = new GameObject("CooldownTime").AddComponent<UILabel>();

@@ -2,7 +2,7 @@ using Svelto.Command;
 
 /// <summary>
 /// A command that the network binders register for an event: it takes the message that the event
-/// arrives with, if any. What each one does with it is not in these files.
+/// arrives with, if any, and does nothing with it unless it overrides Execute.
 /// </summary>
 internal abstract class NetworkCommand<T> : ICommand, Svelto.Command.Dispatcher.IInjectableCommand where T : SerializableMessageBase
 {
@@ -14,7 +14,7 @@ internal abstract class NetworkCommand<T> : ICommand, Svelto.Command.Dispatcher.
 		return this;
 	}
 
-	public void Execute()
+	public virtual void Execute()
 	{
 	}
 }

@@ -59,16 +59,64 @@ internal sealed class CurrentGameTimeCommand : NetworkCommand<CurrentGameTimeDat
 {
 }
 
+/// <summary>
+/// The server's hit on a target's cubes: their health is set and the hit raised.
+/// </summary>
 internal sealed class DamageCubeCommand : NetworkCommand<DamageCubeData>
 {
+	[Svelto.IoC.Inject]
+	internal MachineLookupService Machines { private get; set; }
+
+	[Svelto.IoC.Inject]
+	internal BlockLookupService Grids { private get; set; }
+
+	[Svelto.IoC.Inject]
+	internal WeaponEventHub WeaponEvents { private get; set; }
+
+	public override void Execute()
+	{
+		int playerId = Machines.GetPlayerId(message.targetType, message.targetId);
+		Svelto.DataStructures.FasterList<BlockInfo> cubes = message.GetCubes(Grids.GetMachineGrid(message.targetType, playerId));
+		WeaponEvents.DispatchDamage(message.shooterId, message.targetId, cubes, message.targetType);
+	}
 }
 
 internal sealed class DestroyCubeClientCommand : NetworkCommand<DestroyCube>
 {
 }
 
+/// <summary>
+/// The server destroyed cubes of a target: they are raised as destroyed, then as removed from
+/// their machine.
+/// </summary>
 internal sealed class DestroyCubeCommand : NetworkCommand<DamageCubeData>
 {
+	[Svelto.IoC.Inject]
+	internal MachineLookupService Machines { private get; set; }
+
+	[Svelto.IoC.Inject]
+	internal BlockLookupService Grids { private get; set; }
+
+	[Svelto.IoC.Inject]
+	internal RigidbodyLookupService Bodies { private get; set; }
+
+	[Svelto.IoC.Inject]
+	internal EventBus2 Events { private get; set; }
+
+	public override void Execute()
+	{
+		BatchUpdateData batch = new BatchUpdateData();
+		batch.playerId = Machines.GetPlayerId(message.targetType, message.targetId);
+		batch.Grid = Grids.GetMachineGrid(message.targetType, batch.playerId);
+		batch.cubes = message.GetCubes(batch.Grid);
+		batch.zgy = Bodies.aglk(message.targetType, batch.playerId);
+		batch.hitOwnerId = message.shooterId;
+		batch.isDestroyed = true;
+		batch.isProtonium = message.isProtonium;
+		batch.isFinal = message.isFinal;
+		Events.DispatchCubesDestroyed(batch);
+		Events.DispatchCubesRemoved(batch);
+	}
 }
 
 internal sealed class DestroyCubesBonusRequestCommand : NetworkCommand<BonusRequestData>
@@ -107,8 +155,20 @@ internal sealed class FreeRespawnPointClientCommand : NetworkCommand<SpawnPointM
 {
 }
 
+/// <summary>
+/// A machine respawns: it is raised as hit.
+/// </summary>
 internal sealed class FreeRespawnPointCommand : NetworkCommand<FreeRespawnPointData>
 {
+	[Svelto.IoC.Inject]
+	internal FrameEventSource FrameEvents { private get; set; }
+
+	public override void Execute()
+	{
+		TargetHitData hit = new TargetHitData();
+		hit.targetId = message.machineId;
+		FrameEvents.DispatchTargetHit(hit);
+	}
 }
 
 internal sealed class FullHealNotificationCommand : NetworkCommand<FullHealMessage>
@@ -191,8 +251,18 @@ internal sealed class IncomingBasePingClientCommand : NetworkCommand<IncomingBas
 {
 }
 
+/// <summary>
+/// The server confirms a kill: the killer and the part killed, 0 for the whole machine.
+/// </summary>
 internal sealed class KillConfirmationClientCommand : NetworkCommand<PlayerIdMessage>
 {
+	[Svelto.IoC.Inject]
+	internal EventBus2 Events { private get; set; }
+
+	public override void Execute()
+	{
+		Events.DispatchTargetKilled(message.ids[0], message.ids[1]);
+	}
 }
 
 internal sealed class LastVictimPlayerIdInitialiseCommand : NetworkCommand<SerializableMessageBase>
@@ -211,15 +281,25 @@ internal sealed class LockOnNotificationClientCommand : NetworkCommand<LockOnNot
 {
 }
 
+/// <summary>
+/// The server confirms a machine destroyed, by its id.
+/// </summary>
 internal sealed class MachineDestroyConfirmedClientCommand : NetworkCommand<PlayerIdMessage>
 {
+	[Svelto.IoC.Inject]
+	internal EventBus2 Events { private get; set; }
+
+	public override void Execute()
+	{
+		Events.DispatchMachineDestroyed(message.ids[0]);
+	}
 }
 
 internal sealed class MachineDestroyedCommand : NetworkCommand<EmptyNetworkData>
 {
 }
 
-internal sealed class MachineExistsOrFutureCreationClientCommand : NetworkCommand<NetworkID>
+internal sealed class MachineExistsOrFutureCreationClientCommand : RegisterExistingMachineClientCommand
 {
 }
 
@@ -287,8 +367,67 @@ internal sealed class ReceivedFireMissClientCommand : NetworkCommand<FireModelEf
 {
 }
 
-internal sealed class RegisterExistingMachineClientCommand : NetworkCommand<RemoteRegisteredEntity>
+/// <summary>
+/// Builds a player's machine from the server's registration: a body whose cubes fill its grid,
+/// registered under its id and its player's, and kept with its owner's robot.
+/// </summary>
+internal class RegisterExistingMachineClientCommand : NetworkCommand<RemoteRegisteredEntity>
 {
+	[Svelto.IoC.Inject]
+	internal MachineLookupService Machines { private get; set; }
+
+	[Svelto.IoC.Inject]
+	internal TargetRegistry Targets { private get; set; }
+
+	[Svelto.IoC.Inject]
+	internal TargetLookup TargetObjects { private get; set; }
+
+	[Svelto.IoC.Inject]
+	internal RigidbodyLookupService Bodies { private get; set; }
+
+	[Svelto.IoC.Inject]
+	internal BlockLookupService Grids { private get; set; }
+
+	[Svelto.IoC.Inject]
+	internal FrameworkEventBus Players { private get; set; }
+
+	public override void Execute()
+	{
+		Simulation.Hardware.Weapons.TargetType player = Simulation.Hardware.Weapons.TargetType.Player;
+		cey machine = new cey();
+		machine.abds = new UnityEngine.GameObject(message.owner);
+		machine.abdu = machine.abds.transform;
+		machine.abdz = message.machineId;
+		machine.abdq = new[] { new MachineBody() };
+		machine.abdq[0].agio = machine.abds;
+		machine.abdq[0].agin = machine.abds.AddComponent<UnityEngine.Rigidbody>();
+		machine.abdx = new cho();
+		machine.abdx.acep = message.size;
+		machine.abdx.aceq = message.centre;
+		machine.abdo = new Svelto.DataStructures.FasterList<BlockInfo>();
+		MachineGrid grid = new MachineGrid();
+		machine.abdw = grid;
+		for (int i = 0; i < message.cells.Count; i++)
+		{
+			Byte3 cell = message.cells[i];
+			UnityEngine.GameObject cube = new UnityEngine.GameObject("Cube");
+			cube.transform.SetParent(machine.abdu);
+			cube.transform.localPosition = new UnityEngine.Vector3(cell.x, cell.y, cell.z);
+			cube.AddComponent<MachinePartColorUpdater>();
+			BlockInfo block = new BlockInfo(cube.AddComponent<CubeInstance>(), new CubeTypeData());
+			block.GridPosition = cell;
+			block.MaxHealth = block.CurrentHealth = message.healths[i];
+			grid.AddCellObject(cell, block, cube);
+			machine.abdo.Add(block);
+		}
+		Machines.AddPlayer(player, message.machineId, message.playerId);
+		Machines.abes(player, message.playerId, message.machineId);
+		Targets.RegisterTarget(player, message.machineId, message.team);
+		TargetObjects.AddTarget(player, message.machineId, machine.abds);
+		Bodies.agli(player, message.playerId, machine.abdq[0].agin);
+		Grids.nll(player, message.playerId, grid);
+		Players.AddPlayer(message.playerId, message.owner, machine);
+	}
 }
 
 internal sealed class RequestRespawnPointCommand : NetworkCommand<SerializableMessageBase>
@@ -359,8 +498,21 @@ internal sealed class TeamBaseSectionCompleteCommand : NetworkCommand<BaseDataMe
 {
 }
 
+/// <summary>
+/// Each team base's count, to the stats of its team.
+/// </summary>
 internal sealed class TeamBaseStateCommand : NetworkCommand<BaseDataMessage>
 {
+	[Svelto.IoC.Inject]
+	internal StatsRegistry Stats { private get; set; }
+
+	public override void Execute()
+	{
+		for (int team = 0; team < message.values.Length; team++)
+		{
+			Stats.UpdateStats(team, message.values[team]);
+		}
+	}
 }
 
 internal sealed class TeamDeathMatchStateClientCommand : NetworkCommand<TeamDeathMatchStateMessage>

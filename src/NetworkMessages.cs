@@ -1,10 +1,21 @@
 // The messages that the network binders register: each is built from the bytes that arrive for its
 // event. Those whose fields no file reads carry no bytes.
 
+/// <summary>
+/// A value for each team, four bytes each, team 0 first.
+/// </summary>
 internal sealed class BaseDataMessage : SerializableMessageBase
 {
+	public int[] values;
+
 	public BaseDataMessage(byte[] data) : base(data)
 	{
+	}
+
+	public override void Deserialize(byte[] data)
+	{
+		values = new int[data.Length / 4];
+		System.Buffer.BlockCopy(data, 0, values, 0, values.Length * 4);
 	}
 }
 
@@ -74,10 +85,55 @@ internal sealed class CurrentGameTimeData : SerializableMessageBase
 	}
 }
 
+/// <summary>
+/// Cubes of a target that were hit: the shooter's id, the target's id and type, four bytes each,
+/// whether the cubes are protonium and the machine's last, one byte each, then each cube's cell,
+/// one byte an axis, and its health left, four bytes.
+/// </summary>
 internal sealed class DamageCubeData : SerializableMessageBase
 {
+	public int shooterId;
+	public int targetId;
+	public Simulation.Hardware.Weapons.TargetType targetType;
+	public bool isProtonium;
+	public bool isFinal;
+	private readonly System.Collections.Generic.List<Byte3> _cells = new System.Collections.Generic.List<Byte3>();
+	private readonly System.Collections.Generic.List<int> _healths = new System.Collections.Generic.List<int>();
+
 	public DamageCubeData(byte[] data) : base(data)
 	{
+	}
+
+	public override void Deserialize(byte[] data)
+	{
+		using (System.IO.BinaryReader reader = new System.IO.BinaryReader(new System.IO.MemoryStream(data)))
+		{
+			shooterId = reader.ReadInt32();
+			targetId = reader.ReadInt32();
+			targetType = (Simulation.Hardware.Weapons.TargetType)reader.ReadInt32();
+			isProtonium = reader.ReadBoolean();
+			isFinal = reader.ReadBoolean();
+			while (reader.BaseStream.Position < data.Length)
+			{
+				_cells.Add(new Byte3(reader.ReadByte(), reader.ReadByte(), reader.ReadByte()));
+				_healths.Add(reader.ReadInt32());
+			}
+		}
+	}
+
+	/// <summary>
+	/// The cubes of the target's grid that the message names, each given its health left.
+	/// </summary>
+	public Svelto.DataStructures.FasterList<BlockInfo> GetCubes(IMachineGridView grid)
+	{
+		Svelto.DataStructures.FasterList<BlockInfo> cubes = new Svelto.DataStructures.FasterList<BlockInfo>();
+		for (int i = 0; i < _cells.Count; i++)
+		{
+			BlockInfo cube = grid.GetCell(_cells[i]).block;
+			cube.CurrentHealth = _healths[i];
+			cubes.Add(cube);
+		}
+		return cubes;
 	}
 }
 
@@ -173,10 +229,20 @@ internal sealed class FireModelEffect : SerializableMessageBase
 	}
 }
 
+/// <summary>
+/// The machine that respawns, its id in four bytes.
+/// </summary>
 internal sealed class FreeRespawnPointData : SerializableMessageBase
 {
+	public int machineId;
+
 	public FreeRespawnPointData(byte[] data) : base(data)
 	{
+	}
+
+	public override void Deserialize(byte[] data)
+	{
+		machineId = System.BitConverter.ToInt32(data, 0);
 	}
 }
 
@@ -313,7 +379,10 @@ internal sealed class MultipleFireModelEffect : SerializableMessageBase
 	}
 }
 
-internal sealed class NetworkID : SerializableMessageBase
+/// <summary>
+/// A new machine is registered as an existing one is.
+/// </summary>
+internal sealed class NetworkID : RemoteRegisteredEntity
 {
 	public NetworkID(byte[] data) : base(data)
 	{
@@ -334,10 +403,21 @@ internal sealed class PitModeStateMessage : SerializableMessageBase
 	}
 }
 
+/// <summary>
+/// The machines that the message is about, their ids four bytes each.
+/// </summary>
 internal sealed class PlayerIdMessage : SerializableMessageBase
 {
+	public int[] ids;
+
 	public PlayerIdMessage(byte[] data) : base(data)
 	{
+	}
+
+	public override void Deserialize(byte[] data)
+	{
+		ids = new int[data.Length / 4];
+		System.Buffer.BlockCopy(data, 0, ids, 0, ids.Length * 4);
 	}
 }
 
@@ -348,10 +428,41 @@ internal sealed class PlayerMove : SerializableMessageBase
 	}
 }
 
-internal sealed class RemoteRegisteredEntity : SerializableMessageBase
+/// <summary>
+/// A player's machine: its id, its player's id and team, four bytes each, its owner's name, its
+/// size and centre, then each cube's cell, one byte an axis, and its health, four bytes.
+/// </summary>
+internal class RemoteRegisteredEntity : SerializableMessageBase
 {
+	public int machineId;
+	public int playerId;
+	public int team;
+	public string owner;
+	public UnityEngine.Vector3 size;
+	public UnityEngine.Vector3 centre;
+	public readonly System.Collections.Generic.List<Byte3> cells = new System.Collections.Generic.List<Byte3>();
+	public readonly System.Collections.Generic.List<int> healths = new System.Collections.Generic.List<int>();
+
 	public RemoteRegisteredEntity(byte[] data) : base(data)
 	{
+	}
+
+	public override void Deserialize(byte[] data)
+	{
+		using (System.IO.BinaryReader reader = new System.IO.BinaryReader(new System.IO.MemoryStream(data)))
+		{
+			machineId = reader.ReadInt32();
+			playerId = reader.ReadInt32();
+			team = reader.ReadInt32();
+			owner = reader.ReadString();
+			size = new UnityEngine.Vector3(reader.ReadSingle(), reader.ReadSingle(), reader.ReadSingle());
+			centre = new UnityEngine.Vector3(reader.ReadSingle(), reader.ReadSingle(), reader.ReadSingle());
+			while (reader.BaseStream.Position < data.Length)
+			{
+				cells.Add(new Byte3(reader.ReadByte(), reader.ReadByte(), reader.ReadByte()));
+				healths.Add(reader.ReadInt32());
+			}
+		}
 	}
 }
 

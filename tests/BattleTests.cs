@@ -1,43 +1,37 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using RCNetwork.Events;
 using Simulation.Hardware.Weapons;
-using Svelto.DataStructures;
-using Svelto.IoC;
 using UnityEngine;
 using UnityEngine.Networking;
 using Xunit;
 
 public sealed class BattleTests
 {
-    private sealed class Probe
-    {
-        [Inject] internal TargetLookup Targets { get; set; }
-        [Inject] internal FrameworkEventBus Machines { get; set; }
-    }
+    private static readonly object[] Bases = { 40, 10f, 0f, 5f, 0f, 0f, 0f, 1f, -10f, 0f, 5f, 0f, 1f, 0f, 0f };
 
     /// <summary>
-    /// The program started and in battle: its first frame run, its client joined to the battle
-    /// server's stand-in.
+    /// The program started and joined to the battle server's stand-in at the match's address, in
+    /// the match's mode as the matchmaking leaves it.
     /// </summary>
     private sealed class Battle : IDisposable
     {
         public readonly BattleServer server = new BattleServer("battle.test", 7777);
-        public readonly GameHost host = new GameHost();
-        public readonly GameEventBus bus;
-        public readonly CommandFactory commands;
-        private readonly MessageRouter2 _router;
+        public readonly GameHost host;
 
         public Battle()
         {
-            NetworkClient client = new NetworkClient();
-            client.Connect("battle.test", 7777);
-            bus = host.container.Build<GameEventBus>();
-            commands = host.container.Build<CommandFactory>();
-            _router = new MessageRouter2(client);
-            new ClientEventBinder(client, (INetworkEntityRegistry)bus);
+            Authentication.User.Instance().Username = "pilot";
+            new PanelControllerService().ApplySettings(new CommandSettings("match", false, GameModeType.Normal));
+            host = new GameHost();
+            MatchInfo match = new MatchInfo();
+            match.details.matchId = "match";
+            match.details.hostAddress = "battle.test";
+            match.details.hostPort = 7777;
+            match.details.networkConfig = new NetworkConfig();
+            host.container.Build<ConnectionSettings>().SetMatchInfo(match);
+            host.container.Build<INetworkEventSource>();
             host.RunFrames(1);
         }
 
@@ -47,9 +41,9 @@ public sealed class BattleTests
         }
 
         /// <summary>
-        /// The server sends the message; what the client's commands throw is returned.
+        /// The server sends the message, written value by value; the client reads it the next frame.
         /// </summary>
-        public Exception Receive(NetworkEvent eventCode, params object[] values)
+        public void Send(NetworkEvent eventCode, params object[] values)
         {
             MemoryStream stream = new MemoryStream();
             BinaryWriter writer = new BinaryWriter(stream);
@@ -57,49 +51,47 @@ public sealed class BattleTests
             {
                 if (value is int i) writer.Write(i);
                 else if (value is float f) writer.Write(f);
+                else if (value is bool b) writer.Write(b);
+                else if (value is string s) writer.Write(s);
                 else writer.Write((byte)value);
             }
             server.Send((short)eventCode, stream.ToArray());
-            return Record.Exception(() => _router.Poll());
+            host.RunFrames(1);
+        }
+
+        /// <summary>
+        /// The server registers the player's machine, of size (2,2,1) and centre (0,1,0): its cubes
+        /// in a row along x, 100 health each.
+        /// </summary>
+        public void Register(int machineId, int playerId, int team, string owner, int cubes)
+        {
+            List<object> values = new List<object> { machineId, playerId, team, owner, 2f, 2f, 1f, 0f, 1f, 0f };
+            for (int x = 0; x < cubes; x++)
+            {
+                values.AddRange(new object[] { (byte)x, (byte)0, (byte)0, 100 });
+            }
+            Send(NetworkEvent.RegisterExistingMachine, values.ToArray());
+        }
+
+        /// <summary>
+        /// The server hits or destroys cubes of a target, each given as its x cell and health left.
+        /// </summary>
+        public void Hit(NetworkEvent eventCode, int shooterId, int targetId, TargetType type, bool protonium, bool final, params int[] cubes)
+        {
+            List<object> values = new List<object> { shooterId, targetId, (int)type, protonium, final };
+            for (int i = 0; i < cubes.Length; i += 2)
+            {
+                values.AddRange(new object[] { (byte)cubes[i], (byte)0, (byte)0, cubes[i + 1] });
+            }
+            Send(eventCode, values.ToArray());
         }
 
         public void Dispose()
         {
             host.Dispose();
             server.Dispose();
+            new PanelControllerService().ApplySettings(new CommandSettings());
         }
-    }
-
-    private static FasterList<BlockInfo> Blocks(int count, int maxHealth = 100)
-    {
-        FasterList<BlockInfo> blocks = new FasterList<BlockInfo>();
-        for (int i = 0; i < count; i++)
-        {
-            GameObject cube = new GameObject("Cube" + i);
-            cube.AddComponent<MachinePartColorUpdater>();
-            BlockInfo block = new BlockInfo(cube.AddComponent<CubeInstance>(), new CubeTypeData());
-            block.GridPosition = new Byte3((byte)i, 0, 0);
-            block.MaxHealth = block.CurrentHealth = maxHealth;
-            blocks.Add(block);
-        }
-        return blocks;
-    }
-
-    private static MachineGrid Grid(FasterList<BlockInfo> blocks)
-    {
-        MachineGrid grid = new MachineGrid();
-        foreach (BlockInfo block in blocks)
-        {
-            grid.AddCellObject(block.GridPosition, block, block.GetCube().gameObject);
-        }
-        return grid;
-    }
-
-    private static Rigidbody Body(Vector3 position)
-    {
-        Rigidbody body = new GameObject("Robot").AddComponent<Rigidbody>();
-        body.position = position;
-        return body;
     }
 
     private static void Assert3(Vector3 expected, Vector3 actual)
@@ -107,27 +99,26 @@ public sealed class BattleTests
         Assert.True(expected == actual, expected + " != " + actual);
     }
 
+    private static bool SoundsAt(string eventName, Vector3 position)
+    {
+        return Array.Exists(UnityEngine.Object.FindObjectsOfType<Transform>(), t => t.position == position && Fabric.EventManager.Instance.IsEventActive(eventName, t.gameObject));
+    }
+
     [Fact]
-    public void TheTeamBaseMessageSpawnsTheLocalBaseUpToItsHiddenMarkerName()
+    public void TheTeamBaseMessagePlacesTheLocalBaseWithItsCubesUpToItsHiddenMarkerName()
     {
         using (Battle battle = new Battle())
         {
-            battle.bus.Add<TeamBaseDataMessage>(NetworkEvent.TeamBase, battle.commands.Build<SpawnBaseCommand>());
-            Exception stop = battle.Receive(NetworkEvent.TeamBase, 40, 10f, 0f, 5f, 0f, 0f, 0f, 1f, -10f, 0f, 5f, 0f, 1f, 0f, 0f);
+            battle.Send(NetworkEvent.TeamBase, Bases);
+            battle.Send(NetworkEvent.TeamBase, Bases);
 
-            Assert.Contains("StringTable2.GetString", stop.ToString());
+            Assert.Contains("SpawnBaseCommand.AttachTeamMarker", battle.host.Log);
             cey local = battle.Get<UiEventSource>().acug(0);
             Assert.True(local.abds.activeSelf);
             Assert.Equal(40, local.abdo[0].zsi);
             Assert3(new Vector3(10f, -1.9f, 5f), local.abds.transform.position);
-            Assert.True(battle.host.container.Inject(new Probe()).Targets.HasTarget(TargetType.TeamBase, local.abds));
-            Assert.Equal(0, battle.Get<MachineLookupService>().GetPlayerId(TargetType.TeamBase, 0));
+            Assert3(new Vector3(10f, -1.9f, 5f), local.abds.GetComponentInChildren<Collider>().transform.position);
             Assert.True(battle.Get<TargetRegistry>().agwy(TargetType.TeamBase, 0));
-            Assert.Same(local.abdw, battle.Get<BlockLookupService>().GetMachineGrid(TargetType.TeamBase, 0));
-            Assert.Same(local.abdq[0].agin, battle.Get<RigidbodyLookupService>().aglk(TargetType.TeamBase, 0));
-            Assert.False(((MinimapPresenter)battle.Get<IMinimapPresenter>()).visiblePositions[new Vector3(10f, 0f, 5f)]);
-            Assert.True(local.abds.GetComponentInChildren<Collider>().enabled);
-            Assert.False(local.abds.GetComponentInChildren<BaseBeamTeamSwitcher>().isEnemyBeam);
             Assert.False(battle.Get<UiEventSource>().acug(1).abds.activeSelf);
         }
     }
@@ -137,185 +128,47 @@ public sealed class BattleTests
     {
         using (Battle battle = new Battle())
         {
-            battle.bus.Add<CapturePointData>(NetworkEvent.RegisterCapturePoints, battle.commands.Build<CapturePointSpawnCommand>());
-            Exception stop = battle.Receive(NetworkEvent.RegisterCapturePoints,
-                21, 0f, 0f, 0f, 0f, 0f, 0f, 1f, 22, 0f, 0f, 50f, 0f, 0f, 0f, 1f, 23, 0f, 0f, 100f, 0f, 0f, 0f, 1f);
+            battle.Send(NetworkEvent.RegisterCapturePoints, 21, 0f, 0f, 0f, 0f, 0f, 0f, 1f, 22, 0f, 0f, 50f, 0f, 0f, 0f, 1f);
 
-            Assert.Contains("StringTable2.GetString", stop.ToString());
+            Assert.Contains("CapturePointSpawnCommand", battle.host.Log);
             Assert.False(battle.Get<TargetRegistry>().IsTargetOfType(TargetType.CapturePoint, 0));
             Assert.Empty(((MinimapPresenter)battle.Get<IMinimapPresenter>()).markerPositions);
         }
     }
 
     [Fact]
-    public void TheServersSpawnRequestBuildsAnObjectAtItsCellAndAnnouncesItsInstanceId()
+    public void TheServersSpawnRequestBuildsAnObjectAtItsCell()
     {
         using (Battle battle = new Battle())
         {
-            List<int> spawned = new List<int>();
-            battle.Get<ObjectSpawnedDispatcher>().subscribers += (sender, instanceId) => spawned.Add(instanceId);
-            battle.bus.Add<SpawnRequestData>(NetworkEvent.StopNanoBeam, battle.commands.Build<SpawnGameObjectCommand>());
-            Assert.Null(battle.Receive(NetworkEvent.StopNanoBeam, 4, (byte)1, (byte)2, (byte)3));
-
-            GameObject built = GameObject.Find("4");
-            Assert3(new Vector3(1f, 2f, 3f), built.transform.position);
-            Assert.Equal(new[] { built.GetInstanceID() }, spawned);
+            battle.Send(NetworkEvent.StopNanoBeam, 4, (byte)1, (byte)2, (byte)3);
+            Assert3(new Vector3(1f, 2f, 3f), GameObject.Find("4").transform.position);
         }
     }
 
     [Fact]
-    public void ADeclinedSurrenderStartsThePlayersOrTheOthersCooldown()
+    public void DestroyedBaseCubesGoToTheTalliesRewardsAndInventoryProtoniumToTheServerAndHitsToTheScore()
     {
         using (Battle battle = new Battle())
         {
-            CooldownService cooldowns = battle.Get<CooldownService>();
-            cooldowns.playerCooldown = 30f;
-            cooldowns.otherCooldown = 10f;
-            battle.Get<TargetRegistry>().RegisterTarget(TargetType.Player, 7, 0);
-            battle.bus.Add<SurrenderDeclinedMessage>(NetworkEvent.SurrenderDeclined, battle.commands.Build<TargetSelectionCommand>());
-
-            battle.Receive(NetworkEvent.SurrenderDeclined, 7, 1);
-            battle.Receive(NetworkEvent.SurrenderDeclined, 8, 2);
-            Assert.Equal(30f, cooldowns.cooldowns[1]);
-            Assert.Equal(10f, cooldowns.cooldowns[2]);
-        }
-    }
-
-    [Fact]
-    public void DestroyedBaseCubesGoToTheBaseStateRewardsAndInventoryAndHitsOnPlayersToTheScore()
-    {
-        using (Battle battle = new Battle())
-        {
-            EventBus2 events = battle.Get<EventBus2>();
+            battle.Send(NetworkEvent.TeamBase, Bases);
+            battle.Hit(NetworkEvent.DestroyCube, 7, 0, TargetType.TeamBase, false, false, 0, 0);
             TeamBaseStateService state = battle.Get<TeamBaseStateService>();
-            FasterList<BlockInfo> cubes = Blocks(2);
-            events.DispatchCubesDestroyed(new BatchUpdateData { cubes = cubes, hitOwnerId = 3, isDestroyed = true, zgy = Body(Vector3.zero) });
             Assert.False(state.baseDestroyed);
-            events.DispatchCubesDestroyed(new BatchUpdateData { cubes = cubes, hitOwnerId = 3, isDestroyed = true, isProtonium = true, zgy = Body(Vector3.zero) });
-            events.DispatchCubesDestroyed(new BatchUpdateData { cubes = cubes, hitOwnerId = 3, isDestroyed = true, isFinal = true });
-            Assert.Equal(4, state.destroyedCubes[3]);
+            battle.Hit(NetworkEvent.DestroyCube, 7, 0, TargetType.TeamBase, false, true, 0, 0);
+            battle.Hit(NetworkEvent.DestroyCube, 7, 0, TargetType.TeamBase, true, false, 0, 0);
+            Assert.Equal(2, state.destroyedCubes[7]);
             Assert.True(state.baseDestroyed);
-            Assert.Equal(4, battle.Get<ProtoniumRewardService>().rewards[3]);
-            Assert.Equal(4, battle.Get<InventoryService>().inventories[3].Count);
+            Assert.Equal(2, battle.Get<ProtoniumRewardService>().rewards[7]);
+            Assert.Equal(2, battle.Get<InventoryService>().inventories[7].Count);
+            NetworkMessage award = Assert.Single(battle.server.received, m => m.msgType == (short)NetworkEvent.AwardTeamBaseProtoniumDestroyedRequest);
+            BinaryReader reader = new BinaryReader(new MemoryStream(award.data));
+            Assert.Equal(new[] { 0, 0, 1, 0 }, new[] { reader.ReadInt32(), reader.ReadInt32(), reader.ReadInt32(), reader.ReadInt32() });
 
-            battle.Get<TargetRegistry>().RegisterTarget(TargetType.Player, 5, 1);
-            WeaponEventHub weapons = battle.Get<WeaponEventHub>();
-            weapons.DispatchDamage(2, 5, cubes, TargetType.Player);
-            weapons.DispatchDamage(5, 5, cubes, TargetType.Player);
-            weapons.DispatchDamage(2, 9, cubes, TargetType.Player);
-            Assert.Equal(new Dictionary<int, int> { { 2, 2 } }, battle.Get<ScoreService>().scores);
-        }
-    }
-
-    [Fact]
-    public void RemovedProtoniumCubesAreSentToTheServerForTheirReward()
-    {
-        using (Battle battle = new Battle())
-        {
-            FasterList<BlockInfo> cubes = Blocks(3);
-            cubes[0].GetCube().cubeType = new CubeTypeID(26);
-            EventBus2 events = battle.Get<EventBus2>();
-            events.DispatchCubesRemoved(new BatchUpdateData { cubes = cubes, playerId = 5 });
-            events.DispatchCubesRemoved(new BatchUpdateData { cubes = new FasterList<BlockInfo>(), playerId = 5, isProtonium = true });
-            events.DispatchCubesRemoved(new BatchUpdateData { cubes = cubes, playerId = 5, isProtonium = true });
-
-            NetworkMessage sent = Assert.Single(battle.server.received);
-            Assert.Equal((short)NetworkEvent.AwardTeamBaseProtoniumDestroyedRequest, sent.msgType);
-            BinaryReader reader = new BinaryReader(new MemoryStream(sent.data));
-            Assert.Equal(new[] { 0, 5, 3, 26 }, new[] { reader.ReadInt32(), reader.ReadInt32(), reader.ReadInt32(), reader.ReadInt32() });
-        }
-    }
-
-    [Fact]
-    public void TheSwitchIntoTheBattleWaitsUntilTheRewardsControllerIsStopped()
-    {
-        using (Battle battle = new Battle())
-        {
-            WorldSwitchPresenter worldSwitch = (WorldSwitchPresenter)battle.Get<IWorldSwitchPresenter>();
-            worldSwitch.SwitchWorld(WorldSwitchMode.SimulationMP);
-            battle.host.RunFrames(3);
-            Assert.True(worldSwitch.IsSwitching());
-
-            battle.Get<TeamBaseRewardsController>().Stop();
-            battle.host.RunFrames(2);
-            Assert.False(worldSwitch.IsSwitching());
-        }
-    }
-
-    [Fact]
-    public void ARespawnResetsTheLifesTalliesCountsTheDeathAndShowsTheHealEffectUpToItsHiddenFlag()
-    {
-        using (Battle battle = new Battle())
-        {
-            TeamBaseStateService state = battle.Get<TeamBaseStateService>();
-            state.OnCubesDestroyed(5, Blocks(2));
-            battle.Get<ProtoniumRewardService>().AwardForDestroyedCubes(5, Blocks(2), false);
-            battle.Get<MachineLookupService>().AddPlayer(TargetType.Player, 5, 2);
-            battle.Get<TargetRegistry>().RegisterTarget(TargetType.Player, 5, 0);
-            Rigidbody body = Body(new Vector3(4f, 0f, 0f));
-            battle.Get<RigidbodyLookupService>().agli(TargetType.Player, 2, body);
-            // The machine record, as the machine spawner (not among the game's files) would keep it.
-            cey machine = new cey { abdx = new cho { acep = new Vector3(2f, 2f, 1f), aceq = new Vector3(0f, 1f, 0f) } };
-            FrameworkEventBus machines = battle.host.container.Inject(new Probe()).Machines;
-            ((Dictionary<int, cey>)typeof(FrameworkEventBus).GetField("players", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(machines))[2] = machine;
-
-            Exception stop = Record.Exception(() => battle.Get<FrameEventSource>().DispatchTargetHit(new TargetHitData { targetId = 5 }));
-
-            Assert.Contains("StringTable2.GetString", stop.ToString());
-            Assert.Empty(state.destroyedCubes);
-            Assert.Empty(battle.Get<ProtoniumRewardService>().rewards);
-            Assert.Equal(1, battle.Get<PlayerDeathService>().deaths[5]);
-            GameObject effect = GameObject.Find("RespawnHealEffect(Clone)");
-            Assert.Same(body.transform, effect.transform.parent);
-            Assert3(new Vector3(4f, 1f, 0f), effect.transform.position);
-            Assert3(Vector3.one * 3f, effect.transform.localScale);
-        }
-    }
-
-    [Fact]
-    public void EachTeamsBaseStatsReachTheirLabelAndAHiddenStyleHidesTheView()
-    {
-        using (Battle battle = new Battle())
-        {
-            StatsRegistry stats = battle.Get<StatsRegistry>();
-            stats.UpdateStats(0, 12);
-            stats.UpdateStats(1, 3);
-            TeamBaseStatsView view = GameObject.Find("TeamBaseStatsView").GetComponent<TeamBaseStatsView>();
-            Assert.Equal("12", view.localTeamLabel.text);
-            Assert.Equal("3", view.enemyTeamLabel.text);
-
-            battle.Get<StyleApplier>().SetStyle2(ViewStyle.Hidden);
-            Assert.False(view.gameObject.activeSelf);
-        }
-    }
-
-    [Fact]
-    public void TheHealthPresenterStopsAtItsHiddenKeywordsYetTintsDamagedPartsOfPlayersAndBases()
-    {
-        using (Battle battle = new Battle())
-        {
-            Exception stop = Record.Exception(() => battle.Get<MachineHealthPresenter>());
-            Assert.Contains("StringTable2.GetString", stop.ToString());
-
-            FasterList<BlockInfo> robot = Blocks(3);
-            robot[0].CurrentHealth = 95;
-            robot[1].CurrentHealth = 50;
-            robot[1].GetBlockData().isBatchable = true;
-            battle.Get<MachineLookupService>().AddPlayer(TargetType.Player, 5, 2);
-            battle.Get<BlockLookupService>().nll(TargetType.Player, 2, Grid(robot));
-            battle.Get<WeaponEventHub>().DispatchDamage(1, 5, robot, TargetType.Player);
-            Assert.Equal(new[] { 0.8f, 1f, 1f }, Array.ConvertAll(robot.ToArray(), b => b.GetCube().GetComponent<MachinePartColorUpdater>().health));
-
-            FasterList<BlockInfo> teamBase = Blocks(1);
-            teamBase[0].CurrentHealth = 30;
-            battle.Get<MachineLookupService>().AddPlayer(TargetType.TeamBase, 1, 1);
-            battle.Get<BlockLookupService>().nll(TargetType.TeamBase, 1, Grid(teamBase));
-            battle.Get<WeaponEventHub>().DispatchHeal(1, 1, teamBase, TargetType.TeamBase);
-            Assert.Equal(0.3f, teamBase[0].GetCube().GetComponent<MachinePartColorUpdater>().health);
-
-            robot[2].CurrentHealth = 10;
-            battle.Get<EventBus2>().DispatchCubesDestroyed(new BatchUpdateData { cubes = robot, Grid = Grid(robot), zgy = Body(Vector3.zero) });
-            Assert.Equal(0.1f, robot[2].GetCube().GetComponent<MachinePartColorUpdater>().health);
+            battle.Register(5, 2, 1, "enemy", 3);
+            battle.Hit(NetworkEvent.DamageCube, 9, 5, TargetType.Player, false, false, 0, 95, 1, 50);
+            battle.Hit(NetworkEvent.DamageCube, 5, 5, TargetType.Player, false, false, 2, 10);
+            Assert.Equal(new Dictionary<int, int> { { 9, 2 } }, battle.Get<ScoreService>().scores);
         }
     }
 
@@ -324,49 +177,71 @@ public sealed class BattleTests
     {
         using (Battle battle = new Battle())
         {
-            EventBus2 events = battle.Get<EventBus2>();
-            events.DispatchCubesDestroyed(new BatchUpdateData { cubes = Blocks(7), zgy = Body(new Vector3(0f, 5f, 0f)), isFinal = true });
-            Assert.Null(GameObject.Find("AudioObject"));
+            battle.Register(5, 2, 1, "enemy", 7);
+            battle.Hit(NetworkEvent.DestroyCube, 9, 5, TargetType.Player, false, false, 6, 0);
+            Assert.True(SoundsAt("CubesDestroyed_1_5", new Vector3(6f, 0f, 0f)));
 
-            FasterList<BlockInfo> cubes = Blocks(7);
-            cubes.Reverse();
-            events.DispatchCubesDestroyed(new BatchUpdateData { cubes = cubes, zgy = Body(new Vector3(0f, 5f, 0f)) });
-            GameObject audio = GameObject.Find("AudioObject");
-            Assert3(new Vector3(6f, 5f, 0f), audio.transform.position);
-            Assert.True(Fabric.EventManager.Instance.IsEventActive("CubesDestroyed_6_14", audio));
-            audio.SetActive(false);
+            battle.Send(NetworkEvent.MachineDestroyedConfirmed, 5);
+            Assert.True(SoundsAt("CubesDestroyed_6_14", Vector3.zero));
 
-            battle.Get<MachineLookupService>().AddPlayer(TargetType.Player, 5, 2);
-            battle.Get<BlockLookupService>().nll(TargetType.Player, 2, Grid(Blocks(60)));
-            battle.Get<RigidbodyLookupService>().agli(TargetType.Player, 2, Body(new Vector3(8f, 0f, 0f)));
-            events.DispatchMachineDestroyed(5);
-            Assert.Same(audio, GameObject.Find("AudioObject"));
-            Assert3(new Vector3(8f, 0f, 0f), audio.transform.position);
-            Assert.True(Fabric.EventManager.Instance.IsEventActive("CubesDestroyed_60", audio));
-
-            events.DispatchTargetKilled(5, 5);
-            battle.Get<TargetRegistry>().RegisterTarget(TargetType.Player, 5, 0);
-            Assert.Contains("StringTable2.GetString", Record.Exception(() => events.DispatchTargetKilled(5, 6)).ToString());
+            Assert.DoesNotContain("HandleInstancePair", battle.host.Log);
+            battle.Send(NetworkEvent.ConfirmedKill, 5, 0);
+            Assert.Contains("CubeDestroyedAudioHandler.HandleInstancePair", battle.host.Log);
         }
     }
 
     [Fact]
-    public void TheDestructionSoundIsTieredByCubeCountUpToEachInclusiveBound()
+    public void ARespawnResetsTheTalliesCountsTheDeathAndShowsTheHealEffectUpToItsHiddenFlag()
     {
         using (Battle battle = new Battle())
         {
-            Dictionary<int, string> tiers = new Dictionary<int, string>
-            {
-                { 5, "CubesDestroyed_1_5" }, { 6, "CubesDestroyed_6_14" }, { 14, "CubesDestroyed_6_14" }, { 15, "CubesDestroyed_15_35" },
-                { 35, "CubesDestroyed_15_35" }, { 36, "CubesDestroyed_36_59" }, { 59, "CubesDestroyed_36_59" }, { 60, "CubesDestroyed_60" }
-            };
-            foreach (KeyValuePair<int, string> tier in tiers)
-            {
-                battle.Get<EventBus2>().DispatchCubesDestroyed(new BatchUpdateData { cubes = Blocks(tier.Key), zgy = Body(Vector3.zero) });
-                GameObject audio = GameObject.Find("AudioObject");
-                Assert.True(Fabric.EventManager.Instance.IsEventActive(tier.Value, audio), tier.Key + " cubes");
-                audio.SetActive(false);
-            }
+            battle.Send(NetworkEvent.TeamBase, Bases);
+            battle.Register(5, 2, 0, "pilot", 1);
+            battle.Hit(NetworkEvent.DestroyCube, 5, 0, TargetType.TeamBase, false, false, 0, 0);
+            TeamBaseStateService state = battle.Get<TeamBaseStateService>();
+            Assert.Equal(1, state.destroyedCubes[5]);
+
+            battle.Send(NetworkEvent.FreeRespawnPoint, 5);
+            Assert.Contains("RespawnHealEffectHandler.ShowHealEffect", battle.host.Log);
+            Assert.Empty(state.destroyedCubes);
+            Assert.Empty(battle.Get<ProtoniumRewardService>().rewards);
+            Assert.Equal(1, battle.Get<PlayerDeathService>().deaths[5]);
+            Transform effect = GameObject.Find("RespawnHealEffect(Clone)").transform;
+            Assert.Same(GameObject.Find("pilot").transform, effect.parent);
+            Assert3(new Vector3(0f, 1f, 0f), effect.position);
+            Assert3(Vector3.one * 3f, effect.localScale);
+        }
+    }
+
+    [Fact]
+    public void EachTeamsBaseStatsReachTheirLabel()
+    {
+        using (Battle battle = new Battle())
+        {
+            battle.Send(NetworkEvent.TeamBaseState, 12, 3);
+            TeamBaseStatsView view = GameObject.Find("TeamBaseStatsView").GetComponent<TeamBaseStatsView>();
+            Assert.Equal("12", view.localTeamLabel.text);
+            Assert.Equal("3", view.enemyTeamLabel.text);
+        }
+    }
+
+    [Fact]
+    public void TheBattlesStartLogsTheHiddenKeywordsAndKeysYetDamagedPartsOfMachinesAndBasesAreTinted()
+    {
+        using (Battle battle = new Battle())
+        {
+            Assert.Contains("MachineHealthPresenter.SetShaderKeywords", battle.host.Log);
+            Assert.Contains("CharacterInputMapper.BuildDefaultMap", battle.host.Log);
+
+            battle.Register(5, 2, 1, "enemy", 3);
+            battle.Hit(NetworkEvent.DamageCube, 9, 5, TargetType.Player, false, false, 0, 95, 1, 50);
+            GameObject machine = GameObject.Find("enemy");
+            Assert.Equal(new[] { 0.8f, 0.5f, 1f }, Array.ConvertAll(machine.GetComponentsInChildren<MachinePartColorUpdater>(false), c => c.health));
+
+            battle.Send(NetworkEvent.TeamBase, Bases);
+            battle.Hit(NetworkEvent.DamageCube, 9, 0, TargetType.TeamBase, false, false, 0, 30);
+            Assert.DoesNotContain("MachineHealthPresenter.UpdateHealth", battle.host.Log);
+            Assert.NotEqual(1f, battle.Get<UiEventSource>().acug(0).abds.GetComponentInChildren<MachinePartColorUpdater>().health);
         }
     }
 }

@@ -8,22 +8,24 @@ namespace UnityEngine
         internal readonly List<Transform> children = new List<Transform>();
         private Transform _parent;
 
-        public Vector3 position { get; set; }
-        public Quaternion rotation { get; set; } = Quaternion.identity;
-        public Vector3 localScale { get; set; } = Vector3.one;
-
-        /// <summary>The position relative to the parent's.</summary>
-        public Vector3 localPosition
-        {
-            get { return _parent == null ? position : position - _parent.position; }
-            set { position = _parent == null ? value : _parent.position + value; }
-        }
+        /// <summary>The position relative to the parent's, turned with it.</summary>
+        public Vector3 localPosition { get; set; }
 
         /// <summary>The rotation relative to the parent's.</summary>
-        public Quaternion localRotation
+        public Quaternion localRotation { get; set; } = Quaternion.identity;
+
+        public Vector3 localScale { get; set; } = Vector3.one;
+
+        public Vector3 position
         {
-            get { return _parent == null ? rotation : Quaternion.Inverse(_parent.rotation) * rotation; }
-            set { rotation = _parent == null ? value : _parent.rotation * value; }
+            get { return _parent == null ? localPosition : _parent.position + _parent.rotation * localPosition; }
+            set { localPosition = _parent == null ? value : Quaternion.Inverse(_parent.rotation) * (value - _parent.position); }
+        }
+
+        public Quaternion rotation
+        {
+            get { return _parent == null ? localRotation : _parent.rotation * localRotation; }
+            set { localRotation = _parent == null ? value : Quaternion.Inverse(_parent.rotation) * value; }
         }
 
         public Transform parent
@@ -42,8 +44,11 @@ namespace UnityEngine
             get { return _parent == null ? this : _parent.root; }
         }
 
+        /// <summary>The world position and rotation stay; the local ones follow the new parent.</summary>
         public void SetParent(Transform newParent)
         {
+            Vector3 worldPosition = position;
+            Quaternion worldRotation = rotation;
             if (_parent != null)
             {
                 _parent.children.Remove(this);
@@ -53,6 +58,8 @@ namespace UnityEngine
             {
                 newParent.children.Add(this);
             }
+            position = worldPosition;
+            rotation = worldRotation;
         }
 
         internal void CopyFrom(Transform other)
