@@ -2,8 +2,7 @@ using Svelto.Command;
 
 /// <summary>
 /// A command that the network binders register for an event: it takes the message that the event
-/// arrives with, if any. What most do with it is not in these files; one that does overrides
-/// Execute.
+/// arrives with, if any, and does nothing with it unless it overrides Execute.
 /// </summary>
 internal abstract class NetworkCommand<T> : ICommand, Svelto.Command.Dispatcher.IInjectableCommand where T : SerializableMessageBase
 {
