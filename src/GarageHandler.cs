@@ -98,6 +98,12 @@ internal sealed class GarageHandler
 	public void RequestGarageLoad(uint a)
 	{
 		GarageLoadRequest garageLoadRequest = this.RequestFactory.Create<GarageLoadRequest, uint>(a);
+		garageLoadRequest.SetAnswer(new ServiceAnswer<GarageLoadAnswer>(delegate(GarageLoadAnswer c)
+		{
+			this.Inventory.slotLimit = c.slotLimit;
+			this.Inventory.SetLoadout(a, c.loadout);
+			this.Inventory.RefreshMachine();
+		}));
 		garageLoadRequest.Execute();
 	}
 	/// <summary>

@@ -6,11 +6,13 @@ using ZenFulcrum.EmbeddedBrowser;
 internal sealed partial class MainCompositionRoot
 {
 	private const int WeaponSlots = 5;
+	private const int GarageSlots = 5;
 
 	/// <summary>
 	/// The garage and the main menu: the audio plug-in and the language it speaks, the cube
-	/// placement checks, the garage slots, the menu screens with their views (built hidden), the
-	/// store popup, the simulation tutorial with the router of its node messages, and the labels.
+	/// placement checks, the garage view with its slot buttons, the menu screens with their views
+	/// and widgets (built hidden), the store popup, the simulation tutorial with the router of its
+	/// node messages, and the labels.
 	/// </summary>
 	partial void InstallGarage()
 	{
@@ -30,8 +32,16 @@ internal sealed partial class MainCompositionRoot
 		_container.Bind<IMachine>().AsInstance(_container.Build<GarageStore>());
 		_container.BindSelf<NavigationService>();
 		_container.BindSelf<DialogService>();
-		new GarageHandler(_container);
-		new GaragePurchaseController(BuildView<GarageView>("GarageView"), _container);
+		GarageHandler garage = new GarageHandler(_container);
+		GarageView garageView = new GameObject("GarageView").AddComponent<GarageView>();
+		for (uint slot = 0; slot < GarageSlots; slot++)
+		{
+			GarageSlotButton slotButton = new GameObject("GarageSlot" + slot).AddComponent<GarageSlotButton>();
+			slotButton.slot = slot;
+			slotButton.garage = garage;
+			slotButton.transform.SetParent(garageView.transform);
+		}
+		new GaragePurchaseController(garageView, _container);
 
 		StyleApplier styles = new StyleApplier();
 		_container.Bind<StyleApplier>().AsInstance(styles);
@@ -39,6 +49,7 @@ internal sealed partial class MainCompositionRoot
 		_container.BindSelf<GuiHandler>();
 		GuiHandler screens = _container.Build<GuiHandler>();
 		_container.Bind<ScreenStateService>().AsInstance(screens);
+		_container.Bind<ScreenNavigation>().AsInstance(screens);
 
 		GameObjectFactory prefabs = new GameObjectFactory();
 		prefabs.RegisterPrefab(BuildView<GenericLoadingScreen>("GenericLoadingScreen").gameObject, "Mothership_Templates/GenericLoadingScreen");
@@ -47,6 +58,10 @@ internal sealed partial class MainCompositionRoot
 		_container.BindSelf<WebRequestService>();
 		EnterCodeScreenController enterCode = _container.Inject(new EnterCodeScreenController());
 		enterCode.codeScreen = BuildView<EnterCodeScreen>("EnterCodeScreen");
+		UIInput codeField = new GameObject("CodeField").AddComponent<UIInput>();
+		codeField.transform.SetParent(enterCode.codeScreen.transform);
+		EventDelegate.Add(codeField.onSubmit, () => enterCode.SubmitCode(codeField.value));
+		new GameObject("CodeConfirm").AddComponent<EnterCodeConfirmButton>().transform.SetParent(enterCode.codeScreen.transform);
 		screens.AddState(enterCode);
 		_container.Bind<EnterCodeScreenController>().AsInstance(enterCode);
 
@@ -75,7 +90,7 @@ internal sealed partial class MainCompositionRoot
 
 		_container.BindSelf<LoacalLoadoutService>();
 		WeaponReorderScreen weaponReorder = _container.Inject(new WeaponReorderScreen());
-		weaponReorder.SetView(BuildWeaponReorderView());
+		weaponReorder.SetView(BuildWeaponReorderView(weaponReorder));
 		screens.AddState(weaponReorder);
 		_container.Bind<WeaponReorderScreen>().AsInstance(weaponReorder);
 		_ticker.Add(weaponReorder);
@@ -94,17 +109,25 @@ internal sealed partial class MainCompositionRoot
 		return component;
 	}
 
-	private static WeaponReorderView BuildWeaponReorderView()
+	private static WeaponReorderView BuildWeaponReorderView(WeaponReorderScreen screen)
 	{
 		WeaponReorderView view = BuildView<WeaponReorderView>("WeaponReorderView");
+		view.screen = screen;
 		view.buttons = new WeaponReorderButton[WeaponSlots];
 		for (int i = 0; i < WeaponSlots; i++)
 		{
 			view.buttons[i] = new GameObject("WeaponSlot" + i).AddComponent<WeaponReorderButton>();
 			view.buttons[i].transform.SetParent(view.transform);
+			new GameObject("WeaponSlot" + i + "Delete").AddComponent<WeaponReorderDeleteButton>().transform.SetParent(view.buttons[i].transform);
 		}
 		view.weaponCursor = new GameObject("WeaponCursor").AddComponent<WeaponReorderCursor>();
 		view.weaponCursor.transform.SetParent(view.transform);
+		foreach (ButtonType type in System.Enum.GetValues(typeof(ButtonType)))
+		{
+			WeaponReorderViewButton button = new GameObject(type.ToString()).AddComponent<WeaponReorderViewButton>();
+			button.type = type;
+			button.transform.SetParent(view.transform);
+		}
 		return view;
 	}
 }

@@ -67,6 +67,7 @@ using Svelto.ServiceLayer;
             AddRelation<dlt, dltImplementation>();
             AddRelation<BuildFriendListRequest, BuildFriendListRequestImplementation>();
             AddRelation<SetProtoniumCapRequest, SetProtoniumCapRequestImplementation>();
+            AddRelation<GarageLoadRequest, GarageLoadRequestImplementation, uint>();
             AddRelation<IRequestTag, FetchFriendIdsRequest>();
             AddRelation<ckt, cktImplementation, coq>();
             AddRelation<SearchClansRequest, SearchClansRequestImplementation, string>();
