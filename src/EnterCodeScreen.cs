@@ -8,7 +8,7 @@ internal sealed class EnterCodeScreen : MonoBehaviour
 {
 	public string confirmText { get; private set; }
 
-	private Action _onConfirm;
+	private Action _onConfirm = delegate { };
 
 	public void Show()
 	{
@@ -32,11 +32,13 @@ internal sealed class EnterCodeScreen : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The confirmation's OK button.
+	/// The confirmation's OK button; the confirmed action runs once.
 	/// </summary>
 	public void OnConfirmClicked()
 	{
+		Action onConfirm = _onConfirm;
+		_onConfirm = delegate { };
 		confirmText = null;
-		_onConfirm();
+		onConfirm();
 	}
 }

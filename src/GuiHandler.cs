@@ -151,11 +151,12 @@ internal sealed class GuiHandler : ScreenNavigation
 	}
 
 	/// <summary>
-	/// With hide set, the screen that was over the current one is hidden too.
+	/// With hide set, the screen that was over the current one is hidden too, unless it is the
+	/// current one.
 	/// </summary>
 	public void CloseOverlayScreen(bool hide)
 	{
-		if (_overlay != null && hide)
+		if (_overlay != null && hide && _overlay.GetCurrentScreen() != _current)
 		{
 			_overlay.Hide();
 		}

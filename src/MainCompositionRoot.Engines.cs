@@ -28,6 +28,7 @@ internal sealed partial class MainCompositionRoot
 		// play begins, built with the mode controller.
 		_container.Bind<ConnectionController>().AsInstance(new ModeController());
 		_container.Bind<InputServiceManager>().AsSingle<InputServiceManager>();
+		_ticker.Add(_container.Build<InputServiceManager>());
 		InputManager inputManager = new InputManager();
 		_container.Bind<InputManager>().AsInstance(inputManager);
 		CharacterInputSource characterInput = new CharacterInputSource();

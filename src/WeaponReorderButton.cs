@@ -17,6 +17,28 @@ namespace Mothership
 		public string sprite { get; private set; }
 		public string description { get; private set; }
 
+		/// <summary>
+		/// A click picks up the slot's weapon or, with one picked up, puts that one down here.
+		/// </summary>
+		private void OnClick()
+		{
+			WeaponReorderView view = transform.parent.GetComponent<WeaponReorderView>();
+			if (itemDescriptorKey != 0 && !view.weaponCursor.gameObject.activeSelf)
+			{
+				view.screen.SelectSlot(itemDescriptorKey);
+			}
+			else
+			{
+				ChangeState(State.WeaponSwitchActivated);
+			}
+		}
+
+		public void ChangeState(State state)
+		{
+			buttonState = state;
+			transform.parent.GetComponent<WeaponReorderView>().screen.OnButtonStateChanged(this);
+		}
+
 		public void CancelDelete()
 		{
 			buttonState = State.DeleteActivated;

@@ -4,10 +4,11 @@ namespace Mothership
 {
 	/// <summary>
 	/// The manage-loadout screen: a button per weapon slot, the cursor that carries a picked-up
-	/// weapon and the delete confirmation.
+	/// weapon and the delete confirmation; its buttons' clicks go to its screen.
 	/// </summary>
 	internal sealed class WeaponReorderView : MonoBehaviour
 	{
+		public WeaponReorderScreen screen;
 		public WeaponReorderButton[] buttons;
 		public WeaponReorderCursor weaponCursor;
 

@@ -1,5 +1,6 @@
-// Stand-in for UnityEngine.Input: the named axes and the mouse buttons pressed this frame. The
-// host (the example or a test) sets them, as the player's keys and mouse would.
+// Stand-in for UnityEngine.Input: the named axes, and the named buttons and the mouse buttons
+// pressed this frame. The host (the example or a test) sets them, as the player's keys and mouse
+// would.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -17,6 +18,25 @@ namespace UnityEngine
         public static void SetAxis(string axisName, float value)
         {
             _axes[axisName] = value;
+        }
+
+        private static readonly HashSet<string> _buttonsDown = new HashSet<string>();
+
+        public static bool GetButtonDown(string buttonName)
+        {
+            return _buttonsDown.Contains(buttonName);
+        }
+
+        public static void SetButtonDown(string buttonName, bool down)
+        {
+            if (down)
+            {
+                _buttonsDown.Add(buttonName);
+            }
+            else
+            {
+                _buttonsDown.Remove(buttonName);
+            }
         }
 
         private static readonly HashSet<int> _mouseButtonsDown = new HashSet<int>();
