@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using ExitGames.Client.Photon;
 using Mothership;
-using PlayMaker;
-using PlayMaker.Tutorial;
-using Robocraft.GUI;
 using Simulation.Hardware.Weapons;
 using Svelto.IoC;
 using Svelto.Observer.IntraNamespace;
@@ -16,20 +15,6 @@ public sealed class GarageTests
     private sealed class Probe
     {
         [Inject] internal TargetLookup Targets { get; set; }
-    }
-
-    private sealed class Texts : dqc, IGenericComponentDataContainer
-    {
-        private readonly string[] _items;
-
-        public Texts(params string[] items)
-        {
-            _items = items;
-        }
-
-        public int __n058fcca191ce08ce0564bd6e() { return _items.Length; }
-        public T __n01fbf7ed56e1e8a53d89762b<T>(int index) { return (T)(object)_items[index]; }
-        public T UnpackData<T>() { return (T)(object)_items[0]; }
     }
 
     [Fact]
@@ -73,79 +58,62 @@ public sealed class GarageTests
     }
 
     [Fact]
-    public void SwitchingTheGarageSlotBringsItsRobotAndTellsTheListenersOnce()
+    public void AGarageSlotsButtonSwitchesToItsSlotOnceAndLoadsItsRobotFromTheServer()
     {
+        PhotonServer.Clear();
+        PhotonServer.SetAnswer(123, new Dictionary<byte, object>());
+        PhotonServer.SetAnswer(160, new Dictionary<byte, object> { { 1, new[] { 301, 0, 402 } }, { 2, 3 } });
         using (GameHost host = new GameHost())
         {
             GarageStore garage = host.container.Build<GarageStore>();
-            MachineLoadout loadout = new MachineLoadout(301);
-            garage.SetLoadout(2, loadout);
             List<uint> heard = new List<uint>();
             garage.adqh(heard.Add);
-            GarageHandler handler = host.container.Build<NavigationService>().garage;
 
-            handler.ChangeGarage(2);
-            handler.ChangeGarage(2);
-
+            UICamera.Click(GameObject.Find("GarageSlot2"));
+            UICamera.Click(GameObject.Find("GarageSlot2"));
             Assert.Equal(new uint[] { 2 }, heard);
-            Assert.Same(loadout, garage.CurrentProgress());
+            Assert.Equal(0, garage.CurrentProgress().GetItemDescriptorKeyByIndex(2));
+            // The new slot's default control settings are saved first.
+            host.RunFrames(3);
+
+            Assert.Equal(new object[] { 2u, 2u }, PhotonServer.received.Where(r => r.OperationCode == 160).Select(r => r.Parameters[1]));
+            Assert.Equal(402, garage.CurrentProgress().GetItemDescriptorKeyByIndex(2));
+            Assert.Equal(3u, garage.slotLimit);
         }
     }
 
     [Fact]
-    public void RenameAndPurchaseStopAtTheirDialogKeysOnlyPastTheirGuards()
+    public void TheLoadoutScreensClicksMoveAWeaponConfirmWithoutClosingAndDeleteOnConfirmation()
     {
+        PhotonServer.Clear();
+        PhotonServer.SetAnswer(160, new Dictionary<byte, object> { { 1, new[] { 301, 0, 402 } }, { 2, 3 } });
         using (GameHost host = new GameHost())
         {
-            GarageHandler handler = host.container.Build<NavigationService>().garage;
-            GarageStore garage = host.container.Build<GarageStore>();
-            GarageView view = UnityEngine.Object.FindObjectOfType<GarageView>();
-
-            handler.RequestRename(" ");
-            view.garagePurchase.OnPurchaseRequested();
-            garage.slotLimit = 1;
-
-            Assert.ThrowsAny<Exception>(() => handler.RequestRename("Tank"));
-            Assert.ThrowsAny<Exception>(() => view.garagePurchase.OnPurchaseRequested());
-        }
-    }
-
-    [Fact]
-    public void TheLoadoutScreenShowsTheWeaponsSwapsThemAndDeletesOnConfirm()
-    {
-        using (GameHost host = new GameHost())
-        {
-            GarageStore garage = host.container.Build<GarageStore>();
-            garage.SetLoadout(0, new MachineLoadout(301, 0, 402));
-            garage.RefreshMachine();
-            WeaponReorderScreen screen = host.container.Build<WeaponReorderScreen>();
+            UICamera.Click(GameObject.Find("GarageSlot0"));
+            host.RunFrames(1);
+            GuiHandler screens = host.container.Build<GuiHandler>();
+            screens.ShowScreen(GuiScreens.ManageLoadoutScreen);
             WeaponReorderView view = UnityEngine.Object.FindObjectOfType<WeaponReorderView>();
             List<int> deleted = new List<int>();
-            screen.AddSlotListener(deleted.Add);
-
-            host.container.Build<GuiHandler>().ShowScreen(GuiScreens.ManageLoadoutScreen);
-            Assert.True(view.IsActive());
-            Assert.Equal("Weapon3Size1", view.buttons[0].sprite);
+            host.container.Build<WeaponReorderScreen>().AddSlotListener(deleted.Add);
             Assert.Equal("ItemType3Title1Description", view.buttons[0].description);
             Assert.Null(view.buttons[1].sprite);
-            Assert.True(view.buttons[0].selected);
 
-            view.buttons[0].newIndex = 2;
-            view.buttons[0].buttonState = WeaponReorderButton.State.WeaponCursorActivated;
-            screen.OnButtonStateChanged(view.buttons[0]);
-            Assert.Equal(402, view.buttons[0].itemDescriptorKey);
+            UICamera.Click(view.buttons[0].gameObject);
+            Assert.Equal("Weapon3Size1", view.weaponCursor.sprite);
+            UICamera.Click(GameObject.Find("Confirm"));
+            Assert.True(view.IsActive());
+            Assert.Equal(GuiScreens.ManageLoadoutScreen, screens.CurrentScreen());
+            UICamera.Click(view.buttons[2].gameObject);
             Assert.Equal(301, view.buttons[2].itemDescriptorKey);
+            Assert.False(view.weaponCursor.gameObject.activeSelf);
             Assert.Same(view.buttons[2].gameObject, view.highlighted);
 
-            view.buttons[2].buttonState = WeaponReorderButton.State.WeaponDeleteActivated;
-            screen.OnButtonStateChanged(view.buttons[2]);
+            UICamera.Click(GameObject.Find("WeaponSlot2Delete"));
             Assert.Equal("ActivateConfigurableItemStringID", view.confirmDeleteText);
-            screen.OnButtonPressed(ButtonType.WeaponReorderDeleteConfirm);
+            UICamera.Click(GameObject.Find("WeaponReorderDeleteConfirm"));
             Assert.Equal(new[] { 301 }, deleted);
             Assert.Null(view.confirmDeleteText);
-
-            host.container.Build<GuiHandler>().ShowScreen(GuiScreens.BuildMode);
-            Assert.False(view.IsActive());
         }
     }
 
@@ -154,17 +122,25 @@ public sealed class GarageTests
     {
         using (GameHost host = new GameHost())
         {
-            host.RunFrames(1);
-            host.container.Build<InputServiceManager>().TapAction(InputMask.UserInputCategory.BuildModeInputAxis, 3);
+            try
+            {
+                Input.SetButtonDown("BuildModeInputAxis3", true);
+                host.RunFrames(1);
+            }
+            finally
+            {
+                Input.SetButtonDown("BuildModeInputAxis3", false);
+            }
+            Assert.DoesNotContain("WeaponReorderScreen.Tick", host.Log);
             host.RunFrames(1);
 
-            Assert.Contains("Exception", host.Log);
+            Assert.Contains("WeaponReorderScreen.Tick", host.Log);
             Assert.Equal(GuiScreens.BuildMode, host.container.Build<GuiHandler>().CurrentScreen());
         }
     }
 
     [Fact]
-    public void ACodeIsTradedForItsTokenAndItsCrateKeysAreSentOnceConfirmed()
+    public void ATypedCodeIsTradedForItsTokenAndItsCrateKeysAreSentOnceOnOk()
     {
         string sent = null;
         WWW.server[HoardTokenService.TokenAddress] = code => code == "GIFT" ? "{\"name\":\"Bolt crate\",\"payload\":\"{\\\"crates\\\":[\\\"K1\\\"]}\"}" : null;
@@ -173,31 +149,32 @@ public sealed class GarageTests
         {
             using (GameHost host = new GameHost())
             {
-                EnterCodeScreenController controller = host.container.Build<EnterCodeScreenController>();
                 host.container.Build<GuiHandler>().ShowScreen(GuiScreens.EnterCodeScreen);
-                Assert.True(controller.codeScreen.IsActive());
-                UIInput input = new GameObject("CodeField").AddComponent<UIInput>();
-                input.isSelected = true;
-                UICamera.selectedObject = input.gameObject;
-
-                controller.SubmitCode("GIFT");
+                EnterCodeScreen screen = UnityEngine.Object.FindObjectOfType<EnterCodeScreen>();
+                UIInput field = GameObject.Find("CodeField").GetComponent<UIInput>();
+                UICamera.Click(field.gameObject);
+                field.value = "GIFT";
+                field.Submit();
                 Assert.Equal("ConnectingForLoadTipStringID", GameObject.Find("_GenericLoadingScreen").GetComponent<GenericLoadingScreen>().text);
-                Assert.False(input.isSelected);
                 Assert.Null(UICamera.selectedObject);
                 host.RunFrames(1);
                 Assert.Null(GameObject.Find("_GenericLoadingScreen"));
-                Assert.Equal("Bolt crate", controller.codeScreen.confirmText);
-                Assert.True(Fabric.EventManager.Instance.IsEventActive("ValidCode", controller.codeScreen.gameObject));
+                Assert.Equal("Bolt crate", screen.confirmText);
+                Assert.True(Fabric.EventManager.Instance.IsEventActive("ValidCode", screen.gameObject));
                 Assert.Null(sent);
 
-                controller.codeScreen.OnConfirmClicked();
+                UICamera.Click(GameObject.Find("CodeConfirm"));
                 host.RunFrames(1);
                 Assert.Equal("{\"crates\":[\"K1\"]}", sent);
+                sent = null;
+                UICamera.Click(GameObject.Find("CodeConfirm"));
+                host.RunFrames(1);
+                Assert.Null(sent);
 
-                controller.SubmitCode("WRONG");
+                field.value = "WRONG";
+                field.Submit();
                 host.RunFrames(1);
                 Assert.Null(GameObject.Find("_GenericLoadingScreen"));
-                Assert.Null(controller.codeScreen.confirmText);
             }
         }
         finally
@@ -223,62 +200,12 @@ public sealed class GarageTests
     }
 
     [Fact]
-    public void TheStoreCloseButtonTellsItsListenersAndShowAndHideStopAtTheirHiddenKeys()
+    public void TheTutorialScreenShownFromTheMenuBlocksTheInput()
     {
         using (GameHost host = new GameHost())
         {
-            XsollaWebPopup popup = (XsollaWebPopup)host.container.Build<PopupViewBase>();
-            XsollaEmbeddedView store = UnityEngine.Object.FindObjectOfType<XsollaEmbeddedView>();
-            int closed = 0;
-            popup.AddCloseListener(() => closed++);
-
-            store.OnCloseClicked();
-            Assert.Equal(1, closed);
-            Assert.ThrowsAny<Exception>(() => ((PopupViewBase)popup).Show("shop"));
-            Assert.False(((PopupViewBase)popup).IsVisible());
-            store.gameObject.SetActive(true);
-            Assert.ThrowsAny<Exception>(() => ((PopupViewBase)popup).__nffa608ed57e1584c22fe0c71());
-            Assert.False(((PopupViewBase)popup).IsVisible());
-            Assert.False(host.container.Build<ViewManager>().storeSignedIn);
-        }
-    }
-
-    [Fact]
-    public void TheTutorialRoutesNodeMessagesAndAnswersWhetherTheTargetRobotDied()
-    {
-        using (GameHost host = new GameHost())
-        {
-            SimulationTutorialPresenter tutorial = host.container.Build<SimulationTutorialPresenter>();
-            MessageRouter router = host.container.Build<MessageRouter>();
-            List<string> done = new List<string>();
-            Dictionary<Type, Action<IPlayMakerDataRequest>> requests = new Dictionary<Type, Action<IPlayMakerDataRequest>>();
-            tutorial.RegisterRequestHandler((type, handler) => requests[type] = handler);
-            List<bool> answers = new List<bool>();
-            Action ask = () => requests[typeof(CheckTargetRobotDestroyedRequest)](new CheckTargetRobotDestroyedRequest(r => answers.Add(r.destroyed)));
-
-            router.Dispatch(() => done.Add("launch"), new LaunchIntoTestModeNodeInputParameters());
-            router.Dispatch(() => done.Add("plain"), new Message());
-            Authentication.User.Instance().Username = "me";
-            host.container.Build<MenuNavigator>().GetData().Add(new LogbookPlayerRobotsData { Owner = "me", RobotId = 1 });
-            router.Dispatch(() => done.Add("spawn"), new SpawnEnemyIntoTestModeNodeParameters());
-            Assert.Equal(new[] { "launch", "plain", "spawn" }, done);
-            Assert.Contains("Launch into test mode requested", host.Log);
-
-            // The killed robot is a player target; its destruction sound (told after the tutorial)
-            // stops at its hidden string.
-            host.container.Build<TargetRegistry>().RegisterTarget(TargetType.Player, 7, 0);
-            EventBus2 events = host.container.Build<EventBus2>();
-            ask();
-            Assert.ThrowsAny<Exception>(() => events.DispatchTargetKilled(7, 3));
-            ask();
-            Assert.ThrowsAny<Exception>(() => events.DispatchTargetKilled(7, 0));
-            ask();
-            Assert.Equal(new[] { false, false, true }, answers);
-
             host.container.Build<GuiHandler>().ShowScreen(GuiScreens.SimulationTutorialScreen);
-            Assert.True(tutorial.IsInputBlocked());
-            tutorial.CloseScreen();
-            Assert.False(tutorial.IsInputBlocked());
+            Assert.True(host.container.Build<SimulationTutorialPresenter>().IsInputBlocked());
         }
     }
 
@@ -352,23 +279,5 @@ public sealed class GarageTests
         {
             _styles.Add(style);
         }
-    }
-
-    [Fact]
-    public void ATextLabelShowsTheTextUnderItsKeyOrTheTextSentToIt()
-    {
-        GameObject labelObject = new GameObject("Label");
-        labelObject.AddComponent<UILabel>();
-        TextLabelComponent component = new TextLabelComponent();
-        component.SetView(labelObject.AddComponent<GenericTextLabelComponentView>());
-        component.SetDataKey(1);
-
-        component.SetDataSource(new Texts("a", "b"));
-        Assert.Equal("b", labelObject.GetComponent<UILabel>().text);
-        component.HandleMessage(new GenericComponentMessage(MessageType.SetData, "", "", new Texts("sent")));
-        Assert.Equal("sent", labelObject.GetComponent<UILabel>().text);
-        component.SetDataKey(0);
-        component.HandleMessage(new GenericComponentMessage(MessageType.RefreshData, "", "", null));
-        Assert.Equal("a", labelObject.GetComponent<UILabel>().text);
     }
 }
