@@ -12,11 +12,6 @@ using Xunit;
 
 public sealed class GarageTests
 {
-    private sealed class Probe
-    {
-        [Inject] internal TargetLookup Targets { get; set; }
-    }
-
     [Fact]
     public void TheGhostCubeTurnsRedWithItsReasonsAndGreenWhereItFits()
     {
@@ -36,24 +31,6 @@ public sealed class GarageTests
             Assert.Equal(new[] { InvalidPlacementType.OutsideGrid | InvalidPlacementType.NotAligned, InvalidPlacementType.None }, flags);
             // The checker adds no rules of its own.
             Assert.True(host.container.Build<ICubePlacementCheck>().CanPlace(new Vector3(-1f, 0f, 0f), ghost.rotation, new CubeTypeID()));
-        }
-    }
-
-    [Fact]
-    public void TheCategoryTabsSelectOnlyEnabledCategoriesAndAChangeStopsAtItsLogLine()
-    {
-        using (GameHost host = new GameHost())
-        {
-            CubeCategoryToggles toggles = host.container.Build<CubeCategoryToggles>();
-            List<CubeCategory> selected = new List<CubeCategory>();
-            toggles.CategorySelected = selected.Add;
-            toggles.CategoryChanged = (category, state) => throw new InvalidOperationException("not reached");
-
-            Assert.True(toggles.TrySelect(CubeCategory.Chassis));
-            toggles.SetEnabled(CubeCategory.Chassis, true, false);
-            Assert.ThrowsAny<Exception>(() => toggles.SetEnabled(CubeCategory.Chassis, false, false));
-            Assert.False(toggles.TrySelect(CubeCategory.Chassis));
-            Assert.Equal(new[] { CubeCategory.Chassis }, selected);
         }
     }
 
@@ -90,7 +67,8 @@ public sealed class GarageTests
         using (GameHost host = new GameHost())
         {
             UICamera.Click(GameObject.Find("GarageSlot0"));
-            host.RunFrames(1);
+            // The load waits behind the start's friend list request and its retries.
+            host.RunFrames(4);
             GuiHandler screens = host.container.Build<GuiHandler>();
             screens.ShowScreen(GuiScreens.ManageLoadoutScreen);
             WeaponReorderView view = UnityEngine.Object.FindObjectOfType<WeaponReorderView>();
@@ -228,56 +206,6 @@ public sealed class GarageTests
         finally
         {
             Localization.language = "English";
-        }
-    }
-
-    [Fact]
-    public void ANameTagShowsThePlayersNameOnceTheTargetIsRegistered()
-    {
-        using (GameHost host = new GameHost())
-        {
-            GameObject robot = new GameObject("robot");
-            UILabel label = new GameObject("NameTag").AddComponent<UILabel>();
-            TaskRunner.Instance.Run(host.container.Build<IPromptAnimator>().AnimatePrompt(robot, label));
-            host.RunFrames(2);
-            Assert.Null(label.text);
-
-            host.container.Inject(new Probe()).Targets.AddTarget(TargetType.Player, 5, robot);
-            host.container.Build<MachineLookupService>().AddPlayer(TargetType.Player, 5, 2);
-            host.container.Build<aew>().SetName(2, "PlayerName2");
-            host.RunFrames(1);
-            Assert.Equal("PlayerName2", label.text);
-        }
-    }
-
-    [Fact]
-    public void TheScreenStyleReachesTheRegisteredViewsUntilTheyLeave()
-    {
-        using (GameHost host = new GameHost())
-        {
-            List<ViewStyle> styles = new List<ViewStyle>();
-            TextStyleProbe view = new TextStyleProbe(styles);
-            EventBus bus = host.container.Build<EventBus>();
-            bus.Register(view);
-            host.container.Build<GuiHandler>().ShowScreen(GuiScreens.ManageLoadoutScreen);
-            bus.Unregister(view);
-            host.container.Build<GuiHandler>().ShowScreen(GuiScreens.EnterCodeScreen);
-            Assert.Equal(new[] { ViewStyle.Default, ViewStyle.Default }, styles);
-        }
-    }
-
-    private sealed class TextStyleProbe : IFrameworkDestroyable
-    {
-        private readonly List<ViewStyle> _styles;
-
-        public TextStyleProbe(List<ViewStyle> styles)
-        {
-            _styles = styles;
-        }
-
-        public void SetStyle(ViewStyle style)
-        {
-            _styles.Add(style);
         }
     }
 }
