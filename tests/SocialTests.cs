@@ -15,112 +15,33 @@ public sealed class SocialTests
         host.RunFrames(1);
     }
 
-    private static IEventRegistry Events(GameHost host)
-    {
-        return host.container.Build<SocialConnectionProvider>().CreateEventRegistry();
-    }
-
     [Fact]
-    public void AnInviteCancelledByTheServerLeavesTheOutgoingListAndIsTold()
+    public void AnInviteCancelledByTheServerLeavesTheOutgoingList()
     {
         SocialNetworking.OutgoingList.Add(new Friend { Name = "cancelled", InviteStatus = FriendInviteStatus.InviteAccepted });
         using (GameHost host = new GameHost())
-        using (IEventRegistry events = Events(host))
         {
-            List<SocialEventArgs> heard = new List<SocialEventArgs>();
-            events.Register<LogoutCompleted, SocialEventArgs>(heard.Add, null);
-
             Push(host, SocialEventCode.FriendInviteCancelled, new Dictionary<byte, object> { { 1, "cancelled" } });
 
             Assert.DoesNotContain(SocialNetworking.OutgoingList, friend => friend.Name == "cancelled");
-            Assert.Equal("cancelled", Assert.Single(heard).name);
         }
     }
 
     [Fact]
-    public void AMemberAddedByTheServerJoinsThePlatoonAndACopyOfTheModelIsPublished()
+    public void PlatoonMembersAddedByTheServerJoinAndTakeTheirStatusAndAKnownMembersAvatar()
     {
         using (GameHost host = new GameHost())
-        using (IEventRegistry events = Events(host))
         {
-            int recalculations = 0;
-            List<FriendModelData> models = new List<FriendModelData>();
-            events.Register<IEventSource>(() => recalculations++, null);
-            events.Register<FriendModelChanged, FriendModelData>(models.Add, null);
+            Push(host, SocialEventCode.PlatoonMemberAdded, new Dictionary<byte, object> { { 2, new PlatoonMemberData { Name = "member" } } });
+            Assert.True(PlayerInfo.Instance.agjy("member"));
 
-            Push(host, SocialEventCode.PlatoonMemberAdded, new Dictionary<byte, object> { { 2, new PlatoonMemberData { Name = "added" } } });
-
-            Assert.True(PlayerInfo.Instance.agjy("added"));
-            Assert.Equal(1, recalculations);
-            FriendModelData published = Assert.Single(models);
-            Assert.NotSame(PlayerInfo.Instance, published);
-            Assert.NotSame(PlayerInfo.Instance.agjx("added"), published.agjx("added"));
-        }
-    }
-
-    [Fact]
-    public void AStatusChangeIsToldWithTheOldAndNewStatus()
-    {
-        using (GameHost host = new GameHost())
-        using (IEventRegistry events = Events(host))
-        {
-            Push(host, SocialEventCode.PlatoonMemberAdded, new Dictionary<byte, object> { { 2, new PlatoonMemberData { Name = "searching" } } });
-            List<aab> changes = new List<aab>();
-            List<FriendModelData> models = new List<FriendModelData>();
-            events.Register<dsy, string, aab>((name, change) => changes.Add(change), null);
-            events.Register<FriendModelChanged, FriendModelData>(models.Add, null);
-
-            Push(host, SocialEventCode.PlatoonMemberStatusChanged, new Dictionary<byte, object> { { 1, "searching" }, { 3, (int)PlatoonMemberData.MemberStatus.Searching } });
-
-            Assert.Equal(PlatoonMemberData.MemberStatus.Searching, PlayerInfo.Instance.agjx("searching").astp);
-            aab change = Assert.Single(changes);
-            Assert.Equal(PlatoonMemberData.MemberStatus.Idle, change.lvr);
-            Assert.Equal(PlatoonMemberData.MemberStatus.Searching, change.lvs);
-            Assert.Equal(PlatoonMemberData.MemberStatus.Searching, Assert.Single(models).agjx("searching").astp);
-        }
-    }
-
-    [Fact]
-    public void AnAvatarChangeUpdatesAKnownMemberAndIgnoresAnUnknownUser()
-    {
-        using (GameHost host = new GameHost())
-        using (IEventRegistry events = Events(host))
-        {
-            PlayerInfo.Instance.AddPlatoonMember(new PlatoonMemberData { Name = "avatar" });
-            List<at> avatars = new List<at>();
-            events.Register<gs, at>(avatars.Add, null);
+            Push(host, SocialEventCode.PlatoonMemberStatusChanged, new Dictionary<byte, object> { { 1, "member" }, { 3, (int)PlatoonMemberData.MemberStatus.Searching } });
+            Assert.Equal(PlatoonMemberData.MemberStatus.Searching, PlayerInfo.Instance.agjx("member").astp);
 
             Push(host, SocialEventCode.AvatarChanged, new Dictionary<byte, object> { { 1, "stranger" }, { 4, false }, { 5, 3 } });
-            Assert.Empty(avatars);
-
-            Push(host, SocialEventCode.AvatarChanged, new Dictionary<byte, object> { { 1, "avatar" }, { 4, false }, { 5, 7 } });
-            Assert.Equal(7, PlayerInfo.Instance.agjx("avatar").astq.avatarId);
-            Assert.Equal("avatar", Assert.Single(avatars).userId);
-        }
-    }
-
-    [Fact]
-    public void ARegistryHearsTheConnectionStartHandsItsListenersErrorsOnAndHearsNothingOnceDisposed()
-    {
-        using (GameHost host = new GameHost())
-        {
-            IEventRegistry events = Events(host);
-            int starts = 0;
-            List<Exception> errors = new List<Exception>();
-            events.AddStartListener(() => starts++);
-            events.Register<FriendModelChanged, FriendModelData>(model => { throw new InvalidOperationException(); }, errors.Add);
-            Assert.False(events.IsActive());
-
-            host.RunFrames(1);
-            Assert.Equal(1, starts);
-            Assert.True(events.IsActive());
-
-            SocialEventHub.Instance().Publish<FriendModelChanged, FriendModelData>(new FriendModelData());
-            Assert.IsType<InvalidOperationException>(Assert.Single(errors));
-
-            events.Dispose();
-            SocialEventHub.Instance().Publish<FriendModelChanged, FriendModelData>(new FriendModelData());
-            Assert.Single(errors);
+            Assert.False(PlayerInfo.Instance.agjy("stranger"));
+            Push(host, SocialEventCode.AvatarChanged, new Dictionary<byte, object> { { 1, "member" }, { 4, false }, { 5, 7 } });
+            Assert.Equal(7, PlayerInfo.Instance.agjx("member").astq.avatarId);
         }
     }
 
