@@ -29,14 +29,7 @@ namespace UnityEngine
 
         public static void SetButtonDown(string buttonName, bool down)
         {
-            if (down)
-            {
-                _buttonsDown.Add(buttonName);
-            }
-            else
-            {
-                _buttonsDown.Remove(buttonName);
-            }
+            Press(_buttonsDown, buttonName, down);
         }
 
         private static readonly HashSet<int> _mouseButtonsDown = new HashSet<int>();
@@ -48,13 +41,18 @@ namespace UnityEngine
 
         public static void SetMouseButtonDown(int button, bool down)
         {
+            Press(_mouseButtonsDown, button, down);
+        }
+
+        private static void Press<T>(HashSet<T> pressed, T button, bool down)
+        {
             if (down)
             {
-                _mouseButtonsDown.Add(button);
+                pressed.Add(button);
             }
             else
             {
-                _mouseButtonsDown.Remove(button);
+                pressed.Remove(button);
             }
         }
     }
