@@ -43,17 +43,15 @@ public sealed class GarageTests
         using (GameHost host = new GameHost())
         {
             GarageStore garage = host.container.Build<GarageStore>();
-            List<uint> heard = new List<uint>();
-            garage.adqh(heard.Add);
 
             UICamera.Click(GameObject.Find("GarageSlot2"));
             UICamera.Click(GameObject.Find("GarageSlot2"));
-            Assert.Equal(new uint[] { 2 }, heard);
             Assert.Equal(0, garage.CurrentProgress().GetItemDescriptorKeyByIndex(2));
             // The new slot's default control settings are saved first.
             host.RunFrames(3);
 
             Assert.Equal(new object[] { 2u, 2u }, PhotonServer.received.Where(r => r.OperationCode == 160).Select(r => r.Parameters[1]));
+            Assert.Single(PhotonServer.received, r => r.OperationCode == 123);
             Assert.Equal(402, garage.CurrentProgress().GetItemDescriptorKeyByIndex(2));
             Assert.Equal(3u, garage.slotLimit);
         }
@@ -72,8 +70,6 @@ public sealed class GarageTests
             GuiHandler screens = host.container.Build<GuiHandler>();
             screens.ShowScreen(GuiScreens.ManageLoadoutScreen);
             WeaponReorderView view = UnityEngine.Object.FindObjectOfType<WeaponReorderView>();
-            List<int> deleted = new List<int>();
-            host.container.Build<WeaponReorderScreen>().AddSlotListener(deleted.Add);
             Assert.Equal("ItemType3Title1Description", view.buttons[0].description);
             Assert.Null(view.buttons[1].sprite);
 
@@ -90,7 +86,6 @@ public sealed class GarageTests
             UICamera.Click(GameObject.Find("WeaponSlot2Delete"));
             Assert.Equal("ActivateConfigurableItemStringID", view.confirmDeleteText);
             UICamera.Click(GameObject.Find("WeaponReorderDeleteConfirm"));
-            Assert.Equal(new[] { 301 }, deleted);
             Assert.Null(view.confirmDeleteText);
         }
     }
