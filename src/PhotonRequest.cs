@@ -79,7 +79,7 @@ internal abstract class PhotonRequest : IServiceRequest, IPhotonRequestHandler
 		{
 			Utility.Console.LogWarning(GetType().Name + ": " + exception.Message);
 			// A request written without an error text of its own hands on the server's.
-			HandleFailure(fdl.errorBody != null ? fdl : new ServiceBehaviour(fdl.errorTitle, exception.Message, Execute));
+			HandleFailure(fdl.errorBody != null ? fdl : new ServiceBehaviour(fdl.errorTitle, exception.Message, Execute) { exceptionThrown = exception });
 		}
 	}
 
