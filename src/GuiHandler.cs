@@ -14,6 +14,8 @@ internal sealed class GuiHandler : ScreenNavigation
 	private readonly Dictionary<GuiScreens, IMainMenuState> _states = new Dictionary<GuiScreens, IMainMenuState>();
 	private GuiScreens _current;
 	private ShortCutMode _shortCutMode;
+	private GuiScreens _previous;
+	private ShortCutMode _previousShortCutMode;
 	private IMainMenuState _overlay;
 	private readonly List<IImplementGuiFocus> _focus = new List<IImplementGuiFocus>();
 	private Action _onScreenChanged;
@@ -54,6 +56,11 @@ internal sealed class GuiHandler : ScreenNavigation
 		if (screen != _current && _states.TryGetValue(_current, out previous))
 		{
 			previous.Hide();
+		}
+		if (screen != _current)
+		{
+			_previous = _current;
+			_previousShortCutMode = _shortCutMode;
 		}
 		_current = screen;
 		if (next != null)
@@ -151,14 +158,19 @@ internal sealed class GuiHandler : ScreenNavigation
 	}
 
 	/// <summary>
-	/// With hide set, the screen that was over the current one is hidden too, unless it is the
-	/// current one.
+	/// With hide set, the screen that was over the current one is hidden too; if it was the current
+	/// one, the screen shown before it is current again, with its shortcut mode.
 	/// </summary>
 	public void CloseOverlayScreen(bool hide)
 	{
-		if (_overlay != null && hide && _overlay.GetCurrentScreen() != _current)
+		if (_overlay != null && hide)
 		{
 			_overlay.Hide();
+			if (_overlay.GetCurrentScreen() == _current)
+			{
+				_current = _previous;
+				_shortCutMode = _previousShortCutMode;
+			}
 		}
 		_overlay = null;
 	}

@@ -58,7 +58,7 @@ public sealed class GarageTests
     }
 
     [Fact]
-    public void TheLoadoutScreensClicksMoveAWeaponConfirmWithoutClosingAndDeleteOnConfirmation()
+    public void TheLoadoutScreensClicksMoveAWeaponDeleteOnConfirmationAndConfirmClosesTheScreen()
     {
         PhotonServer.Clear();
         PhotonServer.SetAnswer(160, new Dictionary<byte, object> { { 1, new[] { 301, 0, 402 } }, { 2, 3 } });
@@ -75,9 +75,6 @@ public sealed class GarageTests
 
             UICamera.Click(view.buttons[0].gameObject);
             Assert.Equal("Weapon3Size1", view.weaponCursor.sprite);
-            UICamera.Click(GameObject.Find("Confirm"));
-            Assert.True(view.IsActive());
-            Assert.Equal(GuiScreens.ManageLoadoutScreen, screens.CurrentScreen());
             UICamera.Click(view.buttons[2].gameObject);
             Assert.Equal(301, view.buttons[2].itemDescriptorKey);
             Assert.False(view.weaponCursor.gameObject.activeSelf);
@@ -87,6 +84,13 @@ public sealed class GarageTests
             Assert.Equal("ActivateConfigurableItemStringID", view.confirmDeleteText);
             UICamera.Click(GameObject.Find("WeaponReorderDeleteConfirm"));
             Assert.Null(view.confirmDeleteText);
+
+            UICamera.Click(view.buttons[0].gameObject);
+            Assert.True(view.weaponCursor.gameObject.activeSelf);
+            UICamera.Click(GameObject.Find("Confirm"));
+            Assert.False(view.IsActive());
+            Assert.False(view.weaponCursor.gameObject.activeSelf);
+            Assert.Equal(GuiScreens.BuildMode, screens.CurrentScreen());
         }
     }
 
