@@ -12,7 +12,7 @@ internal sealed class CubeDestroyedAudioHandler : IWaitForFrameworkDestruction, 
 {
 	void IDependenciesInjectedListener.OnDependenciesInjected()
 	{
-		EventBus.AddCubesDestroyedListener(OnCubesDestroyed);
+		EventBus.Subscribe(OnCubesDestroyed);
 		EventBus.ajmn(OnMachineDestroyed);
 		EventBus.AddTargetKilledListener(HandleInstancePair);
 		audioObjectFactory = delegate()
@@ -26,7 +26,7 @@ internal sealed class CubeDestroyedAudioHandler : IWaitForFrameworkDestruction, 
 
 	void Svelto.Context.IWaitForFrameworkDestruction.OnFrameworkDestroyed()
 	{
-		EventBus.RemoveCubesDestroyedListener(OnCubesDestroyed);
+		EventBus.Unsubscribe(OnCubesDestroyed);
 		EventBus.ajmo(OnMachineDestroyed);
 		EventBus.RemoveTargetKilledListener(HandleInstancePair);
 	}

@@ -2,13 +2,14 @@ using System;
 
 /// <summary>
 /// Tells its listeners when a target is killed: the killer's id and the killed part's id (0 for
-/// the target itself); when a machine is destroyed, by its instance id; and when a batch of cubes
-/// is destroyed or removed.
+/// the target itself); when a machine is destroyed, by its instance id; when a batch of cubes of
+/// any target is destroyed; and when a batch of the team base's cubes is destroyed or removed.
 /// </summary>
 internal sealed class EventBus2
 {
 	private Action<int, int> _onTargetKilled = delegate { };
 	private Action<int> _onMachineDestroyed = delegate { };
+	private Action<BatchUpdateData> _onBatchUpdate = delegate { };
 	private Action<BatchUpdateData> _onCubesDestroyed = delegate { };
 	private Action<BatchUpdateData> _onCubesRemoved = delegate { };
 
@@ -40,6 +41,21 @@ internal sealed class EventBus2
 	public void DispatchMachineDestroyed(int instanceId)
 	{
 		_onMachineDestroyed(instanceId);
+	}
+
+	public void Subscribe(Action<BatchUpdateData> listener)
+	{
+		_onBatchUpdate += listener;
+	}
+
+	public void Unsubscribe(Action<BatchUpdateData> listener)
+	{
+		_onBatchUpdate -= listener;
+	}
+
+	public void DispatchBatchUpdate(BatchUpdateData batch)
+	{
+		_onBatchUpdate(batch);
 	}
 
 	public void AddCubesDestroyedListener(Action<BatchUpdateData> listener)

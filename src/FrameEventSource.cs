@@ -1,14 +1,24 @@
 using System;
+using Simulation.Hardware.Weapons;
 
 /// <summary>
-/// Tells its listeners when a target is hit and when a machine has spawned.
+/// Tells its listeners when a target is hit, when a spawn point is free and when a machine has
+/// spawned.
 /// </summary>
 internal sealed class FrameEventSource
 {
 	private Action<TargetHitData> _onTargetHit = delegate { };
 	private Action<ced> _onMachineSpawned = delegate { };
 	private Action<int, int> _onSpawnPoint = delegate { };
-	internal readonly System.Collections.Generic.List<int> entitiesToSpawn = new System.Collections.Generic.List<int>();
+
+	[Svelto.IoC.Inject]
+	internal MachineLookupService Machines { private get; set; }
+
+	[Svelto.IoC.Inject]
+	internal TargetRegistry Targets { private get; set; }
+
+	[Svelto.IoC.Inject]
+	internal FrameworkEventBus Players { private get; set; }
 
 	public void AddTargetHitListener(Action<TargetHitData> listener)
 	{
@@ -26,7 +36,8 @@ internal sealed class FrameEventSource
 	}
 
 	/// <summary>
-	/// Heard with the player whose spawn point is free and the seconds before the machine spawns.
+	/// Heard with the machine, as the server registered it, whose spawn point is free and the
+	/// seconds before it spawns.
 	/// </summary>
 	public void AddSpawnPointListener(Action<int, int> listener)
 	{
@@ -38,12 +49,19 @@ internal sealed class FrameEventSource
 		_onSpawnPoint -= listener;
 	}
 
-	/// <summary>
-	/// The player's machine is to be spawned.
-	/// </summary>
-	public void SpawnEntity(int playerId)
+	public void DispatchSpawnPoint(int machineId, int seconds)
 	{
-		entitiesToSpawn.Add(playerId);
+		_onSpawnPoint(machineId, seconds);
+	}
+
+	/// <summary>
+	/// The machine that the server registered under this id spawns: it is raised as spawned, with
+	/// its player and team.
+	/// </summary>
+	public void SpawnEntity(int machineId)
+	{
+		int playerId = Machines.GetPlayerId(TargetType.Player, machineId);
+		abqe(new ced(playerId, Targets.GetOwner(TargetType.Player, machineId), !Targets.agwy(TargetType.Player, machineId), TargetType.Player, Players.woa(playerId), null));
 	}
 
 	public void AddMachineSpawnedListener(Action<ced> listener)

@@ -20,7 +20,7 @@ internal sealed class MachineHealthPresenter : IWaitForFrameworkDestruction, IDe
     {
         // Subscriptions here must match the unsubscriptions in OnFrameworkDestroyed, which build
         // equal delegates from the same methods.
-        MessageDispatcher.AddCubesDestroyedListener(new Action<BatchUpdateData>(OnBatchUpdate));
+        MessageDispatcher.Subscribe(new Action<BatchUpdateData>(OnBatchUpdate));
         WeaponEvents.RegisterOnDamage(new Action<int, int, FasterList<BlockInfo>, TargetType>(OnBlocksChanged));
         WeaponEvents.RegisterOnHeal(new Action<int, int, FasterList<BlockInfo>, TargetType>(OnBlocksChanged));
         SetShaderKeywords();
@@ -106,7 +106,7 @@ internal sealed class MachineHealthPresenter : IWaitForFrameworkDestruction, IDe
 
     public void OnFrameworkDestroyed()
     {
-        MessageDispatcher.RemoveCubesDestroyedListener(new Action<BatchUpdateData>(OnBatchUpdate));
+        MessageDispatcher.Unsubscribe(new Action<BatchUpdateData>(OnBatchUpdate));
         WeaponEvents.UnregisterOnDamage(new Action<int, int, FasterList<BlockInfo>, TargetType>(OnBlocksChanged));
         WeaponEvents.UnregisterOnHeal(new Action<int, int, FasterList<BlockInfo>, TargetType>(OnBlocksChanged));
     }

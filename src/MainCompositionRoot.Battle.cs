@@ -72,6 +72,8 @@ internal sealed partial class MainCompositionRoot
 		GameObject cubeRoot = new GameObject("CubeRoot");
 		cubeRoot.transform.SetParent(root.transform);
 		BlockInfo block = new BlockInfo(cubeRoot.AddComponent<CubeInstance>(), new CubeTypeData());
+		// At full health, as the scene's base would be; 100 is a placeholder for the scene's value.
+		block.MaxHealth = block.CurrentHealth = 100;
 		cubeRoot.AddComponent<BaseBeamTeamSwitcher>();
 		cubeRoot.AddComponent<Collider>();
 		cubeRoot.AddComponent<MachinePartColorUpdater>();

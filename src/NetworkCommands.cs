@@ -86,8 +86,8 @@ internal sealed class DestroyCubeClientCommand : NetworkCommand<DestroyCube>
 }
 
 /// <summary>
-/// The server destroyed cubes of a target: they are raised as destroyed, then as removed from
-/// their machine.
+/// The server destroyed cubes of a target: they are raised as destroyed; a team base's are also
+/// raised as the base's destroyed cubes, then as removed from it.
 /// </summary>
 internal sealed class DestroyCubeCommand : NetworkCommand<DamageCubeData>
 {
@@ -114,8 +114,12 @@ internal sealed class DestroyCubeCommand : NetworkCommand<DamageCubeData>
 		batch.isDestroyed = true;
 		batch.isProtonium = message.isProtonium;
 		batch.isFinal = message.isFinal;
-		Events.DispatchCubesDestroyed(batch);
-		Events.DispatchCubesRemoved(batch);
+		Events.DispatchBatchUpdate(batch);
+		if (message.targetType == Simulation.Hardware.Weapons.TargetType.TeamBase)
+		{
+			Events.DispatchCubesDestroyed(batch);
+			Events.DispatchCubesRemoved(batch);
+		}
 	}
 }
 
@@ -543,14 +547,25 @@ internal sealed class WeaponMachineInitialiseCommand : NetworkCommand<Serializab
 {
 }
 
+/// <summary>
+/// A spawn point is free: it is raised with its machine and the seconds before the machine spawns.
+/// </summary>
 internal sealed class FreeSpawnPointClientCommand : NetworkCommand<SpawnPointMsg>
 {
 	private INetworkContext _eventRegistry;
+
+	[Svelto.IoC.Inject]
+	internal FrameEventSource FrameEvents { private get; set; }
 
 	public ICommand SetEventRegistry(INetworkContext eventRegistry)
 	{
 		_eventRegistry = eventRegistry;
 		return this;
+	}
+
+	public override void Execute()
+	{
+		FrameEvents.DispatchSpawnPoint(message.machineId, message.seconds);
 	}
 }
 

@@ -507,10 +507,23 @@ internal sealed class ShieldStateMsg : SerializableMessageBase
 	}
 }
 
+/// <summary>
+/// A free spawn point: the id of the machine that the server registered for the player, then the
+/// seconds before it spawns, four bytes each.
+/// </summary>
 internal sealed class SpawnPointMsg : SerializableMessageBase
 {
+	public int machineId;
+	public int seconds;
+
 	public SpawnPointMsg(byte[] data) : base(data)
 	{
+	}
+
+	public override void Deserialize(byte[] data)
+	{
+		machineId = System.BitConverter.ToInt32(data, 0);
+		seconds = System.BitConverter.ToInt32(data, 4);
 	}
 }
 

@@ -23,6 +23,11 @@ internal sealed class TargetRegistry
 		return ownerByTarget.ContainsKey((type, id));
 	}
 
+	public int GetOwner(TargetType type, int id)
+	{
+		return ownerByTarget[(type, id)];
+	}
+
 	/// <summary>
 	/// Whether the target belongs to the local team.
 	/// </summary>

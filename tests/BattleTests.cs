@@ -147,13 +147,20 @@ public sealed class BattleTests
     }
 
     [Fact]
-    public void DestroyedBaseCubesGoToTheTalliesRewardsAndInventoryProtoniumToTheServerAndHitsToTheScore()
+    public void DestroyedBaseCubesGoToTheTalliesRewardsAndInventoryProtoniumToTheServerAndHitsToTheScoreARobotsOnlyToItsTint()
     {
         using (Battle battle = new Battle())
         {
             battle.Send(NetworkEvent.TeamBase, Bases);
-            battle.Hit(NetworkEvent.DestroyCube, 7, 0, TargetType.TeamBase, false, false, 0, 0);
+            battle.Register(5, 2, 1, "enemy", 3);
+            battle.Hit(NetworkEvent.DestroyCube, 7, 5, TargetType.Player, false, true, 0, 0);
             TeamBaseStateService state = battle.Get<TeamBaseStateService>();
+            Assert.Equal(0f, GameObject.Find("enemy").GetComponentsInChildren<MachinePartColorUpdater>(false)[0].health);
+            Assert.Empty(state.destroyedCubes);
+            Assert.Empty(battle.Get<ProtoniumRewardService>().rewards);
+            Assert.Empty(battle.Get<InventoryService>().inventories);
+
+            battle.Hit(NetworkEvent.DestroyCube, 7, 0, TargetType.TeamBase, false, false, 0, 0);
             Assert.False(state.baseDestroyed);
             battle.Hit(NetworkEvent.DestroyCube, 7, 0, TargetType.TeamBase, false, true, 0, 0);
             battle.Hit(NetworkEvent.DestroyCube, 7, 0, TargetType.TeamBase, true, false, 0, 0);
@@ -165,7 +172,6 @@ public sealed class BattleTests
             BinaryReader reader = new BinaryReader(new MemoryStream(award.data));
             Assert.Equal(new[] { 0, 0, 1, 0 }, new[] { reader.ReadInt32(), reader.ReadInt32(), reader.ReadInt32(), reader.ReadInt32() });
 
-            battle.Register(5, 2, 1, "enemy", 3);
             battle.Hit(NetworkEvent.DamageCube, 9, 5, TargetType.Player, false, false, 0, 95, 1, 50);
             battle.Hit(NetworkEvent.DamageCube, 5, 5, TargetType.Player, false, false, 2, 10);
             Assert.Equal(new Dictionary<int, int> { { 9, 2 } }, battle.Get<ScoreService>().scores);
@@ -201,7 +207,7 @@ public sealed class BattleTests
             TeamBaseStateService state = battle.Get<TeamBaseStateService>();
             Assert.Equal(1, state.destroyedCubes[5]);
 
-            battle.Send(NetworkEvent.FreeRespawnPoint, 5);
+            battle.Send(NetworkEvent.FreeRespawnPoint, 5, 0);
             Assert.Contains("RespawnHealEffectHandler.ShowHealEffect", battle.host.Log);
             Assert.Empty(state.destroyedCubes);
             Assert.Empty(battle.Get<ProtoniumRewardService>().rewards);
@@ -210,6 +216,23 @@ public sealed class BattleTests
             Assert.Same(GameObject.Find("pilot").transform, effect.parent);
             Assert3(new Vector3(0f, 1f, 0f), effect.position);
             Assert3(Vector3.one * 3f, effect.localScale);
+        }
+    }
+
+    [Fact]
+    public void AFreeSpawnPointSpawnsARegisteredPlayersMachineAfterItsSecondsAndNoUnknownOne()
+    {
+        using (Battle battle = new Battle())
+        {
+            battle.Register(5, 2, 1, "enemy", 1);
+            HeadLightToggler lights = battle.Get<HeadLightToggler>();
+            battle.Send(NetworkEvent.FreeSpawnPoint, 8, 0);
+            battle.Send(NetworkEvent.FreeSpawnPoint, 5, 1);
+            Assert.Throws<KeyNotFoundException>(() => lights.IsLightOn(2));
+
+            battle.host.RunFrames(12);
+            Assert.True(lights.IsLightOn(2));
+            Assert.DoesNotContain("SpawnEntity", battle.host.Log);
         }
     }
 
@@ -241,7 +264,7 @@ public sealed class BattleTests
             battle.Send(NetworkEvent.TeamBase, Bases);
             battle.Hit(NetworkEvent.DamageCube, 9, 0, TargetType.TeamBase, false, false, 0, 30);
             Assert.DoesNotContain("MachineHealthPresenter.UpdateHealth", battle.host.Log);
-            Assert.NotEqual(1f, battle.Get<UiEventSource>().acug(0).abds.GetComponentInChildren<MachinePartColorUpdater>().health);
+            Assert.Equal(0.3f, battle.Get<UiEventSource>().acug(0).abds.GetComponentInChildren<MachinePartColorUpdater>().health);
         }
     }
 }
