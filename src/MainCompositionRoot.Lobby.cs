@@ -14,7 +14,8 @@ internal sealed partial class MainCompositionRoot
 	/// (made when first asked for, as it reads a hidden key while it is built), the network's
 	/// events with the commands that the match's end runs, the music and the progress report, and
 	/// the lobby's start-up behind its loading screen: when it reports the battle joined, the
-	/// battle's connection and presenters start.
+	/// battle's connection and presenters start. The loading screen's confirm button tells the
+	/// start-up that the player has confirmed it.
 	/// </summary>
 	partial void InstallLobby()
 	{
@@ -51,6 +52,9 @@ internal sealed partial class MainCompositionRoot
 		GameObject loading = new GameObject("MultiplayerLoadingScreen");
 		loading.AddComponent<MultiplayerLoadingScreen>();
 		new GameObject("LobbyPlayerListView").AddComponent<LobbyPlayerListView>().transform.SetParent(loading.transform);
+		UIButton confirm = new GameObject("LoadingScreenConfirm").AddComponent<UIButton>();
+		confirm.transform.SetParent(loading.transform);
+		EventDelegate.Add(confirm.onClick, _container.Build<UiEventSource>().Confirm);
 		GameObject services = new GameObject("Multiplayer_Services");
 		services.SetActive(false);
 		((GameObjectFactory)_container.Build<IGameObjectFactory>()).RegisterPrefab(services, "Multiplayer_Services");

@@ -19,6 +19,11 @@ internal sealed class UiEventSource
 		_onConfirmed += listener;
 	}
 
+	public void Confirm()
+	{
+		_onConfirmed();
+	}
+
 	public cey acug(int team)
 	{
 		return _bases[team];

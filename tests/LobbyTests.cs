@@ -126,6 +126,19 @@ public sealed class LobbyTests
     }
 
     [Fact]
+    public void OutsideTheTestModeTheLoadingScreensConfirmTakesTheStartUpPastItsWait()
+    {
+        InMode(GameModeType.Normal, (host, server) =>
+        {
+            host.RunFrames(1);
+            Assert.DoesNotContain("StartupSequence", host.Log);
+            UICamera.Click(GameObject.Find("LoadingScreenConfirm"));
+            host.RunFrames(1);
+            Assert.Contains("StartupSequence", host.Log);
+        });
+    }
+
+    [Fact]
     public void TheSurrenderCooldownLastsAsTheServerSetsAndIsShownWhileAnyRuns()
     {
         InMode(GameModeType.Normal, (host, server) =>
