@@ -51,14 +51,11 @@ internal sealed class GuiHandler : ScreenNavigation
 			{
 				dialog.RequestClose();
 			}
-		}
-		IMainMenuState previous;
-		if (screen != _current && _states.TryGetValue(_current, out previous))
-		{
-			previous.Hide();
-		}
-		if (screen != _current)
-		{
+			IMainMenuState previous;
+			if (_states.TryGetValue(_current, out previous))
+			{
+				previous.Hide();
+			}
 			_previous = _current;
 			_previousShortCutMode = _shortCutMode;
 		}
