@@ -88,7 +88,7 @@ internal sealed class ChatFilterPresenter
         }
         else
         {
-            text = ((ObservableItem)selected).GetName();
+            text = FormatName((ObservableItem)selected);
         }
         label.text = text;
     }

@@ -109,10 +109,9 @@ internal sealed class ControlSettingsPresenter : IDependenciesInjectedListener
 			_currentSettings.controlType = controlType;
 			_currentSettings.verticalStrafing = verticalStrafing;
 			// The cached entry is usually the same object as _currentSettings after SelectMachine;
-			// it is written too because that only holds by convention, and the entry must already
-			// exist or the indexer throws.
-			_settingsByMachine[_machineId].controlType = controlType;
-			_settingsByMachine[_machineId].verticalStrafing = verticalStrafing;
+			// it is stored again because that only holds by convention, and a LoadSettings since
+			// then may have dropped it.
+			_settingsByMachine[_machineId] = _currentSettings;
 			SaveSettings();
 		}
 		GetView().HideSettingsMenu();

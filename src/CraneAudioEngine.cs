@@ -10,9 +10,12 @@ using UnityEngine;
 /// </summary>
 internal sealed class CraneAudioEngine : SingleNodeEngine<avn>, IEngine, IQueryableNodeEngine, ITickable, ITickableBase
 {
-    private float _lastLowering;
-    private float _lastLifting;
-    private float _lastPower;
+    /// <summary>
+    /// The values last sent to each machine's sound, by machine id.
+    /// </summary>
+    private Dictionary<int, float> _lastLowering = new Dictionary<int, float>();
+    private Dictionary<int, float> _lastLifting = new Dictionary<int, float>();
+    private Dictionary<int, float> _lastPower = new Dictionary<int, float>();
     private IEngineNodeDB _nodesDB;
     /// <summary>
     /// Cranes grouped by machine id; the initial capacity is twenty.
@@ -93,10 +96,10 @@ internal sealed class CraneAudioEngine : SingleNodeEngine<avn>, IEngine, IQuerya
         {
             bmg node = nodes[i];
             IPlayingAudio audio = node.wjt;
-            // An empty playing name ends the whole tick, so later machines are skipped this frame.
+            // A machine with no sound playing is skipped; later machines are still updated.
             if (audio.playingAudio == string.Empty)
             {
-                return;
+                continue;
             }
             GameObject audioObject = node.wjq.audioGO;
             LiftState liftState = node.wjr;
@@ -111,22 +114,23 @@ internal sealed class CraneAudioEngine : SingleNodeEngine<avn>, IEngine, IQuerya
             {
                 lowering = power;
             }
-            // The last values are shared by all machines, so parameters are resent only when a
-            // value changes.
-            if (lowering != this._lastLowering)
+            // Each machine keeps its own last values, so parameters are resent only when one of
+            // its values changes or its sound has not had them yet.
+            float last;
+            if (!this._lastLowering.TryGetValue(node.ID, out last) || lowering != last)
             {
                 Fabric.EventManager.Instance.SetParameter(audio.playingAudio, StringTable2.GetString(302736210), lowering, audioObject);
-                this._lastLowering = lowering;
+                this._lastLowering[node.ID] = lowering;
             }
-            if (lifting != this._lastLifting)
+            if (!this._lastLifting.TryGetValue(node.ID, out last) || lifting != last)
             {
                 Fabric.EventManager.Instance.SetParameter(audio.playingAudio, StringTable2.GetString(302736226), lifting, audioObject);
-                this._lastLifting = lifting;
+                this._lastLifting[node.ID] = lifting;
             }
-            if (power != this._lastPower)
+            if (!this._lastPower.TryGetValue(node.ID, out last) || power != last)
             {
                 Fabric.EventManager.Instance.SetParameter(audio.playingAudio, StringTable2.GetString(302700519), power, audioObject);
-                this._lastPower = power;
+                this._lastPower[node.ID] = power;
             }
         }
     }
@@ -156,12 +160,15 @@ internal sealed class CraneAudioEngine : SingleNodeEngine<avn>, IEngine, IQuerya
             node.wju.audioLevel = Mathf.RoundToInt(averageLevel);
             string eventName = FastConcatUtility.FastConcat(StringTable2.GetString(302736240), node.wju.audioLevel.ToString());
             // The event is restarted only when the level changes, so the same sound is not
-            // restarted.
+            // restarted; a restarted sound gets all its parameters on the next tick.
             if (eventName != audio.playingAudio)
             {
                 Fabric.EventManager.Instance.PostEvent(audio.playingAudio, Fabric.EventAction.StopSound, null, audioObject);
                 audio.playingAudio = eventName;
                 Fabric.EventManager.Instance.PostEvent(audio.playingAudio, Fabric.EventAction.PlaySound, null, audioObject);
+                this._lastLowering.Remove(machineId);
+                this._lastLifting.Remove(machineId);
+                this._lastPower.Remove(machineId);
             }
         }
     }

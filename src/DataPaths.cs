@@ -37,7 +37,7 @@ internal static class DataPaths
 
 	/// <summary>
 	/// Keeps only the last path segment; the slash is kept, so "a/b.dat" gives the data path plus
-	/// "/b.dat", while a name with no slash is appended without one.
+	/// "/b.dat", and a name with no slash gets one.
 	/// </summary>
 	public static string ResolvePath(string a_url)
 	{
@@ -46,7 +46,7 @@ internal static class DataPaths
 
 		if (dirSeparatorIndex == -1)
 		{
-			relativeFilename = GetDataPath() + a_url;
+			relativeFilename = GetDataPath() + "/" + a_url;
 		}
 		else
 		{

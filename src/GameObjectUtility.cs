@@ -231,9 +231,9 @@ internal static partial class GameObjectUtility
     {
         for (int i = list.Count - 1; i >= 1; i--)
         {
-            // The upper bound of Range(int,int) is exclusive, so an element is never swapped with
-            // itself and the result is not a uniform shuffle.
-            int index = UnityEngine.Random.Range(0, i);
+            // The upper bound of Range(int,int) is exclusive, so i + 1 lets an element stay where it
+            // is and every order is equally likely.
+            int index = UnityEngine.Random.Range(0, i + 1);
             T value = list[index];
             list[index] = list[i];
             list[i] = value;

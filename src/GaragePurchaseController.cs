@@ -72,8 +72,8 @@ internal sealed class GaragePurchaseController
 		behaviour =>
 		{
 			LoadingScreen.HideLoading(StringTable2.GetString(302658567));
-			// On failure the error dialog gets ShowPurchaseLoading as its callback, which only
-			// reopens the loading dialog and sends nothing again.
+			// On failure the error dialog gets ShowPurchaseLoading as its callback, which sends the
+			// purchase again behind its loading dialog.
 			CallbackRegistry.ShowError(behaviour, ShowPurchaseLoading);
 		}));
 		request.Execute();
@@ -81,6 +81,6 @@ internal sealed class GaragePurchaseController
 
 	private void ShowPurchaseLoading()
 	{
-		LoadingScreen.ShowLoading(StringTable2.GetString(302658567), false);
+		SendPurchase();
 	}
 }

@@ -6,7 +6,7 @@ using System;
 internal static class GenericTypeChecks
 {
     public static readonly Type KnownType;
-    public static readonly Type GenericListType;
+    public static readonly Type GenericListType = typeof(System.Collections.Generic.List<>);
     public static readonly Type ExtraType;
     public static readonly Type EnumType;
 

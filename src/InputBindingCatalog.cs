@@ -173,9 +173,7 @@ internal sealed partial class InputBindingCatalog
             for (int j = 0; j < joystickElements.ElementIdentifiers.Count; j++)
             {
                 var element = joystickElements.ElementIdentifiers[j];
-                // The first suffix is appended before localizing, and the suffixed name becomes
-                // the raw value for every element of the loop.
-                rawName = element.name + StringTable2.GetString(302677876);
+                rawName = element.name;
                 string label = StringTableBase<StringTable>.Instance.GetMouseJoystickString(rawName);
 
                 if (element.elementType == ControllerElementType.Axis)

@@ -173,6 +173,7 @@ internal sealed partial class MatchmakingController : IWaitForFrameworkDestructi
 	{
 		if (alreadyInMatch)
 		{
+			ScreenOverlay.Hide();
 			LobbyRoomService.ShowIdle();
 			HudController.SetMenuEnabled(true);
 			return;
@@ -384,7 +385,11 @@ internal sealed partial class MatchmakingController : IWaitForFrameworkDestructi
 			int brawlVersion = result.BrawlParameters.VersionNumber;
 			SendJoinRequest(brawlVersion);
 		},
-		behaviour => Utility.Console.LogError(StringTable2.GetString(302705473), true))).Execute();
+		behaviour =>
+		{
+			Utility.Console.LogError(StringTable2.GetString(302705473), true);
+			OnRequestFailed(behaviour);
+		})).Execute();
 	}
 
 	private void SendJoinRequest(int brawlVersion)
@@ -585,6 +590,7 @@ internal sealed partial class MatchmakingController : IWaitForFrameworkDestructi
 	private void OnRequestFailed(ServiceBehaviour behaviour)
 	{
 		ErrorLogger.Report(StringTable2.GetString(302705300), behaviour.exceptionThrown.ToString(), null, null);
+		ScreenOverlay.Hide();
 		LobbyRoomService.ShowIdle();
 		HudController.SetMenuEnabled(true);
 

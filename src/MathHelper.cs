@@ -21,7 +21,7 @@ internal sealed class MathHelper
     /// </summary>
     public static UnityEngine.Vector3 ClosestPointOnSegment(UnityEngine.Vector3 lineStart, UnityEngine.Vector3 lineEnd, UnityEngine.Vector3 point)
     {
-        if (lineStart == lineEnd)
+        if (lineStart.x == lineEnd.x && lineStart.y == lineEnd.y)
         {
             return lineStart;
         }

@@ -15,6 +15,7 @@ using UnityEngine;
         private readonly ProjectileSignal _projectileSignal;
         private float _nextActivationTime;
         private readonly Dictionary<int, LaunchParams> _launchParams = new Dictionary<int, LaunchParams>(30);
+        private readonly Dictionary<int, int> _rocketNodesByOwner = new Dictionary<int, int>();
         private readonly Queue<GameObject> _pendingActivations = new Queue<GameObject>();
         private float _activationInterval = 0.2f;
 
@@ -49,17 +50,24 @@ using UnityEngine;
         protected override void Add(RocketNode node)
         {
             node.weaponFire.GetDispatcher().subscribers += OnFired;
-            // Seeds zeroed launch parameters so that OnFired always finds an entry for this owner.
-            // A second rocket node with the same owner resets the values already stored.
-            _launchParams[node.owner.ownerId] = new LaunchParams(0, 0, 0, false, new Byte3(0, 0, 0));
+            // Seeds zeroed launch parameters so that OnFired always finds an entry for this owner,
+            // keeping the values already stored by another rocket node or an observer update.
+            if (!_launchParams.ContainsKey(node.owner.ownerId))
+                _launchParams[node.owner.ownerId] = new LaunchParams(0, 0, 0, false, new Byte3(0, 0, 0));
+            int nodes;
+            _rocketNodesByOwner.TryGetValue(node.owner.ownerId, out nodes);
+            _rocketNodesByOwner[node.owner.ownerId] = nodes + 1;
         }
 
         protected override void Remove(RocketNode node)
         {
             node.weaponFire.GetDispatcher().subscribers -= OnFired;
-            // Removing one node drops the owner's entry even if other rocket nodes of that owner
-            // are still registered, and their next shot would then throw.
-            _launchParams.Remove(node.owner.ownerId);
+            // The owner's entry is dropped with its last rocket node, so the others can still fire.
+            if (--_rocketNodesByOwner[node.owner.ownerId] == 0)
+            {
+                _rocketNodesByOwner.Remove(node.owner.ownerId);
+                _launchParams.Remove(node.owner.ownerId);
+            }
         }
 
         private void OnLaunchParamsChanged(ref LaunchParams launchParams)

@@ -37,8 +37,8 @@ using Svelto.Ticker.Legacy;
 
         public void ClearView(SurrenderCooldownView view)
         {
-            // The view is cleared whatever argument is passed. Events arriving after this would
-            // dereference null.
+            // The view is cleared whatever argument is passed. Events arriving after this are not
+            // shown.
             _view = null;
         }
 
@@ -50,12 +50,14 @@ using Svelto.Ticker.Legacy;
 
         private void OnCooldownTimeLeft(int secondsLeft)
         {
-            _view.UpdateCooldownTimeLeft(secondsLeft);
+            if (_view != null)
+                _view.UpdateCooldownTimeLeft(secondsLeft);
         }
 
         private void OnCooldownVisibilityToggled()
         {
-            _view.FlipCooldownTimerVisibility();
+            if (_view != null)
+                _view.FlipCooldownTimerVisibility();
         }
 
         private void OnCooldownStarted()
@@ -64,6 +66,7 @@ using Svelto.Ticker.Legacy;
 
         private void OnVoteStarted(int playerId)
         {
-            _view.ShowVoteInProgress();
+            if (_view != null)
+                _view.ShowVoteInProgress();
         }
     }

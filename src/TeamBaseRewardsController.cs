@@ -120,9 +120,8 @@ internal class TeamBaseRewardsController : IWaitForFrameworkDestruction, IDepend
 			TeamBaseState.Reset();
 			ProtoniumRewards.Reset();
 			InventoryHandler.Reset();
+			PlayerDeathTracker.RegisterDeath(hitData.targetId);
 		}
-		// Every hit is registered as a death, player or not.
-		PlayerDeathTracker.RegisterDeath(hitData.targetId);
 	}
 
 	private void OnCubesRemoved(BatchUpdateData data)

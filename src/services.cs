@@ -22,6 +22,7 @@ class MultiplayerLobbyController : Svelto.Context.IWaitForFrameworkDestruction, 
   /// null, even with no listeners.
   /// </summary>
   System.Action connectedCallbacks = () => { };
+  System.Action disconnectedCallbacks = () => { };
 
   ReadyStateChecker _readyState;
   ConnectionController _connection;
@@ -49,7 +50,7 @@ class MultiplayerLobbyController : Svelto.Context.IWaitForFrameworkDestruction, 
   [MethodImpl(MethodImplOptions.Synchronized)]
   public void AddDisconnectedListener(System.Action callback)
   {
-    connectedCallbacks -= callback;
+    disconnectedCallbacks += callback;
   }
 
   void IDependenciesInjectedListener.OnDependenciesInjected()
@@ -186,6 +187,7 @@ class MultiplayerLobbyController : Svelto.Context.IWaitForFrameworkDestruction, 
   {
     Utility.Console.Log("Start loading multiplayer");
     _disconnectRequested = true;
+    disconnectedCallbacks.Invoke();
   }
 
   void OnFrameworkEvent()

@@ -212,6 +212,8 @@ public sealed class BattleTests
             Assert.Empty(state.destroyedCubes);
             Assert.Empty(battle.Get<ProtoniumRewardService>().rewards);
             Assert.Equal(1, battle.Get<PlayerDeathService>().deaths[5]);
+            battle.Send(NetworkEvent.FreeRespawnPoint, 8, 0);
+            Assert.False(battle.Get<PlayerDeathService>().deaths.ContainsKey(8));
             Transform effect = GameObject.Find("RespawnHealEffect(Clone)").transform;
             Assert.Same(GameObject.Find("pilot").transform, effect.parent);
             Assert3(new Vector3(0f, 1f, 0f), effect.position);

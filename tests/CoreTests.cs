@@ -160,13 +160,16 @@ public sealed class CoreTests
         list.RemoveAtSwapBack(0);
         Assert.Equal(new[] { 3, 2 }, list);
 
-        // The shuffle never leaves an element in place.
-        FasterList<int> shuffled = new FasterList<int> { 0, 1, 2, 3, 4 };
-        shuffled.Shuffle();
-        for (int i = 0; i < shuffled.Count; i++)
+        // The shuffle may leave an element in place: over 64 shuffles of two, some keep their order.
+        bool keptOrder = false;
+        for (int i = 0; i < 64; i++)
         {
-            Assert.NotEqual(i, shuffled[i]);
+            FasterList<int> shuffled = new FasterList<int> { 0, 1 };
+            shuffled.Shuffle();
+            keptOrder |= shuffled[0] == 0;
         }
+        Assert.True(keptOrder);
+        Assert.True(GenericTypeChecks.IsGenericOfKnownType(typeof(List<int>)));
         Assert.Equal(2, GameObjectUtility.RoundToInt(2.5));
     }
 

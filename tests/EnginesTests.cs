@@ -198,6 +198,7 @@ public sealed class EnginesTests
             launcher.onFireEffect.subscribers += (sender, nodeId) => effects.Add(nodeId);
             LaunchParams launchParams = new LaunchParams(3, 4, 5, true, new Byte3(1, 2, 3));
             host.container.Build<Observable<LaunchParams>>().Dispatch(ref launchParams);
+            Build(host, 10, new Part { ownerId = 3 }, new NodeBuilder<RocketNode>());
 
             int id = 9;
             launcher.fired.Dispatch(ref id);
@@ -233,6 +234,11 @@ public sealed class EnginesTests
             Assert.Equal(string.Empty, machine.playingAudio);
             host.RunFrames(1);
             Assert.DoesNotContain("Exception", host.Log);
+
+            // A machine after the silent one still gets its lift parameters, up to their hidden name.
+            Build(host, 5, new Part { audioGO = new GameObject("lifting"), playingAudio = "lift", lifting = true, power = 1f }, new NodeBuilder<bmg>());
+            host.RunFrames(1);
+            Assert.Contains("CraneAudioEngine.Tick", host.Log);
         }
     }
 
@@ -323,6 +329,9 @@ public sealed class EnginesTests
                 Assert.Equal(new[] { "Mouse Horizontal" }, catalog.GetMouseAxisNames());
                 Assert.Equal(new[] { "Left Stick X" }, catalog.GetJoystickAxisNames());
                 Assert.Equal(ControllerType.Joystick, InputBindingCatalog.ToControllerType(InputAssignmentButton.ControllerKind.Joystick));
+                pad.ElementIdentifiers.Clear();
+                pad.ElementIdentifiers.Add(new ControllerElementIdentifier("Button 0", ControllerElementType.Button));
+                Assert.Equal("Button 0", catalog.GetJoystickNameMap()["Button 0"]);
             }
             finally
             {
@@ -353,6 +362,14 @@ public sealed class EnginesTests
             Assert.False(view.gameObject.activeSelf);
             Assert.True(slot.controls.verticalStrafing);
             Assert.Equal(ControlType.KeyboardControl, slot.controls.controlType);
+
+            // The slots are loaded again without this one while its menu is open: a change still saves and closes.
+            presenter.Show(7);
+            presenter.LoadSettings(new FasterList<PlayerSettingsData>());
+            view.verticalStrafingToggle.value = false;
+            presenter.ApplySettings();
+            Assert.False(view.gameObject.activeSelf);
+            Assert.False(slot.controls.verticalStrafing);
         }
     }
 }
