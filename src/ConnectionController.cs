@@ -4,9 +4,9 @@
 internal interface ConnectionController
 {
 
-	void AddModeListener(System.Action<Mode> p0);
+	void AddModeListener(System.Action<Mode> listener);
 
-	void RemoveModeListener(System.Action<Mode> p0);
+	void RemoveModeListener(System.Action<Mode> listener);
 
 	Mode GetMode() ;
 

@@ -1,11 +1,11 @@
 internal interface IBSModeController : Svelto.ES.Legacy.IComponent, IInputListener
 {
-    void AddModeListener(System.Action<BSMode> p0);
+    void AddModeListener(System.Action<BSMode> listener);
     
-    void RemoveModeListener(System.Action<BSMode> p0);
+    void RemoveModeListener(System.Action<BSMode> listener);
     
     /// <summary>
     /// SetMode and the listeners use BSMode, but there is no getter for the current mode.
     /// </summary>
-    void SetMode(BSMode p0);
+    void SetMode(BSMode mode);
 }

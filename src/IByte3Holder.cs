@@ -6,6 +6,6 @@ internal interface IByte3Holder
 	/// </summary>
 	Byte3 GetByte3() ;
 
-	void SetByte3(Byte3 p0) ;
+	void SetByte3(Byte3 value) ;
 
 }

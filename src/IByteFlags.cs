@@ -7,7 +7,7 @@ internal interface IByteFlags
 
 	bool IsFlagSet() ;
 
-	void SetFlag(bool p0);
+	void SetFlag(bool value);
 
 	/// <summary>
 	/// A Byte3 getter sits beside two int getters and a settable flag.

@@ -6,6 +6,6 @@ internal interface ICounter
 
 	int GetCount();
 
-	void SetCount(int p0);
+	void SetCount(int value);
 
 }

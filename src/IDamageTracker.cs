@@ -29,29 +29,29 @@ internal interface IDamageTracker : Svelto.ES.Legacy.IComponent
 
 	Dictionary<UnityEngine.GameObject, float> GetWeightByTarget();
 
-	void SetHitCount(int p0);
+	void SetHitCount(int value);
 
-	void SetMaxHitCount(int p0);
+	void SetMaxHitCount(int value);
 
-	void SetDamageTotal(float p0);
+	void SetDamageTotal(float value);
 
-	void SetDamageRate(float p0);
+	void SetDamageRate(float value);
 
-	void SetCooldown(float p0);
+	void SetCooldown(float value);
 
-	void AddTarget(UnityEngine.GameObject p0);
+	void AddTarget(UnityEngine.GameObject target);
 
-	void RemoveTarget(UnityEngine.GameObject p0);
+	void RemoveTarget(UnityEngine.GameObject target);
 
-	void ClearTarget(UnityEngine.GameObject p0);
+	void ClearTarget(UnityEngine.GameObject target);
 
-	void ResetTarget(UnityEngine.GameObject p0);
+	void ResetTarget(UnityEngine.GameObject target);
 
-	void SetDelayForTarget(UnityEngine.GameObject p0, float p1);
+	void SetDelayForTarget(UnityEngine.GameObject target, float delay);
 
-	void SetHitsForTarget(UnityEngine.GameObject p0, int p1);
+	void SetHitsForTarget(UnityEngine.GameObject target, int hits);
 
-	void SetWeightForTarget(UnityEngine.GameObject p0, float p1);
+	void SetWeightForTarget(UnityEngine.GameObject target, float weight);
 
-	void SetDamageForTarget(UnityEngine.GameObject p0, float p1);
+	void SetDamageForTarget(UnityEngine.GameObject target, float damage);
 }

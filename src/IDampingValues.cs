@@ -3,15 +3,15 @@ internal interface IDampingValues
 
 	float GetDampingA();
 
-	void SetDampingA(float p0);
+	void SetDampingA(float value);
 
 	float GetDampingB();
 
-	void SetDampingB(float p0);
+	void SetDampingB(float value);
 
 	float GetDampingC();
 
-	void SetDampingC(float p0);
+	void SetDampingC(float value);
 
 	/// <summary>
 	/// D, enabled and locked are read-only; only A to C have setters.

@@ -4,6 +4,6 @@ internal interface IDispatchHandler
 	/// <summary>
 	/// The payload arrives as object, and implementations cast it as they need.
 	/// </summary>
-	void Handle(doe p0, object p1);
+	void Handle(doe p0, object payload);
 
 }

@@ -1,17 +1,17 @@
 internal interface IEventSubscriber
 {
 
-	void AddIntListener(System.Action<int> p0);
+	void AddIntListener(System.Action<int> listener);
 
-	void RemoveIntListener(System.Action<int> p0);
+	void RemoveIntListener(System.Action<int> listener);
 
-	void AddIntStringListener(System.Action<int, string> p0);
+	void AddIntStringListener(System.Action<int, string> listener);
 
-	void RemoveIntStringListener(System.Action<int, string> p0);
+	void RemoveIntStringListener(System.Action<int, string> listener);
 
-	void AddIntIntListener(System.Action<int, int> p0);
+	void AddIntIntListener(System.Action<int, int> listener);
 
-	void RemoveIntIntListener(System.Action<int, int> p0);
+	void RemoveIntIntListener(System.Action<int, int> listener);
 
 	/// <summary>
 	/// Only the (int, int) event has a raise method in this interface.

@@ -7,6 +7,6 @@ internal interface IFadeableComponent : Svelto.ES.Legacy.IComponent
 
 	float GetCurrentAlpha();
 
-	void SetCurrentAlpha(float p0);
+	void SetCurrentAlpha(float alpha);
 
 }

@@ -3,11 +3,11 @@ internal interface IFlagState
 
 	bool GetFlagA();
 
-	void SetFlagA(bool p0);
+	void SetFlagA(bool value);
 
 	bool GetFlagB();
 
-	void SetFlagB(bool p0);
+	void SetFlagB(bool value);
 
 	/// <summary>
 	/// The dispatcher's sender type is IFlagState with an int payload, not the bool flags.

@@ -4,5 +4,5 @@
 internal interface IFloatAccess
 {
 	float GetAccessValue();
-	void SetAccessValue(float p0);
+	void SetAccessValue(float value);
 }

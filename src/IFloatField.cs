@@ -4,5 +4,5 @@ internal interface IFloatField
 	/// Float getter and setter; this contract sets no range.
 	/// </summary>
 	float GetFieldValue();
-	void SetFieldValue(float p0);
+	void SetFieldValue(float value);
 }

@@ -6,22 +6,22 @@ internal interface IFloatGroup
 	/// </summary>
 	float GetGroupA();
 
-	void SetGroupA(float p0);
+	void SetGroupA(float value);
 
 	float GetGroupB();
 
-	void SetGroupB(float p0);
+	void SetGroupB(float value);
 
 	float GetGroupC();
 
-	void SetGroupC(float p0);
+	void SetGroupC(float value);
 
 	float GetGroupD();
 
-	void SetGroupD(float p0);
+	void SetGroupD(float value);
 
 	float GetGroupE();
 
-	void SetGroupE(float p0);
+	void SetGroupE(float value);
 
 }

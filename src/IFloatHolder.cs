@@ -5,5 +5,5 @@ internal interface IFloatHolder
     /// </summary>
     float GetHeldValue();
     
-    void SetHeldValue(float p0);
+    void SetHeldValue(float value);
 }

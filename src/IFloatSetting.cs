@@ -6,6 +6,6 @@ internal interface IFloatSetting
 
 	float GetSettingValue();
 
-	void SetSettingValue(float p0);
+	void SetSettingValue(float value);
 
 }

@@ -6,6 +6,6 @@ internal interface IFloatStorage
 
 	float GetStoredValue();
 
-	void SetStoredValue(float p0);
+	void SetStoredValue(float value);
 
 }

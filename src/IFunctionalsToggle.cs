@@ -3,6 +3,6 @@ internal interface IFunctionalsToggle
 	/// <summary>
 	/// A single bool switch; the contract has no getter for the current state.
 	/// </summary>
-	void SetFunctionalsEnabled(bool p0);
+	void SetFunctionalsEnabled(bool enabled);
 
 }

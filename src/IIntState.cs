@@ -5,9 +5,9 @@ internal interface IIntState
 	/// </summary>
 	int GetIntA();
 
-	void SetIntA(int p0);
+	void SetIntA(int value);
 
 	int GetIntB();
 
-	void SetIntB(int p0);
+	void SetIntB(int value);
 }

@@ -9,5 +9,5 @@ internal interface IMessageDisplay : Svelto.ES.Legacy.IComponent
 
 	void Refresh();
 
-	void ShowMessage(string p0, int p1);
+	void ShowMessage(string message, int p1);
 }

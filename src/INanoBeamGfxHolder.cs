@@ -6,6 +6,6 @@ internal interface INanoBeamGfxHolder
 	/// </summary>
 	Simulation.Hardware.Weapons.Nano.NanoBeamGfxController GetNanoBeamGfx();
 
-	void SetNanoBeamGfx(Simulation.Hardware.Weapons.Nano.NanoBeamGfxController p0);
+	void SetNanoBeamGfx(Simulation.Hardware.Weapons.Nano.NanoBeamGfxController controller);
 
 }

@@ -3,7 +3,7 @@ internal interface IOnOffState
 
 	bool IsOn();
 
-	void SetOn(bool p0);
+	void SetOn(bool value);
 
 	/// <summary>
 	/// Exposes a Svelto DispatchOnChange&lt;bool&gt; alongside the plain IsOn/SetOn pair.

@@ -5,33 +5,33 @@ internal interface IPlayerSettings
 {
 	int GetIntA() ;
 
-	void SetIntA(int p0);
+	void SetIntA(int value);
 
 	int GetIntB() ;
 
-	void SetIntB(int p0);
+	void SetIntB(int value);
 
 	int GetIntC() ;
 
-	void SetIntC(int p0);
+	void SetIntC(int value);
 
 	Byte3 GetByte3() ;
 
-	void SetByte3(Byte3 p0);
+	void SetByte3(Byte3 value);
 
 	bool IsFlagA() ;
 
-	void SetFlagA(bool p0);
+	void SetFlagA(bool value);
 
 	bool IsFlagB() ;
 
-	void SetFlagB(bool p0);
+	void SetFlagB(bool value);
 
 	bool IsFlagC() ;
 
-	void SetFlagC(bool p0);
+	void SetFlagC(bool value);
 	
 	bool IsFlagD() ;
 	
-	void SetFlagD(bool p0);
+	void SetFlagD(bool value);
 }

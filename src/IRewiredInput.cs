@@ -14,6 +14,6 @@ internal interface IRewiredInput
 	/// <summary>
 	/// Takes a Rewired ControllerType, ControllerMap and ActionElementMap along with an int.
 	/// </summary>
-	void ApplyControllerMap(int p0, ControllerType p1, ControllerMap p2, ActionElementMap p3);
+	void ApplyControllerMap(int p0, ControllerType controllerType, ControllerMap controllerMap, ActionElementMap actionElementMap);
 
 }

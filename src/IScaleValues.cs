@@ -6,10 +6,10 @@ internal interface IScaleValues
 
 	float GetScaleX();
 
-	void SetScaleX(float p0);
+	void SetScaleX(float value);
 
 	float GetScaleY();
 
-	void SetScaleY(float p0);
+	void SetScaleY(float value);
 
 }

@@ -6,18 +6,18 @@ internal interface IStatsPairs
 	/// </summary>
 	int GetIntA();
 
-	void SetIntA(int p0);
+	void SetIntA(int value);
 
 	float GetFloatA();
 
-	void SetFloatA(float p0);
+	void SetFloatA(float value);
 
 	float GetFloatB();
 
-	void SetFloatB(float p0);
+	void SetFloatB(float value);
 
 	float GetFloatC();
 
-	void SetFloatC(float p0);
+	void SetFloatC(float value);
 
 }

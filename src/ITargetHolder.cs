@@ -13,5 +13,5 @@ internal interface ITargetHolder
 	/// </summary>
 	int GetTargetLayer() ;
 
-	void SetTargetLayer(int p0);
+	void SetTargetLayer(int layer);
 }

@@ -6,6 +6,6 @@ internal interface ITgHolder
 	/// </summary>
 	tg GetTg();
 
-	void SetTg(tg p0);
+	void SetTg(tg value);
 
 }

@@ -7,13 +7,13 @@ internal interface ITrailEffect
 
 	float GetTrailTime() ;
 
-	void SetTrailTime(float p0) ;
+	void SetTrailTime(float time) ;
 
 	float GetTrailWidth() ;
 
 	bool IsTrailEmitting() ;
 
-	void SetTrailEmitting(bool p0) ;
+	void SetTrailEmitting(bool emitting) ;
 
 	/// <summary>
 	/// Trail width is read-only; time, emitting and frameCount are settable.

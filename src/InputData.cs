@@ -6,5 +6,5 @@ internal interface InputData
 
 	float GetPropertyValue();
 
-	void SetPropertyValue(float p0);
+	void SetPropertyValue(float value);
 }

@@ -2,9 +2,9 @@ using Svelto.ECS.Legacy;
 internal interface PlayerInput
 {
 	bool GetEnabled();
-	void SetEnabled(bool p0);
+	void SetEnabled(bool enabled);
 	float GetThreshold();
-	void SetThreshold(float p0);
+	void SetThreshold(float value);
 	/// <summary>
 	/// Two dispatchers have this interface as sender: one carries bxb, the other int.
 	/// </summary>

@@ -6,5 +6,5 @@ internal interface ViewColliderPart
 
 	float GetValue();
 
-	void SetValue(float p0);
+	void SetValue(float value);
 }

@@ -5,5 +5,5 @@ internal interface WeaponData
 	/// Rigidbody getter and setter, so the reference can be replaced through this contract.
 	/// </summary>
 	Rigidbody GetRigidbody();
-	void SetRigidbody(Rigidbody p0);
+	void SetRigidbody(Rigidbody value);
 }
