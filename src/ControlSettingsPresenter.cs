@@ -100,8 +100,7 @@ internal sealed class ControlSettingsPresenter : IDependenciesInjectedListener
 		// The view gives back the displayed text, so the enum comes from its position in the
 		// options list; ShowOptions must add options in ControlType order, with an unknown text
 		// falling back to index 0.
-		int index = GetOptionIndex(GetView().controlTypeSelection);
-		ControlType controlType = (ControlType)index;
+		ControlType controlType = (ControlType)GetOptionIndex(GetView().controlTypeSelection);
 		bool verticalStrafing = GetView().verticalStrafingSelection;
 		// Saves only when a value differs, so closing the menu unchanged sends no request.
 		if (!_settingsByMachine.ContainsKey(_machineId) || controlType != _settingsByMachine[_machineId].controlType || verticalStrafing != _settingsByMachine[_machineId].verticalStrafing)

@@ -52,8 +52,7 @@ using UnityEngine;
                 {
                     var playerID = node.ID;
                     node.empEvents.activateEmpStun.Dispatch(ref playerID);
-                    var empTriggerColliderObj = node.unity.empLocatorObject;
-                    empTriggerColliderObj.SetActive(false);
+                    node.unity.empLocatorObject.SetActive(false);
                 }
             }
         }

@@ -14,8 +14,7 @@ internal sealed class ProjectileTrailEngine : SingleNodeEngine<bog>, IQueryableN
 		// countdown starts.
 		_onProjectileStopped = (bip sender, int nodeId) =>
 		{
-			bog node = GetNodesDB().QueryNode<bog>(nodeId);
-			StartDisableCountdown(node);
+			StartDisableCountdown(GetNodesDB().QueryNode<bog>(nodeId));
 		};
 	}
 
@@ -45,8 +44,7 @@ internal sealed class ProjectileTrailEngine : SingleNodeEngine<bog>, IQueryableN
 	/// </summary>
 	protected override void Add(bog node)
 	{
-		bip source = node.wzs;
-		source.__na6596a8d81d9a4e06c98a767().subscribers += _onProjectileStopped;
+		node.wzs.__na6596a8d81d9a4e06c98a767().subscribers += _onProjectileStopped;
 	}
 
 	protected override void Remove(bog node)
@@ -66,11 +64,11 @@ internal sealed class ProjectileTrailEngine : SingleNodeEngine<bog>, IQueryableN
 		{
 			if (node.wzt.frameCount == 0)
 			{
-				nd projectile = node.wzu;
-				Vector3 position = projectile.__n32043f314beaee96c14f5316() + projectile.__nbe81426604bb00bec268df40() * 0.2f;
-				if (Vector3.Distance(position, projectile.__n56bcff3f812c821f52b572af()) < 0.2f)
+				nd trailStart = node.wzu;
+				Vector3 position = trailStart.__n32043f314beaee96c14f5316() + trailStart.__nbe81426604bb00bec268df40() * 0.2f;
+				if (Vector3.Distance(position, trailStart.__n56bcff3f812c821f52b572af()) < 0.2f)
 				{
-					position = projectile.__n56bcff3f812c821f52b572af() + projectile.__nbe81426604bb00bec268df40() * 0.2f;
+					position = trailStart.__n56bcff3f812c821f52b572af() + trailStart.__nbe81426604bb00bec268df40() * 0.2f;
 				}
 				node.wzt.trailRendererObject.transform.position = position;
 				node.wzt.frameCount++;
@@ -95,10 +93,9 @@ internal sealed class ProjectileTrailEngine : SingleNodeEngine<bog>, IQueryableN
 
 	private void StartDisableCountdown(bog node)
 	{
-		dtc trail = node.wzt;
 		// The trail lingers 0.25 seconds after the projectile stops; for example at 60 fps that is
 		// about 15 ticks.
-		trail.disableCountdown = 0.25f;
+		node.wzt.disableCountdown = 0.25f;
 	}
 
 	private void UpdateDisableCountdown(bog node, float deltaTime)

@@ -40,8 +40,7 @@ using UnityEngine;
             // away.
             if (_pendingActivations.Count != 0 && Time.timeSinceLevelLoad > _nextActivationTime)
             {
-                GameObject pending = _pendingActivations.Dequeue();
-                pending.SetActive(true);
+                _pendingActivations.Dequeue().SetActive(true);
                 if (_pendingActivations.Count != 0)
                     _nextActivationTime = Time.timeSinceLevelLoad + _activationInterval;
             }
@@ -54,9 +53,9 @@ using UnityEngine;
             // keeping the values already stored by another rocket node or an observer update.
             if (!_launchParams.ContainsKey(node.owner.ownerId))
                 _launchParams[node.owner.ownerId] = new LaunchParams(0, 0, 0, false, new Byte3(0, 0, 0));
-            int nodes;
-            _rocketNodesByOwner.TryGetValue(node.owner.ownerId, out nodes);
-            _rocketNodesByOwner[node.owner.ownerId] = nodes + 1;
+            int nodeCount;
+            _rocketNodesByOwner.TryGetValue(node.owner.ownerId, out nodeCount);
+            _rocketNodesByOwner[node.owner.ownerId] = nodeCount + 1;
         }
 
         protected override void Remove(RocketNode node)
