@@ -11,7 +11,7 @@ internal sealed partial class InputBindingCatalog
     {
         var player = ReInput.players.GetPlayer(0);
         var names = new FasterList<string>();
-        var mouse = (ControllerWithAxes)player.controllers.Mouse;
+        var mouse = player.controllers.Mouse;
 
         for (int i = 0; i < mouse.AxisElementIdentifiers.Count; i++)
         {
@@ -29,7 +29,7 @@ internal sealed partial class InputBindingCatalog
     {
         var player = ReInput.players.GetPlayer(0);
         var names = new FasterList<string>();
-        var mouse = (ControllerWithMap)player.controllers.Mouse;
+        var mouse = player.controllers.Mouse;
 
         for (int i = 0; i < mouse.ElementIdentifiers.Count; i++)
         {
@@ -58,8 +58,8 @@ internal sealed partial class InputBindingCatalog
     {
         var map = new Dictionary<string, string>();
         var player = ReInput.players.GetPlayer(0);
-        var mouseAxes = (ControllerWithAxes)player.controllers.Mouse;
-        var mouseElements = (ControllerWithMap)player.controllers.Mouse;
+        var mouseAxes = player.controllers.Mouse;
+        var mouseElements = player.controllers.Mouse;
         string rawName = string.Empty;
 
         for (int i = 0; i < mouseAxes.AxisElementIdentifiers.Count; i++)
@@ -104,7 +104,7 @@ internal sealed partial class InputBindingCatalog
 
         for (int i = 0; i < joysticks.Count; i++)
         {
-            var joystick = (ControllerWithAxes)joysticks[i];
+            var joystick = joysticks[i];
 
             for (int j = 0; j < joystick.AxisElementIdentifiers.Count; j++)
             {
@@ -127,7 +127,7 @@ internal sealed partial class InputBindingCatalog
 
         for (int i = 0; i < joysticks.Count; i++)
         {
-            var joystick = (ControllerWithMap)joysticks[i];
+            var joystick = joysticks[i];
 
             for (int j = 0; j < joystick.ElementIdentifiers.Count; j++)
             {
@@ -161,8 +161,8 @@ internal sealed partial class InputBindingCatalog
 
         for (int i = 0; i < joysticks.Count; i++)
         {
-            var joystickAxes = (ControllerWithAxes)joysticks[i];
-            var joystickElements = (ControllerWithMap)joysticks[i];
+            var joystickAxes = joysticks[i];
+            var joystickElements = joysticks[i];
 
             for (int j = 0; j < joystickAxes.AxisElementIdentifiers.Count; j++)
             {
@@ -197,8 +197,7 @@ internal sealed partial class InputBindingCatalog
     /// </summary>
     ControllerMap GetFirstMap(ControllerType controllerType, string category)
     {
-        var player = ReInput.players.GetPlayer(0);
-        return player.controllers.maps.GetFirstMapInCategory(controllerType, 0, category);
+        return ReInput.players.GetPlayer(0).controllers.maps.GetFirstMapInCategory(controllerType, 0, category);
     }
 
     /// <summary>
