@@ -5,12 +5,12 @@ internal sealed class CharacterInputData
 {
 	private readonly float[] _axes = new float[30];
 
-	public void agoa()
+	public void Reset()
 	{
 		System.Array.Clear(_axes, 0, _axes.Length);
 	}
 
-	public void agob(CharacterInputAxis axis, float value)
+	public void SetAxis(CharacterInputAxis axis, float value)
 	{
 		_axes[(int)axis] = value;
 	}

@@ -7,7 +7,7 @@ using Svelto.IoC;
 /// Turns key readings into axis values each frame, using one of several key-to-axis tables chosen
 /// by play mode, map mode, battle stats mode and layout.
 /// </summary>
-internal sealed class CharacterInputMapper : IComponent, dvp
+internal sealed class CharacterInputMapper : IComponent, IInputReader
 {
 	private Dictionary<string, int> _activeMap;
 	private Dictionary<string, int> _defaultMap;
@@ -254,9 +254,9 @@ internal sealed class CharacterInputMapper : IComponent, dvp
 		{
 			(listener as IBSModeController).AddModeListener(new Action<BSMode>(OnBattleStatsModeChanged));
 		}
-		else if (listener is crc)
+		else if (listener is IAlternativeLayoutSource)
 		{
-			(listener as crc).aerl(new Action<bool>(OnLayoutChanged));
+			(listener as IAlternativeLayoutSource).AddLayoutListener(new Action<bool>(OnLayoutChanged));
 		}
 	}
 
@@ -276,9 +276,9 @@ internal sealed class CharacterInputMapper : IComponent, dvp
 		{
 			(listener as IBSModeController).RemoveModeListener(new Action<BSMode>(OnBattleStatsModeChanged));
 		}
-		else if (listener is crc)
+		else if (listener is IAlternativeLayoutSource)
 		{
-			(listener as crc).aerm(new Action<bool>(OnLayoutChanged));
+			(listener as IAlternativeLayoutSource).RemoveLayoutListener(new Action<bool>(OnLayoutChanged));
 		}
 	}
 
@@ -298,21 +298,21 @@ internal sealed class CharacterInputMapper : IComponent, dvp
 	{
 		// Input data is reset before reading, so axes with no pressed key stay at their reset
 		// value.
-		_inputData.agoa();
+		_inputData.Reset();
 		foreach (KeyValuePair<string, int> entry in _activeMap)
 		{
-			float value = dnd.ajsu().ajsv(entry.Key);
+			float value = AxisReader.GetInstance().GetAxis(entry.Key);
 			// Zero readings are skipped so they do not overwrite an axis another key already set
 			// this frame.
 			if (value != 0f)
 			{
-				_inputData.agob((CharacterInputAxis)entry.Value, value);
+				_inputData.SetAxis((CharacterInputAxis)entry.Value, value);
 			}
 		}
 		// Fire is forced to zero when simulation input is masked, even if a key was pressed.
-		if (!InputService.__nb8349d4fff65381a34e41d43(InputMask.UserInputCategory.SimulationInputAxis, 0))
+		if (!InputService.IsInputEnabled(InputMask.UserInputCategory.SimulationInputAxis, 0))
 		{
-			_inputData.agob(CharacterInputAxis.FIRE_1, 0f);
+			_inputData.SetAxis(CharacterInputAxis.FIRE_1, 0f);
 		}
 		// Handlers get the same reused object every frame and must not keep it.
 		_inputHandlers(_inputData);

@@ -5,7 +5,7 @@ using Svelto.ES.Legacy;
 /// <summary>
 /// Forwards typed characters to the listeners registered through the add and remove methods.
 /// </summary>
-internal sealed class CharacterInputSource : IComponent, ICharacterInputHandler, IInputListener, IInputListener2, ICharacterInputSource
+internal sealed class CharacterInputSource : IComponent, ICharacterInputHandler, IInputListener, ICharacterInputBroadcaster, ICharacterInputSource
 {
     Action<CharacterInputData> _onCharacterInput = delegate { };
 

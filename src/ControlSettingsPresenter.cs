@@ -18,14 +18,14 @@ internal sealed class ControlSettingsPresenter : IDependenciesInjectedListener
 	/// </summary>
 	void IDependenciesInjectedListener.OnDependenciesInjected()
 	{
-		EventDispatcher.adqh(new Action<uint>(SelectMachine));
+		EventDispatcher.AddGarageChangedListener(new Action<uint>(SelectMachine));
 	}
 
 	[Inject]
 	internal IServiceRequestFactory RequestFactory { private get; set; }
 
 	[Inject]
-	internal oi InputDeviceService { private get; set; }
+	internal InputDeviceService InputDeviceService { private get; set; }
 
 	[Inject]
 	internal GarageStore EventDispatcher { private get; set; }
@@ -88,7 +88,7 @@ internal sealed class ControlSettingsPresenter : IDependenciesInjectedListener
 	private void CreateDefaultSettings()
 	{
 		ControlSettings settings = new ControlSettings();
-		settings.controlType = InputDeviceService.idz() ? ControlType.KeyboardControl : ControlType.CameraControl;
+		settings.controlType = InputDeviceService.UsesKeyboardAndMouse() ? ControlType.KeyboardControl : ControlType.CameraControl;
 		settings.verticalStrafing = false;
 		_settingsByMachine[_machineId] = settings;
 		_currentSettings = settings;
@@ -120,7 +120,7 @@ internal sealed class ControlSettingsPresenter : IDependenciesInjectedListener
 	{
 		// The request carries _currentSettings itself, so later edits to that object before
 		// sending would change what is saved.
-		ckt request = RequestFactory.Create<ckt, coq>(new coq(_machineId, _currentSettings));
+		SaveControlSettingsRequest request = RequestFactory.Create<SaveControlSettingsRequest, SlotControlSettings>(new SlotControlSettings(_machineId, _currentSettings));
 		// Failure is only logged; the local cache stays changed whatever the server answers.
 		request.SetAnswer(new ServiceAnswer<ControlSettings>(new Action<ControlSettings>(OnSettingsSaved), new Action<ServiceBehaviour>((ServiceBehaviour behaviour) =>
 		{

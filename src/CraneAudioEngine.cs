@@ -8,7 +8,7 @@ using UnityEngine;
 /// <summary>
 /// Plays one lift sound per machine, with a level averaged over the machine's active cranes.
 /// </summary>
-internal sealed class CraneAudioEngine : SingleNodeEngine<avn>, IEngine, IQueryableNodeEngine, ITickable, ITickableBase
+internal sealed class CraneAudioEngine : SingleNodeEngine<CraneNode>, IEngine, IQueryableNodeEngine, ITickable, ITickableBase
 {
     /// <summary>
     /// The values last sent to each machine's sound, by machine id.
@@ -20,69 +20,69 @@ internal sealed class CraneAudioEngine : SingleNodeEngine<avn>, IEngine, IQuerya
     /// <summary>
     /// Cranes grouped by machine id; the initial capacity is twenty.
     /// </summary>
-    private Dictionary<int, FasterList<avn>> _cranesByMachine = new Dictionary<int, FasterList<avn>>(20);
+    private Dictionary<int, FasterList<CraneNode>> _cranesByMachine = new Dictionary<int, FasterList<CraneNode>>(20);
 
     /// <summary>
     /// The crane list is created on the first crane of a machine, then the machine audio is
     /// recalculated.
     /// </summary>
-    protected override void Add(avn node)
+    protected override void Add(CraneNode node)
     {
-        FasterList<avn> cranes;
-        if (!this._cranesByMachine.TryGetValue(node.rcb.__nfa0d2523decc3562ea8feba3(), out cranes))
+        FasterList<CraneNode> cranes;
+        if (!this._cranesByMachine.TryGetValue(node.ownerMachine.GetMachineId(), out cranes))
         {
-            cranes = new FasterList<avn>();
-            this._cranesByMachine[node.rcb.__nfa0d2523decc3562ea8feba3()] = cranes;
+            cranes = new FasterList<CraneNode>();
+            this._cranesByMachine[node.ownerMachine.GetMachineId()] = cranes;
         }
         cranes.Add(node);
-        this.UpdateMachineAudio(cranes, node.rcb.__nfa0d2523decc3562ea8feba3());
-        node.rcc.thrusterValueChanged.subscribers += new Action<DirectionSource, int>(this.OnDirectionChanged);
+        this.UpdateMachineAudio(cranes, node.ownerMachine.GetMachineId());
+        node.direction.thrusterValueChanged.subscribers += new Action<DirectionSource, int>(this.OnDirectionChanged);
     }
 
     /// <summary>
     /// Also recalculates when the machine has no list, so the list passed on may be null.
     /// </summary>
-    protected override void Remove(avn node)
+    protected override void Remove(CraneNode node)
     {
-        FasterList<avn> cranes;
-        if (this._cranesByMachine.TryGetValue(node.rcb.__nfa0d2523decc3562ea8feba3(), out cranes))
+        FasterList<CraneNode> cranes;
+        if (this._cranesByMachine.TryGetValue(node.ownerMachine.GetMachineId(), out cranes))
         {
             cranes.UnorderredRemove(node);
         }
         // With the last crane removed, the active count is zero, which stops the sound.
-        this.UpdateMachineAudio(cranes, node.rcb.__nfa0d2523decc3562ea8feba3());
-        node.rcc.thrusterValueChanged.subscribers -= new Action<DirectionSource, int>(this.OnDirectionChanged);
+        this.UpdateMachineAudio(cranes, node.ownerMachine.GetMachineId());
+        node.direction.thrusterValueChanged.subscribers -= new Action<DirectionSource, int>(this.OnDirectionChanged);
     }
 
     private void OnDirectionChanged(DirectionSource source, int nodeId)
     {
-        avn node;
-        if (this.GetNodesDB().QueryNode<avn>(nodeId, out node))
+        CraneNode node;
+        if (this.GetNodesDB().QueryNode<CraneNode>(nodeId, out node))
         {
-            FasterList<avn> cranes;
+            FasterList<CraneNode> cranes;
             // Nodes whose machine has a list are not removed here; only the audio is recalculated.
-            if (!this._cranesByMachine.TryGetValue(node.rcb.__nfa0d2523decc3562ea8feba3(), out cranes))
+            if (!this._cranesByMachine.TryGetValue(node.ownerMachine.GetMachineId(), out cranes))
             {
                 cranes.UnorderredRemove(node);
             }
-            this.UpdateMachineAudio(cranes, node.rcb.__nfa0d2523decc3562ea8feba3());
+            this.UpdateMachineAudio(cranes, node.ownerMachine.GetMachineId());
         }
     }
 
     /// <summary>
     /// Counts cranes of this machine that are not inactive and averages their levels.
     /// </summary>
-    private void UpdateMachineAudio(FasterList<avn> cranes, int machineId)
+    private void UpdateMachineAudio(FasterList<CraneNode> cranes, int machineId)
     {
         int activeCount = 0;
         float totalLevel = 0f;
         for (int i = 0; i < cranes.Count; i++)
         {
-            avn crane = cranes[i];
-            if (crane.rcb.__nfa0d2523decc3562ea8feba3() == machineId && !crane.rcc.isNegative())
+            CraneNode crane = cranes[i];
+            if (crane.ownerMachine.GetMachineId() == machineId && !crane.direction.isNegative())
             {
                 activeCount++;
-                totalLevel += crane.rcd.audioLevel;
+                totalLevel += crane.audioLevel.audioLevel;
             }
         }
         // A zero count gives a NaN average, but PlayAudio stops the sound before it uses it.
@@ -91,19 +91,19 @@ internal sealed class CraneAudioEngine : SingleNodeEngine<avn>, IEngine, IQuerya
 
     public void Tick(float deltaTime)
     {
-        FasterReadOnlyListCast<INode, bmg> nodes = this.GetNodesDB().QueryNodes<bmg>();
+        FasterReadOnlyListCast<INode, MachineLiftAudioNode> nodes = this.GetNodesDB().QueryNodes<MachineLiftAudioNode>();
         for (int i = 0; i < nodes.Count; i++)
         {
-            bmg node = nodes[i];
-            IPlayingAudio audio = node.wjt;
+            MachineLiftAudioNode node = nodes[i];
+            IPlayingAudio audio = node.playingAudio;
             // A machine with no sound playing is skipped; later machines are still updated.
             if (audio.playingAudio == string.Empty)
             {
                 continue;
             }
-            GameObject audioObject = node.wjq.audioGO;
-            LiftState liftState = node.wjr;
-            float power = node.wjs.power;
+            GameObject audioObject = node.audioObject.audioGO;
+            LiftState liftState = node.liftState;
+            float power = node.power.power;
             float lowering = 0f;
             float lifting = 0f;
             if (liftState.lifting)
@@ -144,11 +144,11 @@ internal sealed class CraneAudioEngine : SingleNodeEngine<avn>, IEngine, IQuerya
         {
             return;
         }
-        bmg node;
-        if (this.GetNodesDB().QueryNode<bmg>(machineId, out node))
+        MachineLiftAudioNode node;
+        if (this.GetNodesDB().QueryNode<MachineLiftAudioNode>(machineId, out node))
         {
-            IPlayingAudio audio = node.wjt;
-            GameObject audioObject = node.wjq.audioGO;
+            IPlayingAudio audio = node.playingAudio;
+            GameObject audioObject = node.audioObject.audioGO;
             if (activeCount == 0)
             {
                 Fabric.EventManager.Instance.PostEvent(audio.playingAudio, Fabric.EventAction.StopSound, null, audioObject);
@@ -157,8 +157,8 @@ internal sealed class CraneAudioEngine : SingleNodeEngine<avn>, IEngine, IQuerya
             }
             // The average is rounded to the nearest whole level, so 2.6 becomes 3, and that level
             // becomes part of the event name.
-            node.wju.audioLevel = Mathf.RoundToInt(averageLevel);
-            string eventName = FastConcatUtility.FastConcat(StringTable2.GetString(302736240), node.wju.audioLevel.ToString());
+            node.audioLevel.audioLevel = Mathf.RoundToInt(averageLevel);
+            string eventName = FastConcatUtility.FastConcat(StringTable2.GetString(302736240), node.audioLevel.audioLevel.ToString());
             // The event is restarted only when the level changes, so the same sound is not
             // restarted; a restarted sound gets all its parameters on the next tick.
             if (eventName != audio.playingAudio)

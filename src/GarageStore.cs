@@ -74,7 +74,7 @@ internal sealed class GarageStore : IMachine
 		return _machine;
 	}
 
-	public void adqh(Action<uint> listener)
+	public void AddGarageChangedListener(Action<uint> listener)
 	{
 		_onGarageChanged += listener;
 	}

@@ -3,5 +3,5 @@
 /// </summary>
 internal interface IMachineIdSource
 {
-	int __nfa0d2523decc3562ea8feba3();
+	int GetMachineId();
 }

@@ -7,7 +7,7 @@ using Svelto.Ticker.Legacy;
 /// </summary>
 internal sealed class InputManager : ITickable, IEntitySystemContext
 {
-	private readonly FasterList<dvp> _sources = new FasterList<dvp>();
+	private readonly FasterList<IInputReader> _sources = new FasterList<IInputReader>();
 	private readonly FasterList<IInputListener> _listeners = new FasterList<IInputListener>();
 	private bool _enabled = true;
 
@@ -21,7 +21,7 @@ internal sealed class InputManager : ITickable, IEntitySystemContext
 
 	public void AddComponent(IComponent component)
 	{
-		dvp source = component as dvp;
+		IInputReader source = component as IInputReader;
 		if (source != null)
 		{
 			_listeners.ForEach(source.RegisterListener);

@@ -46,7 +46,7 @@ internal sealed class InputServiceManager : ITickable
 	/// <summary>
 	/// Nothing in the game masks a category, so every input is let through.
 	/// </summary>
-	public bool __nb8349d4fff65381a34e41d43(InputMask.UserInputCategory category, int input)
+	public bool IsInputEnabled(InputMask.UserInputCategory category, int input)
 	{
 		return true;
 	}

@@ -40,7 +40,7 @@ internal sealed partial class MainCompositionRoot
 		_ticker.Add(inputManager);
 		_container.Bind<InputBindingCatalog>().AsSingle<InputBindingCatalog>();
 
-		_container.Bind<oi>().AsSingle<oi>();
+		_container.Bind<InputDeviceService>().AsSingle<InputDeviceService>();
 		_container.Bind<GarageStore>().AsSingle<GarageStore>();
 		_container.Bind<ControlSettingsPresenter>().AsSingle<ControlSettingsPresenter>();
 		GameObject menu = new GameObject("RobotSettingsView");

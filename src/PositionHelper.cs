@@ -5,6 +5,6 @@ internal static class PositionHelper
 {
 	public static UnityEngine.Vector3 GetPosition(ViewMotorPart part)
 	{
-		return part.T.position;
+		return part.transform.position;
 	}
 }

@@ -3,18 +3,18 @@ using Svelto.ECS;
 using Svelto.Ticker.Legacy;
 using UnityEngine;
 
-internal sealed class ProjectileTrailEngine : SingleNodeEngine<bog>, IQueryableNodeEngine, ITickable
+internal sealed class ProjectileTrailEngine : SingleNodeEngine<ProjectileTrailNode>, IQueryableNodeEngine, ITickable
 {
-	private Action<bip, int> _onProjectileStopped;
+	private Action<IProjectileStopSource, int> _onProjectileStopped;
 	private IEngineNodeDB _nodesDB;
 
 	public ProjectileTrailEngine()
 	{
 		// Projectile stop events arrive with a node id, so the node is looked up again before its
 		// countdown starts.
-		_onProjectileStopped = (bip sender, int nodeId) =>
+		_onProjectileStopped = (IProjectileStopSource sender, int nodeId) =>
 		{
-			StartDisableCountdown(GetNodesDB().QueryNode<bog>(nodeId));
+			StartDisableCountdown(GetNodesDB().QueryNode<ProjectileTrailNode>(nodeId));
 		};
 	}
 
@@ -30,7 +30,7 @@ internal sealed class ProjectileTrailEngine : SingleNodeEngine<bog>, IQueryableN
 
 	public void Tick(float deltaTime)
 	{
-		var nodes = GetNodesDB().QueryNodes<bog>();
+		var nodes = GetNodesDB().QueryNodes<ProjectileTrailNode>();
 		for (int i = 0; i < nodes.Count; i++)
 		{
 			UpdateTrailPosition(nodes[i]);
@@ -42,14 +42,14 @@ internal sealed class ProjectileTrailEngine : SingleNodeEngine<bog>, IQueryableN
 	/// Each node's source is subscribed here and unsubscribed in Remove, so the shared handler does
 	/// not outlive the node.
 	/// </summary>
-	protected override void Add(bog node)
+	protected override void Add(ProjectileTrailNode node)
 	{
-		node.wzs.__na6596a8d81d9a4e06c98a767().subscribers += _onProjectileStopped;
+		node.stopSource.GetStoppedDispatcher().subscribers += _onProjectileStopped;
 	}
 
-	protected override void Remove(bog node)
+	protected override void Remove(ProjectileTrailNode node)
 	{
-		node.wzs.__na6596a8d81d9a4e06c98a767().subscribers -= _onProjectileStopped;
+		node.stopSource.GetStoppedDispatcher().subscribers -= _onProjectileStopped;
 	}
 
 	/// <summary>
@@ -57,50 +57,50 @@ internal sealed class ProjectileTrailEngine : SingleNodeEngine<bog>, IQueryableN
 	/// one point, or from the other point if that spot lies within 0.2 of it; on the next frame it
 	/// goes back under its parent.
 	/// </summary>
-	private void UpdateTrailPosition(bog node)
+	private void UpdateTrailPosition(ProjectileTrailNode node)
 	{
-		Transform transform = node.wzr.T;
+		Transform transform = node.projectile.transform;
 		if (transform.gameObject.activeInHierarchy)
 		{
-			if (node.wzt.frameCount == 0)
+			if (node.trail.frameCount == 0)
 			{
-				nd trailStart = node.wzu;
-				Vector3 position = trailStart.__n32043f314beaee96c14f5316() + trailStart.__nbe81426604bb00bec268df40() * 0.2f;
-				if (Vector3.Distance(position, trailStart.__n56bcff3f812c821f52b572af()) < 0.2f)
+				ITrailStart trailStart = node.trailStart;
+				Vector3 position = trailStart.GetStartPoint() + trailStart.GetDirection() * 0.2f;
+				if (Vector3.Distance(position, trailStart.GetFallbackPoint()) < 0.2f)
 				{
-					position = trailStart.__n56bcff3f812c821f52b572af() + trailStart.__nbe81426604bb00bec268df40() * 0.2f;
+					position = trailStart.GetFallbackPoint() + trailStart.GetDirection() * 0.2f;
 				}
-				node.wzt.trailRendererObject.transform.position = position;
-				node.wzt.frameCount++;
+				node.trail.trailRendererObject.transform.position = position;
+				node.trail.frameCount++;
 			}
-			else if (node.wzt.frameCount == 1)
+			else if (node.trail.frameCount == 1)
 			{
-				node.wzt.trailRendererObject.transform.localPosition = Vector3.zero;
-				node.wzt.frameCount++;
+				node.trail.trailRendererObject.transform.localPosition = Vector3.zero;
+				node.trail.frameCount++;
 			}
 		}
 	}
 
-	private void DisableTrail(bog node)
+	private void DisableTrail(ProjectileTrailNode node)
 	{
-		Transform transform = node.wzr.T;
+		Transform transform = node.projectile.transform;
 		// The trail is cleared before hiding and the frame count reset, so reactivation places it
 		// again from scratch.
-		node.wzt.projectileTrail.Clear();
+		node.trail.projectileTrail.Clear();
 		transform.gameObject.SetActive(false);
-		node.wzt.frameCount = 0;
+		node.trail.frameCount = 0;
 	}
 
-	private void StartDisableCountdown(bog node)
+	private void StartDisableCountdown(ProjectileTrailNode node)
 	{
 		// The trail lingers 0.25 seconds after the projectile stops; for example at 60 fps that is
 		// about 15 ticks.
-		node.wzt.disableCountdown = 0.25f;
+		node.trail.disableCountdown = 0.25f;
 	}
 
-	private void UpdateDisableCountdown(bog node, float deltaTime)
+	private void UpdateDisableCountdown(ProjectileTrailNode node, float deltaTime)
 	{
-		dtc trail = node.wzt;
+		IProjectileTrail trail = node.trail;
 		// A countdown of zero or less means none is running.
 		if (trail.disableCountdown > 0f)
 		{

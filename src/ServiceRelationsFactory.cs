@@ -70,7 +70,7 @@ using Svelto.ServiceLayer;
             AddRelation<SetProtoniumCapRequest, SetProtoniumCapRequestImplementation>();
             AddRelation<GarageLoadRequest, GarageLoadRequestImplementation, uint>();
             AddRelation<IRequestTag, FetchFriendIdsRequest>();
-            AddRelation<ckt, cktImplementation, coq>();
+            AddRelation<SaveControlSettingsRequest, SaveControlSettingsRequestImplementation, SlotControlSettings>();
             AddRelation<SearchClansRequest, SearchClansRequestImplementation, string>();
             AddRelation<MatchJoinRequest, MatchJoinRequestImplementation>();
             AddRelation<LobbyQuitterRequest, LobbyQuitterRequestImplementation>();

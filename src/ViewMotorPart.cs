@@ -4,7 +4,7 @@ internal interface ViewMotorPart
     /// <summary>
     /// Read-only Transform; the reference cannot be reassigned through this interface.
     /// </summary>
-    UnityEngine.Transform T
+    UnityEngine.Transform transform
     {
         get;
     }

@@ -15,26 +15,26 @@ public sealed class EnginesTests
     /// <summary>The implementor of every component an entity in these tests is built with.</summary>
     internal sealed class Part : IMachineIdSource, DirectionSource, IAudioLevel, IAudioObject, LiftState, PowerComponent,
         IPlayingAudio, PlayerAvatar, InputState, MovementData, Simulation.IMachineStunComponent, IBotControlData,
-        IMachineControlSource, IOwnerVehicle, IRotorSource, ViewMotorPart, bip, dtc, nd, FireSource, IWeaponFireEvents,
+        IMachineControlSource, IOwnerVehicle, IRotorSource, ViewMotorPart, IProjectileStopSource, IProjectileTrail, ITrailStart, FireSource, IWeaponFireEvents,
         IWeaponFireStats, IEmpLocator, IEmpCountdown, IEmpEvents
     {
         public int machineId;
         public bool negative;
         public Vector3 start, direction, fallback;
-        public readonly Dispatcher<bip, int> stopped;
+        public readonly Dispatcher<IProjectileStopSource, int> stopped;
         public readonly Dispatcher<FireSource, int> fired;
 
         public Part()
         {
             thrusterValueChanged = new Dispatcher<DirectionSource, int>(this);
-            stopped = new Dispatcher<bip, int>(this);
+            stopped = new Dispatcher<IProjectileStopSource, int>(this);
             fired = new Dispatcher<FireSource, int>(this);
             onFireEffect = new Dispatcher<IWeaponFireEvents, int>(this);
             onFireSound = onRecoil = onAmmoChanged = new Dispatcher<IWeaponFireEvents, int>(this);
             activateEmpStun = new Dispatcher<IEmpEvents, int>(this);
         }
 
-        public int __nfa0d2523decc3562ea8feba3() { return machineId; }
+        public int GetMachineId() { return machineId; }
         public bool isNegative() { return negative; }
         public Dispatcher<DirectionSource, int> thrusterValueChanged { get; }
         public int audioLevel { get; set; }
@@ -65,15 +65,15 @@ public sealed class EnginesTests
         public bool isAi { get; set; }
         public int Id { get; set; }
         public CubeFaceState rotorData { get; set; }
-        public Transform T { get; set; }
-        public Dispatcher<bip, int> __na6596a8d81d9a4e06c98a767() { return stopped; }
+        public Transform transform { get; set; }
+        public Dispatcher<IProjectileStopSource, int> GetStoppedDispatcher() { return stopped; }
         public int frameCount { get; set; }
         public GameObject trailRendererObject { get; set; }
         public TrailRenderer projectileTrail { get; set; }
         public float disableCountdown { get; set; }
-        public Vector3 __n32043f314beaee96c14f5316() { return start; }
-        public Vector3 __nbe81426604bb00bec268df40() { return direction; }
-        public Vector3 __n56bcff3f812c821f52b572af() { return fallback; }
+        public Vector3 GetStartPoint() { return start; }
+        public Vector3 GetDirection() { return direction; }
+        public Vector3 GetFallbackPoint() { return fallback; }
         public Vector3 GetVector() { return direction; }
         public void SetVector(Vector3 value) { direction = value; }
         public Dispatcher<FireSource, int> GetDispatcher() { return fired; }
@@ -164,11 +164,11 @@ public sealed class EnginesTests
             GameObject trail = new GameObject("trail");
             Part projectile = new Part
             {
-                T = new GameObject("projectile").transform, trailRendererObject = trail, projectileTrail = trail.AddComponent<TrailRenderer>(),
+                transform = new GameObject("projectile").transform, trailRendererObject = trail, projectileTrail = trail.AddComponent<TrailRenderer>(),
                 start = Vector3.zero, direction = new Vector3(0f, 0f, 1f), fallback = new Vector3(0f, 0f, 0.1f)
             };
-            trail.transform.SetParent(projectile.T);
-            Build(host, 5, projectile, new NodeBuilder<bog>());
+            trail.transform.SetParent(projectile.transform);
+            Build(host, 5, projectile, new NodeBuilder<ProjectileTrailNode>());
             host.RunFrames(1);
             Assert.Equal(new Vector3(0f, 0f, 0.3f), trail.transform.position);
             host.RunFrames(1);
@@ -177,9 +177,9 @@ public sealed class EnginesTests
             int id = 5;
             projectile.stopped.Dispatch(ref id);
             host.RunFrames(2);
-            Assert.True(projectile.T.gameObject.activeSelf);
+            Assert.True(projectile.transform.gameObject.activeSelf);
             host.RunFrames(1);
-            Assert.False(projectile.T.gameObject.activeSelf);
+            Assert.False(projectile.transform.gameObject.activeSelf);
             Assert.Equal(0, projectile.frameCount);
         }
     }
@@ -189,8 +189,8 @@ public sealed class EnginesTests
     {
         using (GameHost host = new GameHost())
         {
-            Part launcher = new Part { ownerId = 3, ownedByMe = true, T = new GameObject("launch point").transform, signalStrength = 0.5f };
-            launcher.T.position = new Vector3(1f, 2f, 3f);
+            Part launcher = new Part { ownerId = 3, ownedByMe = true, transform = new GameObject("launch point").transform, signalStrength = 0.5f };
+            launcher.transform.position = new Vector3(1f, 2f, 3f);
             Build(host, 9, launcher, new NodeBuilder<RocketNode>());
             List<float> signals = new List<float>();
             new Observer<float>(host.container.Build<ProjectileSignal>()).AddAction((ref float s) => signals.Add(s));
@@ -228,15 +228,15 @@ public sealed class EnginesTests
             Fabric.EventManager audio = new GameObject("audio").AddComponent<Fabric.EventManager>();
             Part machine = new Part { audioGO = new GameObject("machine"), playingAudio = "lift" };
             audio.PostEvent("lift", Fabric.EventAction.PlaySound, null, machine.audioGO);
-            Build(host, 4, machine, new NodeBuilder<bmg>());
-            Build(host, 40, new Part { machineId = 4, negative = true, audioLevel = 2 }, new NodeBuilder<avn>());
+            Build(host, 4, machine, new NodeBuilder<MachineLiftAudioNode>());
+            Build(host, 40, new Part { machineId = 4, negative = true, audioLevel = 2 }, new NodeBuilder<CraneNode>());
             Assert.False(audio.IsEventActive("lift", machine.audioGO));
             Assert.Equal(string.Empty, machine.playingAudio);
             host.RunFrames(1);
             Assert.DoesNotContain("Exception", host.Log);
 
             // A machine after the silent one still gets its lift parameters, up to their hidden name.
-            Build(host, 5, new Part { audioGO = new GameObject("lifting"), playingAudio = "lift", lifting = true, power = 1f }, new NodeBuilder<bmg>());
+            Build(host, 5, new Part { audioGO = new GameObject("lifting"), playingAudio = "lift", lifting = true, power = 1f }, new NodeBuilder<MachineLiftAudioNode>());
             host.RunFrames(1);
             Assert.Contains("CraneAudioEngine.Tick", host.Log);
         }
@@ -259,7 +259,7 @@ public sealed class EnginesTests
         }
     }
 
-    private sealed class KeySource : IComponent, dvp
+    private sealed class KeySource : IComponent, IInputReader
     {
         public readonly List<IInputListener> listeners = new List<IInputListener>();
         public int reads;

@@ -2,7 +2,7 @@ using Svelto.ECS;
 /// <summary>
 /// Entity node that groups one player's components.
 /// </summary>
-internal sealed class PlayerNode2 : NodeWithID
+internal sealed class PlayerComponentsNode : NodeWithID
 {
 	public IToggleable PlayerStats;
 	public PlayerAvatar PlayerAvatar;

@@ -4,7 +4,7 @@ using UnityEngine;
 /// A projectile's trail: the frames it has been placed for, its object and renderer, and the time
 /// left before it is hidden.
 /// </summary>
-internal interface dtc
+internal interface IProjectileTrail
 {
 	int frameCount { get; set; }
 

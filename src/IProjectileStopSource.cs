@@ -3,7 +3,7 @@ using Svelto.ECS.Legacy;
 /// <summary>
 /// Tells, with the projectile's node id, that the projectile has stopped.
 /// </summary>
-internal interface bip
+internal interface IProjectileStopSource
 {
-	Dispatcher<bip, int> __na6596a8d81d9a4e06c98a767();
+	Dispatcher<IProjectileStopSource, int> GetStoppedDispatcher();
 }

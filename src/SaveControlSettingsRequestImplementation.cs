@@ -3,15 +3,15 @@ using ExitGames.Client.Photon;
 /// <summary>
 /// Saves a garage slot's control settings (parameters 1 to 3) and answers with the settings sent.
 /// </summary>
-internal sealed class cktImplementation : PhotonAnswerRequest<ControlSettings>, ckt
+internal sealed class SaveControlSettingsRequestImplementation : PhotonAnswerRequest<ControlSettings>, SaveControlSettingsRequest
 {
-	private coq _settings;
+	private SlotControlSettings _settings;
 
-	public cktImplementation() : base(null, null, 3)
+	public SaveControlSettingsRequestImplementation() : base(null, null, 3)
 	{
 	}
 
-	public void Inject(coq settings)
+	public void Inject(SlotControlSettings settings)
 	{
 		_settings = settings;
 	}

@@ -1,7 +1,7 @@
 using System;
 using Svelto.ES.Legacy;
 
-interface IInputListener2 : IComponent, ICharacterInputHandler, IInputListener
+interface ICharacterInputBroadcaster : IComponent, ICharacterInputHandler, IInputListener
 {
     /// <summary>
     /// Callbacks carry CharacterInputData. Remove with the same delegate that was added.

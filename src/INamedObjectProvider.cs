@@ -1,4 +1,4 @@
-internal interface INameProvider2
+internal interface INamedObjectProvider
 {
 	/// <summary>
 	/// Returns a GameObject and a string name through two separate getters.

@@ -3,12 +3,12 @@ using Rewired;
 /// <summary>
 /// What the player steers with.
 /// </summary>
-internal sealed class oi
+internal sealed class InputDeviceService
 {
 	/// <summary>
 	/// True while no joystick is assigned to the player, so keyboard and mouse are in use.
 	/// </summary>
-	public bool idz()
+	public bool UsesKeyboardAndMouse()
 	{
 		return ReInput.players.GetPlayer(0).controllers.Joysticks.Count == 0;
 	}

@@ -1,4 +1,4 @@
-interface ITurningState2
+interface ITurningFlag
 {
     /// <summary>
     /// A single settable turning flag.

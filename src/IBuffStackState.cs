@@ -1,4 +1,4 @@
-internal interface IBuffStacks2
+internal interface IBuffStackState
 {
 
 	int currentStackIndex

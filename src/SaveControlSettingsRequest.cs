@@ -3,6 +3,6 @@ using Svelto.ServiceLayer;
 /// <summary>
 /// Saves a garage slot's control settings and answers with the settings saved.
 /// </summary>
-internal interface ckt : IServiceRequest<coq>, IAnswerOnComplete<ControlSettings>
+internal interface SaveControlSettingsRequest : IServiceRequest<SlotControlSettings>, IAnswerOnComplete<ControlSettings>
 {
 }
