@@ -57,13 +57,13 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 			FriendsUpdated.OnLocalized -= RefreshFriendList;
 		}
 
-		public override void __nd219541cfde3fb695fd9222a(SocialMessage a)
+		public override void __nd219541cfde3fb695fd9222a(SocialMessage message)
 		{
-			if (a.messageDispatched == SocialMessageType.Refresh)
+			if (message.messageDispatched == SocialMessageType.Refresh)
 			{
-				IList<Friend> b = a.extraData as IList<Friend>;
-				if (b != null)
-					OnFriendsReceived(b);
+				IList<Friend> friends = message.extraData as IList<Friend>;
+				if (friends != null)
+					OnFriendsReceived(friends);
 			}
 		}
 
@@ -71,46 +71,46 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 		/// Only ButtonClicked and Hide messages from matching originators are consumed; list button
 		/// clicks are handled but left unconsumed.
 		/// </summary>
-		public override void HandleGenericMessage(GenericComponentMessage a)
+		public override void HandleGenericMessage(GenericComponentMessage message)
 		{
-			if (a.Originator == StringTable2.GetString(302708645) && a.Message == MessageType.ButtonClicked)
+			if (message.Originator == StringTable2.GetString(302708645) && message.Message == MessageType.ButtonClicked)
 			{
 				DispatchGenericMessage(new GenericComponentMessage(MessageType.Show, StringTable2.GetString(302694940), StringTable2.GetString(302695088)));
-				a.Consume();
+				message.Consume();
 			}
 			else
 			{
-				if (a.Originator == StringTable2.GetString(302708659) && a.Message == MessageType.ButtonClicked)
+				if (message.Originator == StringTable2.GetString(302708659) && message.Message == MessageType.ButtonClicked)
 				{
 					SocialMessageDispatcher.owm(new SocialMessage(SocialMessageType.MaximizeFriendScreen, string.Empty, null));
-					a.Consume();
+					message.Consume();
 				}
 				else
 				{
-					if (a.Message == MessageType.Hide && a.Originator == StringTable2.GetString(302695088))
+					if (message.Message == MessageType.Hide && message.Originator == StringTable2.GetString(302695088))
 					{
 						RefreshFriendList();
 					}
 					else
 					{
-						if (a.Message == MessageType.ButtonWithinListClicked)
+						if (message.Message == MessageType.ButtonWithinListClicked)
 						{
-							ListItemData.ListItemClickData b = a.Data.UnpackData<ListItemData.ListItemClickData>();
-							HandleListButton((Friend)b.aasz, b.aatc);
+							ListItemData.ListItemClickData clickData = message.Data.UnpackData<ListItemData.ListItemClickData>();
+							HandleListButton((Friend)clickData.aasz, clickData.aatc);
 						}
 					}
 				}
 			}
 		}
 
-		public override void HandleMessage(object a)
+		public override void HandleMessage(object message)
 		{
 			// A received party invite updates the model and asks the view to redraw without a full
 			// server refresh.
-			if (a is Mothership.GUI.Social.SocialReceivedPartyInviteMessage)
+			if (message is Mothership.GUI.Social.SocialReceivedPartyInviteMessage)
 			{
-				Mothership.GUI.Social.SocialReceivedPartyInviteMessage b = a as Mothership.GUI.Social.SocialReceivedPartyInviteMessage;
-				friendListModel.ugm(b.pendingInvite);
+				Mothership.GUI.Social.SocialReceivedPartyInviteMessage inviteMessage = message as Mothership.GUI.Social.SocialReceivedPartyInviteMessage;
+				friendListModel.ugm(inviteMessage.pendingInvite);
 				DispatchGenericMessage(new GenericComponentMessage(MessageType.UpdateView, StringTable2.GetString(302660636), string.Empty));
 			}
 		}
@@ -119,16 +119,15 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 		{
 			// The model is told whether the battle countdown screen is active, then the view
 			// reloads its data.
-			bool a = ScreenState.CurrentScreen() == GuiScreens.BattleCountdown;
-			friendListModel.ugn(a);
+			friendListModel.ugn(ScreenState.CurrentScreen() == GuiScreens.BattleCountdown);
 			DispatchGenericMessage(new GenericComponentMessage(MessageType.RefreshData, StringTable2.GetString(302660636), string.Empty));
 		}
 
-		public void AcceptFriendInvite(Friend a)
+		public void AcceptFriendInvite(Friend friend)
 		{
-			// a.Name is read before the null check below, so a null friend throws here instead of
+			// friend.Name is read before the null check below, so a null friend throws here instead of
 			// showing the unexpected-error dialog.
-			if (IsLocalUser(a.Name))
+			if (IsLocalUser(friend.Name))
 			{
 				ShowErrorDialog(StringTableBase<StringTable>.Instance.GetString(SocialErrorReason.STR_SOCIAL_REASON_USER_IS_SELF.ToString()));
 			}
@@ -136,7 +135,7 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 			{
 				// Accepting is only sent for an invite still pending; any other state shows the
 				// generic error.
-				if (a == null || a.InviteStatus != FriendInviteStatus.InvitePending)
+				if (friend == null || friend.InviteStatus != FriendInviteStatus.InvitePending)
 				{
 					ShowErrorDialog(StringTableBase<StringTable>.Instance.GetString(SocialErrorReason.STR_SOCIAL_REASON_UNEXPECTED_ERROR.ToString()));
 				}
@@ -144,81 +143,77 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 				{
 					// The server answers with the updated friend list, which goes through
 					// OnFriendsReceived and so also triggers a refresh.
-					IServiceRequest b = ServiceClient.Create<AcceptInviteRequest, string>(a.Name).SetAnswer(new ServiceAnswer<IList<Friend>>(OnFriendsReceived, OnRequestFailed));
-					b.Execute();
+					ServiceClient.Create<AcceptInviteRequest, string>(friend.Name).SetAnswer(new ServiceAnswer<IList<Friend>>(OnFriendsReceived, OnRequestFailed)).Execute();
 					GarageStatistics.akbu();
 				}
 			}
 		}
 
-		public void DeclineFriendInvite(Friend a)
+		public void DeclineFriendInvite(Friend friend)
 		{
-			if (IsLocalUser(a.Name))
+			if (IsLocalUser(friend.Name))
 			{
 				ShowErrorDialog(StringTableBase<StringTable>.Instance.GetString(SocialErrorReason.STR_SOCIAL_REASON_USER_IS_SELF.ToString()));
 			}
 			else
 			{
-				if (a == null || a.InviteStatus != FriendInviteStatus.InvitePending)
+				if (friend == null || friend.InviteStatus != FriendInviteStatus.InvitePending)
 				{
 					ShowErrorDialog(StringTableBase<StringTable>.Instance.GetString(SocialErrorReason.STR_SOCIAL_REASON_UNEXPECTED_ERROR.ToString()));
 				}
 				else
 				{
-					IServiceRequest b = ServiceClient.Create<DeclineInviteRequest, string>(a.Name).SetAnswer(new ServiceAnswer<IList<Friend>>(OnFriendsReceived, OnRequestFailed));
-					b.Execute();
+					ServiceClient.Create<DeclineInviteRequest, string>(friend.Name).SetAnswer(new ServiceAnswer<IList<Friend>>(OnFriendsReceived, OnRequestFailed)).Execute();
 					GarageStatistics.akbv();
 				}
 			}
 		}
 
-		public void ResendFriendInvite(Friend a)
+		public void ResendFriendInvite(Friend friend)
 		{
-			if (IsLocalUser(a.Name))
+			if (IsLocalUser(friend.Name))
 			{
 				ShowErrorDialog(StringTableBase<StringTable>.Instance.GetString(SocialErrorReason.STR_SOCIAL_REASON_USER_IS_SELF.ToString()));
 			}
 			else
 			{
 				// Resend is only allowed when the status is InviteAccepted.
-				if (a == null || a.InviteStatus != FriendInviteStatus.InviteAccepted)
+				if (friend == null || friend.InviteStatus != FriendInviteStatus.InviteAccepted)
 				{
 					ShowErrorDialog(StringTableBase<StringTable>.Instance.GetString(SocialErrorReason.STR_SOCIAL_REASON_UNEXPECTED_ERROR.ToString()));
 				}
 				else
 				{
-					IServiceRequest b = ServiceClient.Create<ResendInviteRequest, string>(a.Name).SetAnswer(new ServiceAnswer<IList<Friend>>(OnFriendsReceived, OnRequestFailed));
-					b.Execute();
+					ServiceClient.Create<ResendInviteRequest, string>(friend.Name).SetAnswer(new ServiceAnswer<IList<Friend>>(OnFriendsReceived, OnRequestFailed)).Execute();
 					GarageStatistics.akbw();
 				}
 			}
 		}
 
-		public void RemoveFriend(Friend a)
+		public void RemoveFriend(Friend friend)
 		{
-			if (IsLocalUser(a.Name))
+			if (IsLocalUser(friend.Name))
 			{
 				ShowErrorDialog(StringTableBase<StringTable>.Instance.GetString(SocialErrorReason.STR_SOCIAL_REASON_USER_IS_SELF.ToString()));
 			}
 			else
 			{
 				// Removal needs a fully accepted friendship.
-				if (a == null || a.InviteStatus != FriendInviteStatus.Accepted)
+				if (friend == null || friend.InviteStatus != FriendInviteStatus.Accepted)
 				{
 					ShowErrorDialog(StringTableBase<StringTable>.Instance.GetString(SocialErrorReason.STR_SOCIAL_REASON_UNEXPECTED_ERROR.ToString()));
 				}
 				else
 				{
-					IServiceRequest b = ServiceClient.Create<RemoveFriendRequest, string>(a.Name).SetAnswer(new ServiceAnswer<IList<Friend>>(OnFriendsReceived, OnRequestFailed));
-					b.Execute();
+					ServiceClient.Create<RemoveFriendRequest, string>(friend.Name).SetAnswer(new ServiceAnswer<IList<Friend>>(OnFriendsReceived, OnRequestFailed)).Execute();
 					GarageStatistics.akbw();
 				}
 			}
 		}
 
-		private void RequestProfile(Friend a)
+		private void RequestProfile(Friend friend)
 		{
-			viewSignal.TargetedDispatch(new ProfileRequestSignal(a.Name));
+			viewSignal.TargetedDispatch(new ProfileRequestSignal(friend.Name));
 		}
 
 		/// <summary>
@@ -231,11 +226,11 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 			friendRequestModel = new FriendRequestModel(ServiceClient, RequestFactory);
 			eventRegistry = ConnectionProvider.CreateEventRegistry();
 			eventRegistry.AddStartListener(RefreshFriendList);
-			eventRegistry.Register<InitialLoadCompleted, SocialEventArgs>(delegate(SocialEventArgs a) { RefreshFriendList(); }, null);
-			eventRegistry.Register<ProfileLoaded, SocialEventArgs>(delegate(SocialEventArgs a) { RefreshFriendList(); }, null);
+			eventRegistry.Register<InitialLoadCompleted, SocialEventArgs>(delegate(SocialEventArgs args) { RefreshFriendList(); }, null);
+			eventRegistry.Register<ProfileLoaded, SocialEventArgs>(delegate(SocialEventArgs args) { RefreshFriendList(); }, null);
 			eventRegistry.Register<RefreshRequested, SocialEventArgs>(OnRefreshRequested, null);
-			eventRegistry.Register<LogoutCompleted, SocialEventArgs>(delegate(SocialEventArgs a) { RefreshFriendList(); }, null);
-			eventRegistry.Register<FriendAcceptedEvent, SocialEventArgs>(delegate(SocialEventArgs a) { Fabric.EventManager.Instance.PostEvent(AudioFabricEvent.StringEvents[134], Fabric.EventAction.PlaySound, null, friendListView.gameObject); RefreshFriendList(); }, null);
+			eventRegistry.Register<LogoutCompleted, SocialEventArgs>(delegate(SocialEventArgs args) { RefreshFriendList(); }, null);
+			eventRegistry.Register<FriendAcceptedEvent, SocialEventArgs>(delegate(SocialEventArgs args) { Fabric.EventManager.Instance.PostEvent(AudioFabricEvent.StringEvents[134], Fabric.EventAction.PlaySound, null, friendListView.gameObject); RefreshFriendList(); }, null);
 			eventRegistry.Register<FriendUpdateEvent, Friend, IList<Friend>>(OnFriendUpdated, null);
 			eventRegistry.Register<FriendsListEvent, IList<Friend>>(OnFriendsListReceived, null);
 			eventRegistry.Register<SocialAlertEvent, SocialStatusData>(OnSocialAlert, null);
@@ -251,20 +246,19 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 		/// The view signal is created here, so OnFriendsReceived and RequestProfile need BindView
 		/// to have run first.
 		/// </summary>
-		public override void BindView(FriendSectionViewBase a)
+		public override void BindView(FriendSectionViewBase view)
 		{
-			friendListView = a as Mothership.FriendListView;
+			friendListView = view as Mothership.FriendListView;
 			ViewBinder.xgq(friendListView, friendListModel, friendRequestModel);
 			viewSignal = new Svelto.SignalChain.BubbleSignal<FriendViewEvent>(friendListView.transform);
 			RefreshFriendList();
 		}
 
-		private void HandleListButton(Friend a, string b)
+		private void HandleListButton(Friend friend, string buttonLabel)
 		{
-			string text = b;
-			if (text != null)
+			if (buttonLabel != null)
 			{
-				int num;
+				int action;
 				// The label-to-action table is static and built on the first click, then shared by
 				// every instance.
 				if (buttonActions == null)
@@ -276,25 +270,25 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 					dictionary.Add(StringTable2.GetString(302707908), 3);
 					buttonActions = dictionary;
 				}
-				if (buttonActions.TryGetValue(text, out num))
+				if (buttonActions.TryGetValue(buttonLabel, out action))
 				{
-					switch (num)
+					switch (action)
 					{
 					case 0:
-						AcceptFriendInvite(a);
+						AcceptFriendInvite(friend);
 						break;
 					// One button serves two roles: decline for a pending invite, resend for an
 					// accepted invite, and an error otherwise.
 					case 1:
-						if (a.InviteStatus == FriendInviteStatus.InvitePending)
+						if (friend.InviteStatus == FriendInviteStatus.InvitePending)
 						{
-							DeclineFriendInvite(a);
+							DeclineFriendInvite(friend);
 						}
 						else
 						{
-							if (a.InviteStatus == FriendInviteStatus.InviteAccepted)
+							if (friend.InviteStatus == FriendInviteStatus.InviteAccepted)
 							{
-								ResendFriendInvite(a);
+								ResendFriendInvite(friend);
 							}
 							else
 							{
@@ -303,13 +297,13 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 						}
 						break;
 					case 2:
-						RequestProfile(a);
+						RequestProfile(friend);
 						break;
 					case 3:
 						// The last action is skipped while an invite is pending or accepted.
-						if (a.InviteStatus != FriendInviteStatus.InvitePending && a.InviteStatus != FriendInviteStatus.InviteAccepted)
+						if (friend.InviteStatus != FriendInviteStatus.InvitePending && friend.InviteStatus != FriendInviteStatus.InviteAccepted)
 						{
-							ActionHandler.adxx(a);
+							ActionHandler.adxx(friend);
 						}
 						break;
 					}
@@ -317,17 +311,17 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 			}
 		}
 
-		private void OnFriendsReceived(IList<Friend> a)
+		private void OnFriendsReceived(IList<Friend> friends)
 		{
-			viewSignal.Dispatch(new FriendListSignal(a));
+			viewSignal.Dispatch(new FriendListSignal(friends));
 			RefreshFriendList();
 		}
 
-		private void OnRequestFailed(ServiceBehaviour a)
+		private void OnRequestFailed(ServiceBehaviour behaviour)
 		{
 			// The service error code is read directly as a SocialErrorReason; every reason except
 			// the unexpected one becomes a localized dialog message.
-			SocialErrorReason reason = (SocialErrorReason)a.errorCode;
+			SocialErrorReason reason = (SocialErrorReason)behaviour.errorCode;
 			if (reason != SocialErrorReason.STR_SOCIAL_REASON_UNEXPECTED_ERROR)
 			{
 				ShowErrorDialog(StringTableBase<StringTable>.Instance.GetString(reason.ToString()));
@@ -336,15 +330,14 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 			{
 				// Unexpected errors fall back to an alternative behaviour with a no-op callback
 				// instead of the error dialog.
-				a.SetAlternativeBehaviour(delegate { }, StringTableBase<StringTable>.Instance.GetString(StringTable2.GetString(302673061)));
-				CallbackRegistry.ShowError(a, null);
+				behaviour.SetAlternativeBehaviour(delegate { }, StringTableBase<StringTable>.Instance.GetString(StringTable2.GetString(302673061)));
+				CallbackRegistry.ShowError(behaviour, null);
 			}
 		}
 
-		private void ShowErrorDialog(string a)
+		private void ShowErrorDialog(string body)
 		{
-			ConfirmationDialog message = new ConfirmationDialog(StringTableBase<StringTable>.Instance.GetString(StringTable2.GetString(302708493)), a);
-			CallbackRegistry.ShowDialog(message, null, true);
+			CallbackRegistry.ShowDialog(new ConfirmationDialog(StringTableBase<StringTable>.Instance.GetString(StringTable2.GetString(302708493)), body), null, true);
 		}
 
 		private string GetLocalUsername()
@@ -356,26 +349,25 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 		/// Comparison ignores case and runs after the prefix strip, so a prefixed login name still
 		/// matches a friend's bare name.
 		/// </summary>
-		private bool IsLocalUser(string a)
+		private bool IsLocalUser(string name)
 		{
-			string b = GetLocalUsername();
-			return string.Compare(a, b, true) == 0;
+			return string.Compare(name, GetLocalUsername(), true) == 0;
 		}
 
-		private string StripNamePrefix(string a)
+		private string StripNamePrefix(string name)
 		{
-			string text = StringTable2.GetString(302695371);
+			string prefix = StringTable2.GetString(302695371);
 			// Only a leading prefix is removed; a name without it is returned unchanged.
-			if (a.StartsWith(text))
+			if (name.StartsWith(prefix))
 			{
-				return a.Substring(text.Length);
+				return name.Substring(prefix.Length);
 			}
-			return a;
+			return name;
 		}
 
-		private void OnFriendModelChanged(FriendModelData a)
+		private void OnFriendModelChanged(FriendModelData data)
 		{
-			friendListModel.ugl(a);
+			friendListModel.ugl(data);
 			// Applying changed model data also clears the flag set by a received party invite.
 			friendListModel.ugm(false);
 			DispatchGenericMessage(new GenericComponentMessage(MessageType.UpdateView, StringTable2.GetString(302660636), string.Empty));
@@ -404,36 +396,35 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 			UiFlagStore.HideLoading(StringTable2.GetString(302694926));
 			if (lastBehaviour != null)
 			{
-				string t = StringTable2.GetString(302708704);
-				string text = StringTable2.GetString(302708722) + GetType().Name;
-				string message = Localization.Get(StringTable2.GetString(302651906));
+				string title = StringTable2.GetString(302708704);
+				string body = StringTable2.GetString(302708722) + GetType().Name;
+				string retryText = Localization.Get(StringTable2.GetString(302651906));
 				string okText = Localization.Get(StringTable2.GetString(302673061));
 				// Pressing OK starts a fresh refresh, so repeated failures can show the dialog
 				// again.
 				Action okCallback = RefreshFriendList;
-				ConfirmationDialog message2 = new ConfirmationDialog(t, text, message, okText, okCallback, delegate { });
-				CallbackRegistry.ShowDialog(message2, null, true);
+				CallbackRegistry.ShowDialog(new ConfirmationDialog(title, body, retryText, okText, okCallback, delegate { }), null, true);
 			}
 			// The view reloads its data even after a failure, showing whatever the models hold.
 			DispatchGenericMessage(new GenericComponentMessage(MessageType.RefreshData, StringTable2.GetString(302660636), string.Empty));
 		}
 
-		private void OnRefreshRequested(SocialEventArgs a)
+		private void OnRefreshRequested(SocialEventArgs args)
 		{
 			RefreshFriendList();
 		}
 
-		private void OnFriendUpdated(Friend a, IList<Friend> b)
+		private void OnFriendUpdated(Friend friend, IList<Friend> friends)
 		{
 			RefreshFriendList();
 		}
 
-		private void OnFriendsListReceived(IList<Friend> a)
+		private void OnFriendsListReceived(IList<Friend> friends)
 		{
 			RefreshFriendList();
 		}
 
-		private void OnSocialAlert(SocialStatusData a)
+		private void OnSocialAlert(SocialStatusData statusData)
 		{
 			RefreshFriendList();
 		}
