@@ -7,10 +7,10 @@ internal sealed class ChannelMember : ObservableItem
 	private readonly ChannelHub hub;
 	private readonly string channelName;
 	private bool enabled;
-	public ChannelMember(ChannelHub a, string b)
+	public ChannelMember(ChannelHub hub, string channelName)
 	{
-		this.hub = a;
-		this.channelName = b;
+		this.hub = hub;
+		this.channelName = channelName;
 	}
 	[SpecialName]
 	public string GetName()
@@ -28,9 +28,9 @@ internal sealed class ChannelMember : ObservableItem
 		return this.enabled;
 	}
 	[SpecialName]
-	public void SetReady(bool a)
+	public void SetReady(bool ready)
 	{
-		this.enabled = a;
+		this.enabled = ready;
 	}
 	[SpecialName]
 	public Visibility GetProfile()
@@ -38,8 +38,8 @@ internal sealed class ChannelMember : ObservableItem
 		// Always reports Private, whatever the channel.
 		return global::Visibility.Private;
 	}
-	public void RequestData(SignalArgs a, WeakAction<SignalArgs> b)
+	public void RequestData(SignalArgs args, WeakAction<SignalArgs> onDataReceived)
 	{
-		this.hub.Send(this.channelName, a.GetPayload());
+		this.hub.Send(this.channelName, args.GetPayload());
 	}
 }

@@ -5,33 +5,33 @@ using System.Collections.Generic;
 internal interface ICubeInventory
 {
 
-	void AddCubeListener(System.Action<CubeTypeID, uint> p0);
+	void AddCubeListener(System.Action<CubeTypeID, uint> listener);
 
-	void RemoveCubeListener(System.Action<CubeTypeID, uint> p0);
+	void RemoveCubeListener(System.Action<CubeTypeID, uint> listener);
 
-	uint GetCubeCountA(CubeTypeID p0);
+	uint GetCubeCountA(CubeTypeID cubeType);
 
-	uint GetCubeCountB(CubeTypeID p0);
+	uint GetCubeCountB(CubeTypeID cubeType);
 
-	uint GetCubeCountC(CubeTypeID p0);
+	uint GetCubeCountC(CubeTypeID cubeType);
 
-	uint GetCubeCountD(CubeTypeID p0);
+	uint GetCubeCountD(CubeTypeID cubeType);
 
-	void AddResetListener(System.Action p0);
+	void AddResetListener(System.Action listener);
 
-	void SetCubeCountA(CubeTypeID p0, uint p1);
+	void SetCubeCountA(CubeTypeID cubeType, uint count);
 
-	void SetCubeCountB(CubeTypeID p0, uint p1);
+	void SetCubeCountB(CubeTypeID cubeType, uint count);
 
-	void ClearCubeA(CubeTypeID p0);
+	void ClearCubeA(CubeTypeID cubeType);
 
-	void AddCubes(CubeTypeID p0, uint p1);
+	void AddCubes(CubeTypeID cubeType, uint count);
 
-	void ClearCubeB(CubeTypeID p0);
+	void ClearCubeB(CubeTypeID cubeType);
 
 	void ClearAll();
 
-	bool HasCube(CubeTypeID p0);
+	bool HasCube(CubeTypeID cubeType);
 
 	/// <summary>
 	/// Map keys are uint rather than CubeTypeID.
@@ -40,7 +40,7 @@ internal interface ICubeInventory
 
 	System.Collections.Generic.HashSet<uint> GetUnlockedCubes();
 
-	void SetUnlockedCubes(System.Collections.Generic.HashSet<uint> p0);
+	void SetUnlockedCubes(System.Collections.Generic.HashSet<uint> unlockedCubes);
 
-	void AddInventoryListener(System.Action p0);
+	void AddInventoryListener(System.Action listener);
 }

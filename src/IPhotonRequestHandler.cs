@@ -7,12 +7,12 @@ internal interface IPhotonRequestHandler
 
 	bool IsConnectedToServer();
 
-	void HandleResponse(ExitGames.Client.Photon.OperationResponse p0);
+	void HandleResponse(ExitGames.Client.Photon.OperationResponse response);
 
 	ExitGames.Client.Photon.OperationRequest CreateRequest();
 
-	void HandleException(System.Exception p0);
+	void HandleException(System.Exception exception);
 
-	void HandleConnectionResult(bool p0, System.Exception p1);
+	void HandleConnectionResult(bool success, System.Exception exception);
 
 }
