@@ -80,17 +80,17 @@ internal sealed class ChatFilterPresenter
             this.GetView().popupList.AddItem(FormatName(item), item);
         }
         UILabel label = this.GetView().popupListLabel;
-        string text;
+        string labelText;
         // With nothing selected, the label shows that first "none" entry.
         if (selected == null)
         {
-            text = this.GetView().popupList.items[0];
+            labelText = this.GetView().popupList.items[0];
         }
         else
         {
-            text = FormatName((ObservableItem)selected);
+            labelText = FormatName((ObservableItem)selected);
         }
-        label.text = text;
+        label.text = labelText;
     }
 
     /// <summary>

@@ -46,15 +46,15 @@ internal sealed class ClanSeasonRewardScreenMediator
     {
         // The confirm button is built with a null screen root, unlike the avatar and labels, which
         // are given screenTransform.
-        GUIComponentController gUIComponentController = this.ComponentFactory.Build(GUIComponentType.Button, null, view.confirmButton, false);
+        GUIComponentController componentController = this.ComponentFactory.Build(GUIComponentType.Button, null, view.confirmButton, false);
         // The component name is set before SetupComponent, and the same order is kept for every
         // component here.
-        gUIComponentController.GUIComponent.ComponentName(ClanSeasonRewardScreenComponentNames.CONFIRM_BUTTON_NAME);
-        gUIComponentController.GUIComponent.SetupComponent();
-        gUIComponentController = this.ComponentFactory.Build(GUIComponentType.Image, screenTransform, view.clanAvatar, false);
-        gUIComponentController.GUIComponent.ComponentName(ClanSeasonRewardScreenComponentNames.CLAN_AVATAR_NAME);
-        gUIComponentController.GUIComponent.SetupComponent();
-        (gUIComponentController.GUIComponent as IGUIImage).SetImageShiftDir(2);
+        componentController.GUIComponent.ComponentName(ClanSeasonRewardScreenComponentNames.CONFIRM_BUTTON_NAME);
+        componentController.GUIComponent.SetupComponent();
+        componentController = this.ComponentFactory.Build(GUIComponentType.Image, screenTransform, view.clanAvatar, false);
+        componentController.GUIComponent.ComponentName(ClanSeasonRewardScreenComponentNames.CLAN_AVATAR_NAME);
+        componentController.GUIComponent.SetupComponent();
+        (componentController.GUIComponent as IGUIImage).SetImageShiftDir(2);
         // Data keys used here are 0, 1, 3, 4, 5 and 6; key 2 is not bound to any label.
         this.BuildLabel(view.clanSeasonLabel, screenTransform, 0, ClanSeasonRewardScreenComponentNames.CLAN_SEASON_LABEL_NAME);
         this.BuildLabel(view.robitsLabel, screenTransform, 3, ClanSeasonRewardScreenComponentNames.ROBITS_REWARD_LABEL_NAME);
