@@ -112,8 +112,7 @@ internal sealed class ClanSearchTab : axk
     /// </summary>
     public override void BindView(ClanSectionViewBase view)
     {
-        SearchClansView searchView = view as SearchClansView;
-        this.SectionViews.alvp(searchView, this._service);
+        this.SectionViews.alvp(view as SearchClansView, this._service);
         this.Loading.ShowLoading(StringTable2.GetString(302694701), false);
         this._service.__n5f92770b7ad21e53439ea5ea(new Action(this.OnClansLoaded), new Action<ServiceBehaviour>(this.OnServiceError));
     }
@@ -125,10 +124,8 @@ internal sealed class ClanSearchTab : axk
     private void OpenClan(int clanId, string clanName)
     {
         Utility.Console.Log(string.Concat(new object[] { StringTable2.GetString(302710398), clanId, StringTable2.GetString(302710722), clanName }));
-        SocialMessage changeTab = new SocialMessage(SocialMessageType.ChangeTabTypeAndBringToTop, string.Empty, new ChangeTabTypeData(0, ClanSectionType.YourClan));
-        this.SocialMessenger.owm(changeTab);
-        SocialMessage configure = new SocialMessage(SocialMessageType.ConfigureYourClanData, clanName, null);
-        this.SocialMessenger.owm(configure);
+        this.SocialMessenger.owm(new SocialMessage(SocialMessageType.ChangeTabTypeAndBringToTop, string.Empty, new ChangeTabTypeData(0, ClanSectionType.YourClan)));
+        this.SocialMessenger.owm(new SocialMessage(SocialMessageType.ConfigureYourClanData, clanName, null));
     }
 
     private void FetchDefaultClans()
@@ -160,7 +157,7 @@ internal sealed class ClanSearchTab : axk
         this.Loading.HideLoading(StringTable2.GetString(302694701));
         this.DispatchGenericMessage(new GenericComponentMessage(MessageType.RefreshData, StringTable2.GetString(302710355), string.Empty));
         // Default results also reset the list scroll position.
-        this.DispatchGenericMessage(new GenericComponentMessage(MessageType.SetScroll, StringTable2.GetString(302710355), string.Empty, (IGenericComponentDataContainer)new cth(1f)));
+        this.DispatchGenericMessage(new GenericComponentMessage(MessageType.SetScroll, StringTable2.GetString(302710355), string.Empty, new cth(1f)));
     }
 
     private void OnClansLoaded()

@@ -37,8 +37,7 @@ internal sealed class ServiceRequestCommand : Svelto.Command.ICommand, Svelto.Co
 
 		// The cap is only stored when enabled and present; the active flag is always updated from
 		// the answer.
-		SetProtoniumCapRequest setProtoniumCapRequest = ((IServiceRequestFactory)this.RequestFactory).Create<SetProtoniumCapRequest>();
-		setProtoniumCapRequest.SetAnswer(new ServiceAnswer<FriendModelData>((value) =>
+		this.RequestFactory.Create<SetProtoniumCapRequest>().SetAnswer(new ServiceAnswer<FriendModelData>((value) =>
 		    {
 	    		if(value.IsEnabled() && value.HasCap())
 	    			GarageStatistics.SetCap(value.GetCap());
