@@ -12,8 +12,7 @@ internal static class DataPaths
 	public static string BuildUserFolderName()
 	{
 		System.Security.Cryptography.HashAlgorithm hash = new System.Security.Cryptography.SHA1CryptoServiceProvider();
-		string clanName = Authentication.User.Instance().Username;
-		byte[] inputBytes = System.Text.Encoding.UTF8.GetBytes(clanName);
+		byte[] inputBytes = System.Text.Encoding.UTF8.GetBytes(Authentication.User.Instance().Username);
 		byte[] hashedBytes = hash.ComputeHash(inputBytes);
 		StringBuilder sb = new StringBuilder();
 		for (int i = 0; i < 4; i++)
@@ -21,9 +20,7 @@ internal static class DataPaths
 			sb.Append(hashedBytes[i]);
 		}
 
-		string timeStamp = string.Format("{0}/{1}.dat", GetDataPath(), "PartyData" + sb.ToString() + "Date");
-
-		return timeStamp;
+		return string.Format("{0}/{1}.dat", GetDataPath(), "PartyData" + sb.ToString() + "Date");
 	}
 
 	public static string GetDataPath()
