@@ -43,10 +43,9 @@ internal sealed class FetchFriendIdsRequest : PhotonAnswerRequest<List<int>>, IS
 	/// Stores the server list in the shared cache, then returns a copy so that callers cannot
 	/// change the cache.
 	/// </summary>
-	protected override List<int> ParseResponse(OperationResponse a)
+	protected override List<int> ParseResponse(OperationResponse response)
 	{
-		List<int> list = new List<int>((int[])a.Parameters[(byte)138]);
-		PlayerDataStore.FriendIds = list;
+		PlayerDataStore.FriendIds = new List<int>((int[])response.Parameters[138]);
 		return this.CopyCachedFriendIds();
 	}
 	private bool HasCachedFriendIds()

@@ -21,7 +21,7 @@ sealed class FriendInviteCancelledHandler : SocialEventHandler<SocialEventArgs>,
     {
         // Parameter 1 must be a string, or the cast throws. A missing key throws
         // KeyNotFoundException.
-        string fromName = (string)eventData.Parameters[(byte)1];
+        string fromName = (string)eventData.Parameters[(byte)SocialParameterCode.UserName];
         Friend fromFriend = SocialNetworking.OutgoingList.Find(item =>
         {
             return item.Name == fromName;
@@ -35,7 +35,6 @@ sealed class FriendInviteCancelledHandler : SocialEventHandler<SocialEventArgs>,
         }
         
         // Listeners get a read-only view of the live list, so later removals show up through it.
-        SocialEventArgs requestData = new SocialEventArgs(fromName, SocialNetworking.OutgoingList.AsReadOnly());
-        _DispatchComplete(requestData);
+        _DispatchComplete(new SocialEventArgs(fromName, SocialNetworking.OutgoingList.AsReadOnly()));
     }
 }

@@ -13,10 +13,9 @@ using SocialServiceLayer.Photon;
 
         protected override void OnEventReceived(EventData photonEvent)
         {
-            var dic = photonEvent.Parameters;
             // The member is added, the platoon is recalculated, and then a clone of the player
             // info is published so that subscribers get a snapshot.
-            var memberData = EnumDictionaryExtensions.GetEnumEntry<PlatoonMemberData>(dic, SocialParameterCode.PlatoonMember);
+            var memberData = EnumDictionaryExtensions.GetEnumEntry<PlatoonMemberData>(photonEvent.Parameters, SocialParameterCode.PlatoonMember);
             PlayerInfo.Instance.AddPlatoonMember(memberData);
             RecalculatePlatoon();
             SocialEventHub.Instance().Publish<FriendModelChanged, FriendModelData>((FriendModelData)PlayerInfo.Instance.Clone());

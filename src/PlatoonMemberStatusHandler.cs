@@ -14,7 +14,7 @@ internal sealed class PlatoonMemberStatusHandler : PlatoonEventHandlerBase<strin
 		// not updated.
 		if (PlayerInfo.Instance.IsInPlatoon())
 		{
-			string memberName = (string)eventData.Parameters[1];
+			string memberName = (string)eventData.Parameters[(byte)SocialParameterCode.UserName];
 			// Event parameter 1 holds the member name and 3 the status as an int.
 			PlatoonMemberData.MemberStatus status = (PlatoonMemberData.MemberStatus)(int)eventData.Parameters[3];
 			// The old status is read before it is overwritten so the change can carry both values.

@@ -13,18 +13,18 @@ internal sealed class SocialAvatarEventHandler : SocialEventHandler<at>, IEventH
     protected override void OnEventReceived(ExitGames.Client.Photon.EventData data)
     {
         System.Collections.Generic.Dictionary<byte, object> parameters = data.Parameters;
-        string userId = EnumDictionaryExtensions.GetEnumEntry<string>(parameters, SocialParameterCode.UserName);
+        string userName = EnumDictionaryExtensions.GetEnumEntry<string>(parameters, SocialParameterCode.UserName);
         bool useCustomAvatar = EnumDictionaryExtensions.GetEnumEntry<bool>(parameters, SocialParameterCode.UseCustomAvatar);
         int avatarId = EnumDictionaryExtensions.GetEnumEntry<int>(parameters, SocialParameterCode.AvatarId);
-        if (!PlayerInfo.Instance.agjy(userId))
+        if (!PlayerInfo.Instance.agjy(userName))
         {
             return;
         }
 
-        PlatoonMemberData member = PlayerInfo.Instance.agjx(userId);
+        PlatoonMemberData member = PlayerInfo.Instance.agjx(userName);
         bqz avatarData = new bqz(useCustomAvatar, avatarId);
         member.astq = avatarData;
-        this._DispatchComplete(new at(userId, avatarData));
+        this._DispatchComplete(new at(userName, avatarData));
         // Listeners get a clone of the friend model, not the live instance.
         SocialEventHub.Instance().Publish<FriendModelChanged, FriendModelData>((FriendModelData)PlayerInfo.Instance.Clone());
     }
