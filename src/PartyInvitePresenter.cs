@@ -65,8 +65,7 @@ internal sealed class PartyInvitePresenter : IImplementGuiFocus
 			}
 			else if (inMessage is ReferFriendRequest)
 			{
-				ReferFriendRequest msg = (ReferFriendRequest)inMessage;
-				ShowView(msg);
+				ShowView((ReferFriendRequest)inMessage);
 			}
 			else if ( inMessage is InviteToPartyReturn )
 			{

@@ -24,8 +24,7 @@ using Svelto.DataStructures;
         {
             var operationWithNoData = new OperationRequest();
             operationWithNoData.OperationCode = operationCode;
-            var inputData = new Dictionary<byte, object>();
-            operationWithNoData.Parameters = inputData;
+            operationWithNoData.Parameters = new Dictionary<byte, object>();
             return operationWithNoData;
         }
     }
