@@ -47,7 +47,7 @@ internal sealed class ServiceInitializer : IWaitForFrameworkDestruction, IWaitFo
     }
 
     /// <summary>
-    /// The user name is requested every time the application event fires, not only once.
+    /// The page is requested every time the application regains focus, not only once.
     /// </summary>
     void IWaitForFrameworkInitialization.OnFrameworkInitialized()
     {
