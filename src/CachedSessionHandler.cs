@@ -14,7 +14,7 @@ sealed class CachedSessionHandler : IDependenciesInjectedListener
     [Inject]
     public IServiceRequestFactory RequestFactory { private get; set; }
 
-    private bool rebuildList;
+    private bool _initialized;
     
     public CachedSessionHandler()
     {
@@ -30,7 +30,7 @@ sealed class CachedSessionHandler : IDependenciesInjectedListener
             _BuildFriendList ();
         }
         else
-            rebuildList = true;
+            _initialized = true;
     }
 
     /// <summary>
@@ -38,13 +38,13 @@ sealed class CachedSessionHandler : IDependenciesInjectedListener
     /// </summary>
     public bool IsInitialized()
     {
-        return rebuildList;
+        return _initialized;
     }
 
     void _OnFriendListBuilt(FriendListData friendList)
     {
         _friendList = friendList;
-        rebuildList = true;
+        _initialized = true;
     }
     
     void _BuildFriendList()

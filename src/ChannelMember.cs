@@ -6,7 +6,7 @@ internal sealed class ChannelMember : ObservableItem
 {
 	private readonly ChannelHub hub;
 	private readonly string channelName;
-	private bool enabled;
+	private bool ready;
 	public ChannelMember(ChannelHub hub, string channelName)
 	{
 		this.hub = hub;
@@ -25,12 +25,12 @@ internal sealed class ChannelMember : ObservableItem
 	[SpecialName]
 	public bool IsReady()
 	{
-		return this.enabled;
+		return this.ready;
 	}
 	[SpecialName]
 	public void SetReady(bool ready)
 	{
-		this.enabled = ready;
+		this.ready = ready;
 	}
 	[SpecialName]
 	public Visibility GetProfile()

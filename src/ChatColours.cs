@@ -9,7 +9,7 @@ internal static class ChatColours
         SpectatorBorder
     }
 
-    public static string anoo(ChatColour colour)
+    public static string GetColourTag(ChatColour colour)
     {
         if (colour == ChatColour.SpectatorBorder)
         {

@@ -30,7 +30,7 @@ internal abstract class ChatElement
         return false;
     }
 
-    protected string ajxc()
+    protected string GetText()
     {
         return _text;
     }

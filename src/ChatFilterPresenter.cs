@@ -3,7 +3,7 @@
 /// </summary>
 internal sealed class ChatFilterPresenter
 {
-    private dqc _filterSource;
+    private IItemList _filterSource;
     private ChatFilterView _view;
 
     internal void Bind(ChatFilterView view)
@@ -16,18 +16,18 @@ internal sealed class ChatFilterPresenter
         return this._view;
     }
 
-    public void SetFilter(dqc filterSource)
+    public void SetFilter(IItemList filterSource)
     {
         this._filterSource = filterSource;
     }
 
     public void HandleEvent(InputEventCodes inputEvent)
     {
-        switch (inputEvent.pls())
+        switch (inputEvent.GetCode())
         {
             case InputEventCodes.InputEventCode.ItemSelected:
                 // The shown text uses the same formatting as the list entries.
-                this.GetView().popupList.value = FormatName(inputEvent.plv());
+                this.GetView().popupList.value = FormatName(inputEvent.GetItem());
                 break;
             case InputEventCodes.InputEventCode.NoneSelected:
                 this.GetView().popupList.value = Localization.Get(StringTable2.GetString(302671789));
@@ -74,9 +74,9 @@ internal sealed class ChatFilterPresenter
         this.GetView().popupList.Clear();
         // Entry zero is always the "none" choice with null data.
         this.GetView().popupList.AddItem(StringTableBase<StringTable>.Instance.GetString(StringTable2.GetString(302671789)), null);
-        for (int i = 0; i < this._filterSource.__n058fcca191ce08ce0564bd6e(); i++)
+        for (int i = 0; i < this._filterSource.GetCount(); i++)
         {
-            ObservableItem item = this._filterSource.__n01fbf7ed56e1e8a53d89762b<ObservableItem>(i);
+            ObservableItem item = this._filterSource.GetItem<ObservableItem>(i);
             this.GetView().popupList.AddItem(FormatName(item), item);
         }
         UILabel label = this.GetView().popupListLabel;

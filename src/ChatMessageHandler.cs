@@ -4,7 +4,7 @@ using System.Collections.Generic;
 /// <summary>
 /// The chat's channel list as a filter source, and the chat lines of the messages sent on them.
 /// </summary>
-internal sealed class ChatMessageHandler : dqc
+internal sealed class ChatMessageHandler : IItemList
 {
     public readonly List<string> lines = new List<string>();
 
@@ -15,12 +15,12 @@ internal sealed class ChatMessageHandler : dqc
         _channels = channels;
     }
 
-    public int __n058fcca191ce08ce0564bd6e()
+    public int GetCount()
     {
         return _channels.Count;
     }
 
-    public T __n01fbf7ed56e1e8a53d89762b<T>(int index)
+    public T GetItem<T>(int index)
     {
         return (T)(object)_channels[index];
     }

@@ -13,8 +13,8 @@ internal sealed class ChatPrefix : ChatElement {
     public override string ToString() {
         System.Text.StringBuilder builder = new System.Text.StringBuilder();
         // The default chat colour is always written before the text.
-        builder.Append(ChatColours.anoo(ChatColours.ChatColour.Default));
-        builder.Append(ajxc());
+        builder.Append(ChatColours.GetColourTag(ChatColours.ChatColour.Default));
+        builder.Append(GetText());
         return builder.ToString();
     }
 }

@@ -7,9 +7,9 @@ using Svelto.ServiceLayer;
 /// <summary>
 /// Clan tab that lists default clans, searches by name and opens a chosen clan.
 /// </summary>
-internal sealed class ClanSearchTab : axk
+internal sealed class ClanSearchTab : ClanTabBase
 {
-    private bkt _service;
+    private SearchClansService _service;
     /// <summary>
     /// Null until the first text change arrives.
     /// </summary>
@@ -17,7 +17,7 @@ internal sealed class ClanSearchTab : axk
     private ShortCutMode _previousShortCutMode;
 
     [Inject]
-    internal dvy SectionViews { private get; set; }
+    internal SearchClansViewBinder SectionViews { private get; set; }
 
     [Inject]
     internal IServiceRelations ServiceFactory { private get; set; }
@@ -26,7 +26,7 @@ internal sealed class ClanSearchTab : axk
     internal DialogService Loading { private get; set; }
 
     [Inject]
-    internal amy SocialMessenger { private get; set; }
+    internal SocialMessageSender SocialMessenger { private get; set; }
 
     [Inject]
     internal ScreenStateService ShortCutService { private get; set; }
@@ -57,10 +57,10 @@ internal sealed class ClanSearchTab : axk
                 // The second check repeats the case condition and always holds.
                 if (message.Originator == StringTable2.GetString(302710355) && message.Message == MessageType.ButtonWithinListClicked)
                 {
-                    yb.yc data = message.Data.UnpackData<yb.yc>();
+                    ClanList.ClanEntry data = message.Data.UnpackData<ClanList.ClanEntry>();
                     // The fields of the list row data are passed in this order as clan id and
                     // name.
-                    this.OpenClan(data.ldi, data.ldh);
+                    this.OpenClan(data.id, data.name);
                 }
                 break;
             case MessageType.TextEntrySubmitted:
@@ -95,7 +95,7 @@ internal sealed class ClanSearchTab : axk
         if (message.messageDispatched == SocialMessageType.ActivateSearchClansTab)
         {
             this.Loading.ShowLoading(StringTable2.GetString(302694701), false);
-            this._service.__n5f92770b7ad21e53439ea5ea(new Action(this.OnClansLoaded), new Action<ServiceBehaviour>(this.OnServiceError));
+            this._service.FetchClans(new Action(this.OnClansLoaded), new Action<ServiceBehaviour>(this.OnServiceError));
         }
     }
 
@@ -104,7 +104,7 @@ internal sealed class ClanSearchTab : axk
     /// </summary>
     public override void CreateService()
     {
-        this._service = new bkt(this.ServiceFactory);
+        this._service = new SearchClansService(this.ServiceFactory);
     }
 
     /// <summary>
@@ -112,9 +112,9 @@ internal sealed class ClanSearchTab : axk
     /// </summary>
     public override void BindView(ClanSectionViewBase view)
     {
-        this.SectionViews.alvp(view as SearchClansView, this._service);
+        this.SectionViews.Bind(view as SearchClansView, this._service);
         this.Loading.ShowLoading(StringTable2.GetString(302694701), false);
-        this._service.__n5f92770b7ad21e53439ea5ea(new Action(this.OnClansLoaded), new Action<ServiceBehaviour>(this.OnServiceError));
+        this._service.FetchClans(new Action(this.OnClansLoaded), new Action<ServiceBehaviour>(this.OnServiceError));
     }
 
     /// <summary>
@@ -124,16 +124,16 @@ internal sealed class ClanSearchTab : axk
     private void OpenClan(int clanId, string clanName)
     {
         Utility.Console.Log(string.Concat(new object[] { StringTable2.GetString(302710398), clanId, StringTable2.GetString(302710722), clanName }));
-        this.SocialMessenger.owm(new SocialMessage(SocialMessageType.ChangeTabTypeAndBringToTop, string.Empty, new ChangeTabTypeData(0, ClanSectionType.YourClan)));
-        this.SocialMessenger.owm(new SocialMessage(SocialMessageType.ConfigureYourClanData, clanName, null));
+        this.SocialMessenger.Send(new SocialMessage(SocialMessageType.ChangeTabTypeAndBringToTop, string.Empty, new ChangeTabTypeData(0, ClanSectionType.YourClan)));
+        this.SocialMessenger.Send(new SocialMessage(SocialMessageType.ConfigureYourClanData, clanName, null));
     }
 
     private void FetchDefaultClans()
     {
         this.Loading.ShowLoading(StringTable2.GetString(302694701), false);
         // The default list is requested before fetching, so results replace any earlier search.
-        this._service.wbn();
-        this._service.__n5f92770b7ad21e53439ea5ea(new Action(this.OnDefaultClansLoaded), new Action<ServiceBehaviour>(this.OnServiceError));
+        this._service.UseDefaultList();
+        this._service.FetchClans(new Action(this.OnDefaultClansLoaded), new Action<ServiceBehaviour>(this.OnServiceError));
     }
 
     private void SearchClans()
@@ -142,14 +142,14 @@ internal sealed class ClanSearchTab : axk
         // is passed as is with the flag false.
         if (this._searchText == string.Empty)
         {
-            this._service.wbo(string.Empty, true);
+            this._service.SetSearch(string.Empty, true);
         }
         else
         {
-            this._service.wbo(this._searchText, false);
+            this._service.SetSearch(this._searchText, false);
         }
         this.Loading.ShowLoading(StringTable2.GetString(302694701), false);
-        this._service.__n5f92770b7ad21e53439ea5ea(new Action(this.OnClansLoaded), new Action<ServiceBehaviour>(this.OnServiceError));
+        this._service.FetchClans(new Action(this.OnClansLoaded), new Action<ServiceBehaviour>(this.OnServiceError));
     }
 
     private void OnDefaultClansLoaded()
@@ -157,7 +157,7 @@ internal sealed class ClanSearchTab : axk
         this.Loading.HideLoading(StringTable2.GetString(302694701));
         this.DispatchGenericMessage(new GenericComponentMessage(MessageType.RefreshData, StringTable2.GetString(302710355), string.Empty));
         // Default results also reset the list scroll position.
-        this.DispatchGenericMessage(new GenericComponentMessage(MessageType.SetScroll, StringTable2.GetString(302710355), string.Empty, new cth(1f)));
+        this.DispatchGenericMessage(new GenericComponentMessage(MessageType.SetScroll, StringTable2.GetString(302710355), string.Empty, new GenericComponentValue(1f)));
     }
 
     private void OnClansLoaded()

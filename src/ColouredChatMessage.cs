@@ -23,8 +23,8 @@ internal sealed class ColouredChatMessage : ChatElement
 	{
 		StringBuilder stringBuilder = new StringBuilder();
 		// The colour tag is appended before the text so it always leads the line.
-		stringBuilder.Append(ChatColours.anoo(ChatColours.ChatColour.SpectatorBorder));
-		stringBuilder.Append(ajxc());
+		stringBuilder.Append(ChatColours.GetColourTag(ChatColours.ChatColour.SpectatorBorder));
+		stringBuilder.Append(GetText());
 		return stringBuilder.ToString();
 	}
 }

@@ -9,7 +9,7 @@ internal static class DataPaths
 	/// Builds the party data file path from the first four bytes of a SHA1 of the username, each
 	/// appended as a decimal number.
 	/// </summary>
-	public static string BuildUserFolderName()
+	public static string BuildPartyDataFilePath()
 	{
 		System.Security.Cryptography.HashAlgorithm hash = new System.Security.Cryptography.SHA1CryptoServiceProvider();
 		byte[] inputBytes = System.Text.Encoding.UTF8.GetBytes(Authentication.User.Instance().Username);

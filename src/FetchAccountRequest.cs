@@ -6,7 +6,7 @@ using Svelto.Tasks;
 /// <summary>
 /// Photon request for account data; the base constructor receives two strings and a value of 3.
 /// </summary>
-internal sealed class FetchAccountRequest : PhotonAnswerRequest<RoomPropertiesData>, IServiceRequest, IAbstractTask, ITask, IAnswerOnComplete<RoomPropertiesData>, IRequestTag2
+internal sealed class FetchAccountRequest : PhotonAnswerRequest<RoomPropertiesData>, IServiceRequest, IAbstractTask, ITask, IAnswerOnComplete<RoomPropertiesData>, IFetchAccountRequest
 {
     bool _isDone;
 

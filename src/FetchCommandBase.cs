@@ -7,7 +7,7 @@ internal abstract class FetchCommandBase : PhotonRequest
 {
     public FetchCommandBase(string errorTitle, string errorBody, int retries) : base(errorTitle, errorBody, retries)
     {
-        this.fdl.SetAlternativeBehaviour(delegate()
+        this._behaviour.SetAlternativeBehaviour(delegate()
         {
         }, StringTable2.GetString(302673061));
     }

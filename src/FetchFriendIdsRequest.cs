@@ -3,7 +3,7 @@ using Svelto.ServiceLayer;
 using Svelto.Tasks;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-internal sealed class FetchFriendIdsRequest : PhotonAnswerRequest<List<int>>, IServiceRequest, IAbstractTask, ITask, IAnswerOnComplete<List<int>>, IRequestTag
+internal sealed class FetchFriendIdsRequest : PhotonAnswerRequest<List<int>>, IServiceRequest, IAbstractTask, ITask, IAnswerOnComplete<List<int>>, IFetchFriendIdsRequest
 {
 	public FetchFriendIdsRequest() : base(StringTable2.GetString(302672491), StringTable2.GetString(302727259), 3)
 	{

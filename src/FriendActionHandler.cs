@@ -10,7 +10,7 @@ internal sealed class FriendActionHandler
 	[Inject]
 	internal PartyInvitePresenter PartyInvite { private get; set; }
 
-	public void adxx(Friend friend)
+	public void InviteToParty(Friend friend)
 	{
 		PartyInvite.HandleMessage(new ReferFriendRequest(friend.Name));
 	}

@@ -19,17 +19,17 @@ internal sealed class FriendListModel
 		_requestFactory = requestFactory;
 	}
 
-	public void ugl(FriendModelData platoon)
+	public void SetPlatoon(FriendModelData platoon)
 	{
 		_platoon = platoon;
 	}
 
-	public void ugm(bool partyInvitePending)
+	public void SetPartyInvitePending(bool partyInvitePending)
 	{
 		_partyInvitePending = partyInvitePending;
 	}
 
-	public void ugn(bool battleCountdown)
+	public void SetBattleCountdown(bool battleCountdown)
 	{
 		_battleCountdown = battleCountdown;
 	}
@@ -37,7 +37,7 @@ internal sealed class FriendListModel
 	/// <summary>
 	/// Loads the friends; the task ends when the service has answered.
 	/// </summary>
-	public IEnumerator ugk(Action onLoaded, Action<ServiceBehaviour> onFailed)
+	public IEnumerator Load(Action onLoaded, Action<ServiceBehaviour> onFailed)
 	{
 		bool answered = false;
 		_requestFactory.Create<BuildFriendListRequest>().SetAnswer(new ServiceAnswer<FriendListData>(delegate(FriendListData friends)

@@ -53,11 +53,11 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 				eventRegistry.Dispose();
 				eventRegistry = null;
 			}
-			ScreenState.__nf6abad34a83c20c37886728f(OnScreenChanged);
+			ScreenState.RemoveScreenChangedListener(OnScreenChanged);
 			FriendsUpdated.OnLocalized -= RefreshFriendList;
 		}
 
-		public override void __nd219541cfde3fb695fd9222a(SocialMessage message)
+		public override void OnSocialMessage(SocialMessage message)
 		{
 			if (message.messageDispatched == SocialMessageType.Refresh)
 			{
@@ -82,7 +82,7 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 			{
 				if (message.Originator == StringTable2.GetString(302708659) && message.Message == MessageType.ButtonClicked)
 				{
-					SocialMessageDispatcher.owm(new SocialMessage(SocialMessageType.MaximizeFriendScreen, string.Empty, null));
+					SocialMessageDispatcher.Send(new SocialMessage(SocialMessageType.MaximizeFriendScreen, string.Empty, null));
 					message.Consume();
 				}
 				else
@@ -96,7 +96,7 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 						if (message.Message == MessageType.ButtonWithinListClicked)
 						{
 							ListItemData.ListItemClickData clickData = message.Data.UnpackData<ListItemData.ListItemClickData>();
-							HandleListButton((Friend)clickData.aasz, clickData.aatc);
+							HandleListButton((Friend)clickData.item, clickData.buttonName);
 						}
 					}
 				}
@@ -110,7 +110,7 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 			if (message is Mothership.GUI.Social.SocialReceivedPartyInviteMessage)
 			{
 				Mothership.GUI.Social.SocialReceivedPartyInviteMessage inviteMessage = message as Mothership.GUI.Social.SocialReceivedPartyInviteMessage;
-				friendListModel.ugm(inviteMessage.pendingInvite);
+				friendListModel.SetPartyInvitePending(inviteMessage.pendingInvite);
 				DispatchGenericMessage(new GenericComponentMessage(MessageType.UpdateView, StringTable2.GetString(302660636), string.Empty));
 			}
 		}
@@ -119,7 +119,7 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 		{
 			// The model is told whether the battle countdown screen is active, then the view
 			// reloads its data.
-			friendListModel.ugn(ScreenState.CurrentScreen() == GuiScreens.BattleCountdown);
+			friendListModel.SetBattleCountdown(ScreenState.CurrentScreen() == GuiScreens.BattleCountdown);
 			DispatchGenericMessage(new GenericComponentMessage(MessageType.RefreshData, StringTable2.GetString(302660636), string.Empty));
 		}
 
@@ -144,7 +144,7 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 					// The server answers with the updated friend list, which goes through
 					// OnFriendsReceived and so also triggers a refresh.
 					ServiceClient.Create<AcceptInviteRequest, string>(friend.Name).SetAnswer(new ServiceAnswer<IList<Friend>>(OnFriendsReceived, OnRequestFailed)).Execute();
-					GarageStatistics.akbu();
+					GarageStatistics.CountInviteAccepted();
 				}
 			}
 		}
@@ -164,7 +164,7 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 				else
 				{
 					ServiceClient.Create<DeclineInviteRequest, string>(friend.Name).SetAnswer(new ServiceAnswer<IList<Friend>>(OnFriendsReceived, OnRequestFailed)).Execute();
-					GarageStatistics.akbv();
+					GarageStatistics.CountInviteDeclined();
 				}
 			}
 		}
@@ -185,7 +185,7 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 				else
 				{
 					ServiceClient.Create<ResendInviteRequest, string>(friend.Name).SetAnswer(new ServiceAnswer<IList<Friend>>(OnFriendsReceived, OnRequestFailed)).Execute();
-					GarageStatistics.akbw();
+					GarageStatistics.CountFriendRemovedOrReinvited();
 				}
 			}
 		}
@@ -206,7 +206,7 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 				else
 				{
 					ServiceClient.Create<RemoveFriendRequest, string>(friend.Name).SetAnswer(new ServiceAnswer<IList<Friend>>(OnFriendsReceived, OnRequestFailed)).Execute();
-					GarageStatistics.akbw();
+					GarageStatistics.CountFriendRemovedOrReinvited();
 				}
 			}
 		}
@@ -235,7 +235,7 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 			eventRegistry.Register<FriendsListEvent, IList<Friend>>(OnFriendsListReceived, null);
 			eventRegistry.Register<SocialAlertEvent, SocialStatusData>(OnSocialAlert, null);
 			eventRegistry.Register<FriendModelChanged, FriendModelData>(OnFriendModelChanged, null);
-			ScreenState.__n3a9d2aae08a0750a05935af2(OnScreenChanged);
+			ScreenState.AddScreenChangedListener(OnScreenChanged);
 			// An immediate refresh fills the list without waiting for the first social event.
 			RefreshFriendList();
 			ContextNotifier.AddFrameworkDestructionListener(this);
@@ -249,7 +249,7 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 		public override void BindView(FriendSectionViewBase view)
 		{
 			friendListView = view as Mothership.FriendListView;
-			ViewBinder.xgq(friendListView, friendListModel, friendRequestModel);
+			ViewBinder.Bind(friendListView, friendListModel, friendRequestModel);
 			viewSignal = new Svelto.SignalChain.BubbleSignal<FriendViewEvent>(friendListView.transform);
 			RefreshFriendList();
 		}
@@ -303,7 +303,7 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 						// The last action is skipped while an invite is pending or accepted.
 						if (friend.InviteStatus != FriendInviteStatus.InvitePending && friend.InviteStatus != FriendInviteStatus.InviteAccepted)
 						{
-							ActionHandler.adxx(friend);
+							ActionHandler.InviteToParty(friend);
 						}
 						break;
 					}
@@ -367,9 +367,9 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 
 		private void OnFriendModelChanged(FriendModelData data)
 		{
-			friendListModel.ugl(data);
+			friendListModel.SetPlatoon(data);
 			// Applying changed model data also clears the flag set by a received party invite.
-			friendListModel.ugm(false);
+			friendListModel.SetPartyInvitePending(false);
 			DispatchGenericMessage(new GenericComponentMessage(MessageType.UpdateView, StringTable2.GetString(302660636), string.Empty));
 		}
 
@@ -389,8 +389,8 @@ internal sealed class FriendListPresenter : SocialScreenPresenterBase, IWaitForF
 			UiFlagStore.ShowLoading(StringTable2.GetString(302694926), false);
 			ServiceBehaviour lastBehaviour = null;
 			ParallelTaskCollection parallelTasks = new ParallelTaskCollection();
-			parallelTasks.Add(friendListModel.ugk(delegate { }, delegate(ServiceBehaviour behaviour) { lastBehaviour = behaviour; }));
-			parallelTasks.Add(friendRequestModel.ugk(delegate { }, delegate(ServiceBehaviour behaviour) { lastBehaviour = behaviour; }));
+			parallelTasks.Add(friendListModel.Load(delegate { }, delegate(ServiceBehaviour behaviour) { lastBehaviour = behaviour; }));
+			parallelTasks.Add(friendRequestModel.Load(delegate { }, delegate(ServiceBehaviour behaviour) { lastBehaviour = behaviour; }));
 			yield return parallelTasks;
 
 			UiFlagStore.HideLoading(StringTable2.GetString(302694926));

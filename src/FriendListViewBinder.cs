@@ -3,7 +3,7 @@
 /// </summary>
 internal sealed class FriendListViewBinder
 {
-	public void xgq(Mothership.FriendListView view, FriendListModel friends, FriendRequestModel requests)
+	public void Bind(Mothership.FriendListView view, FriendListModel friends, FriendRequestModel requests)
 	{
 		view.friends = friends;
 		view.requests = requests;

@@ -61,22 +61,22 @@ internal sealed class FriendModelData
 	/// <summary>
 	/// Whether the platoon has a member of that name.
 	/// </summary>
-	public bool agjy(string name)
+	public bool HasPlatoonMember(string name)
 	{
-		return agjx(name) != null;
+		return GetPlatoonMember(name) != null;
 	}
 
 	/// <summary>
 	/// The member of that name; null when there is none.
 	/// </summary>
-	public PlatoonMemberData agjx(string name)
+	public PlatoonMemberData GetPlatoonMember(string name)
 	{
 		return _platoon.Find(member => member.Name == name);
 	}
 
-	public void agjw(string name, PlatoonMemberData.MemberStatus status)
+	public void SetPlatoonMemberStatus(string name, PlatoonMemberData.MemberStatus status)
 	{
-		agjx(name).astp = status;
+		GetPlatoonMember(name).Status = status;
 	}
 
 	/// <summary>

@@ -15,7 +15,7 @@ internal sealed class FriendRequestModel
 	{
 	}
 
-	public IEnumerator ugk(Action onLoaded, Action<ServiceBehaviour> onFailed)
+	public IEnumerator Load(Action onLoaded, Action<ServiceBehaviour> onFailed)
 	{
 		_invites = new List<Friend>(SocialNetworking.OutgoingList);
 		onLoaded();

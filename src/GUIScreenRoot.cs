@@ -26,7 +26,7 @@ namespace Robocraft.GUI
 			}
 			foreach (aka component in _components)
 			{
-				if (component.__n123d5fb41b64155b88ba2fb6() == componentMessage.Target)
+				if (component.GetComponentName() == componentMessage.Target)
 				{
 					component.HandleMessage(componentMessage);
 				}

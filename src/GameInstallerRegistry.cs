@@ -7,7 +7,7 @@ internal sealed class GameInstallerRegistry : cqn, duh, IDataTypeMap
     {
         this.aemt<LogoutCompleted, FriendInviteCancelledHandler>();
         this.aemt<IEventSource, PlatoonMemberAddedHandler>();
-        this.aemt<dsy, PlatoonMemberStatusHandler>();
-        this.aemt<gs, SocialAvatarEventHandler>();
+        this.aemt<PlatoonMemberStatusChangedEvent, PlatoonMemberStatusHandler>();
+        this.aemt<AvatarChangedEvent, SocialAvatarEventHandler>();
     }
 }

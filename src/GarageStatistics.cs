@@ -23,7 +23,7 @@ internal static class GarageStatistics
 	/// <summary>
 	/// Counts a friend invite that the player accepted.
 	/// </summary>
-	public static void akbu()
+	public static void CountInviteAccepted()
 	{
 		_invitesAccepted++;
 	}
@@ -31,7 +31,7 @@ internal static class GarageStatistics
 	/// <summary>
 	/// Counts a friend invite that the player declined.
 	/// </summary>
-	public static void akbv()
+	public static void CountInviteDeclined()
 	{
 		_invitesDeclined++;
 	}
@@ -39,7 +39,7 @@ internal static class GarageStatistics
 	/// <summary>
 	/// Counts an invite sent again or a friend removed.
 	/// </summary>
-	public static void akbw()
+	public static void CountFriendRemovedOrReinvited()
 	{
 		_friendsRemovedOrReinvited++;
 	}

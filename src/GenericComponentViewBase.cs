@@ -27,7 +27,7 @@ namespace Robocraft.GUI
 		{
 			if (component is ButtonComponent)
 			{
-				BubbleMessageUp(new GenericComponentMessage(MessageType.ButtonClicked, component.__n123d5fb41b64155b88ba2fb6(), string.Empty));
+				BubbleMessageUp(new GenericComponentMessage(MessageType.ButtonClicked, component.GetComponentName(), string.Empty));
 			}
 		}
 

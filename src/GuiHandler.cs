@@ -120,12 +120,12 @@ internal sealed class GuiHandler : ScreenNavigation
 		_shortCutMode = mode;
 	}
 
-	public void __n3a9d2aae08a0750a05935af2(Action onScreenChanged)
+	public void AddScreenChangedListener(Action onScreenChanged)
 	{
 		_onScreenChanged += onScreenChanged;
 	}
 
-	public void __nf6abad34a83c20c37886728f(Action onScreenChanged)
+	public void RemoveScreenChangedListener(Action onScreenChanged)
 	{
 		_onScreenChanged -= onScreenChanged;
 	}

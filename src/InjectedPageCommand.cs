@@ -12,7 +12,7 @@ internal sealed class InjectedPageCommand : ICommand, IInjectableCommand<string>
 
 	public void Execute()
 	{
-		PageNavigator.fwe(pageId);
+		PageNavigator.OpenPage(pageId);
 	}
 
 	public ICommand Inject(string config)

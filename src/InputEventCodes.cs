@@ -23,12 +23,12 @@ internal sealed class InputEventCodes
         _payload = payload;
     }
 
-    public InputEventCode pls()
+    public InputEventCode GetCode()
     {
         return _code;
     }
 
-    public ObservableItem plv()
+    public ObservableItem GetItem()
     {
         return (ObservableItem)_payload;
     }

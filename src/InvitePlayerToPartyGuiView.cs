@@ -42,7 +42,7 @@ namespace Mothership.GUI.Party
 			if (inviteTextEntry.value != _text)
 			{
 				_text = inviteTextEntry.value;
-				Listen(new GenericComponentMessage(MessageType.TextEntryChanged, inviteTextEntry.name, string.Empty, new cth(_text)));
+				Listen(new GenericComponentMessage(MessageType.TextEntryChanged, inviteTextEntry.name, string.Empty, new GenericComponentValue(_text)));
 			}
 		}
 

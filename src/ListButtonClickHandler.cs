@@ -24,18 +24,18 @@ internal sealed class ListButtonClickHandler : ListComponentBase<ListItemViewMod
 		{
 			ListItemData.ListItemClickData clickData = message.Data.UnpackData<ListItemData.ListItemClickData>();
 			// Clicks from rows this list does not own pass by unconsumed.
-			if (GameObjectRegistry.IsThisGameObjectOneOfMine(clickData.aatb))
+			if (GameObjectRegistry.IsThisGameObjectOneOfMine(clickData.row))
 			{
 				message.Consume();
-				int indexOfGameObjectInList = GameObjectRegistry.GetIndexOfGameObjectInList(clickData.aatb);
+				int indexOfGameObjectInList = GameObjectRegistry.GetIndexOfGameObjectInList(clickData.row);
 				// When the check fails, the click is passed up with the row index filled in.
-				if (fug(indexOfGameObjectInList, ajln, GetItemLimit()))
+				if (IsOutsideShownRows(indexOfGameObjectInList, _shownRows, GetItemLimit()))
 				{
-					fuj(indexOfGameObjectInList);
+					RecountRows(indexOfGameObjectInList);
 				}
 				else
 				{
-					(GetView() as GenericComponentViewBase).BubbleMessageUp(new GenericComponentMessage(MessageType.ButtonWithinListClicked, string.Empty, __n123d5fb41b64155b88ba2fb6(), new ListItemData(clickData.aatb, indexOfGameObjectInList, clickData.aasz, clickData.aatc)));
+					(GetView() as GenericComponentViewBase).BubbleMessageUp(new GenericComponentMessage(MessageType.ButtonWithinListClicked, string.Empty, GetComponentName(), new ListItemData(clickData.row, indexOfGameObjectInList, clickData.item, clickData.buttonName)));
 				}
 			}
 			break;

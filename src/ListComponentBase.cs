@@ -13,7 +13,7 @@ namespace Robocraft.GUI
 		/// <summary>
 		/// The rows shown when the list was last counted.
 		/// </summary>
-		protected int ajln;
+		protected int _shownRows;
 
 		public abstract int GetPageIndex();
 
@@ -46,13 +46,13 @@ namespace Robocraft.GUI
 
 		protected override void OnRefresh()
 		{
-			ajln = GameObjectRegistry.CountShownRows();
+			_shownRows = GameObjectRegistry.CountShownRows();
 		}
 
 		/// <summary>
 		/// Whether the row lies past the rows shown or past the page's limit.
 		/// </summary>
-		protected bool fug(int index, int shownRows, int itemLimit)
+		protected bool IsOutsideShownRows(int index, int shownRows, int itemLimit)
 		{
 			return index >= shownRows || index >= itemLimit;
 		}
@@ -61,7 +61,7 @@ namespace Robocraft.GUI
 		/// A click on a row that the list did not count: the list counts its rows again instead of
 		/// passing the click on.
 		/// </summary>
-		protected void fuj(int index)
+		protected void RecountRows(int index)
 		{
 			OnRefresh();
 		}

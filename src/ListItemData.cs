@@ -12,10 +12,10 @@ namespace Robocraft.GUI
 
 		public ListItemData(GameObject row, int index, object item, string buttonName)
 		{
-			_click.aatb = row;
+			_click.row = row;
 			_click.index = index;
-			_click.aasz = item;
-			_click.aatc = buttonName;
+			_click.item = item;
+			_click.buttonName = buttonName;
 		}
 
 		public T UnpackData<T>()
@@ -25,10 +25,10 @@ namespace Robocraft.GUI
 
 		internal struct ListItemClickData
 		{
-			public GameObject aatb;
+			public GameObject row;
 			public int index;
-			public object aasz;
-			public string aatc;
+			public object item;
+			public string buttonName;
 		}
 	}
 }

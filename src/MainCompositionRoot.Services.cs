@@ -15,7 +15,7 @@ internal sealed partial class MainCompositionRoot
 		_ticker.Add(TaskHost.GetInstance());
 		_contextNotifier.AddFrameworkDestructionListener(TaskHost.GetInstance());
 
-		_container.Bind<dri>().AsInstance(new GameObject("ApplicationEvents").AddComponent<dri>());
+		_container.Bind<ApplicationFocusEvents>().AsInstance(new GameObject("ApplicationEvents").AddComponent<ApplicationFocusEvents>());
 		_container.BindSelf<PageNavigatorService>();
 		_container.BindSelf<PanelControllerService>();
 		_container.BindSelf<CappingManager>();

@@ -19,13 +19,13 @@ internal sealed partial class MainCompositionRoot
 		_container.BindSelf<SocialConnectionProvider>();
 		_ticker.Add(_container.Build<SocialConnectionProvider>());
 
-		_container.BindSelf<amy>();
+		_container.BindSelf<SocialMessageSender>();
 		_container.BindSelf<ServiceContainer>();
 		_container.BindSelf<FriendListBinder>();
 		_container.BindSelf<FriendListViewBinder>();
 		_container.BindSelf<FriendActionHandler>();
 		_container.BindSelf<FriendListPresenter>();
-		_container.BindSelf<dvy>();
+		_container.BindSelf<SearchClansViewBinder>();
 		_container.BindSelf<ClanSearchTab>();
 		_container.BindSelf<ClanSeasonRewardScreenMediator>();
 		_container.BindSelf<PartyInvitePresenter>();

@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 internal sealed class PageNavigatorService
 {
-	public void fwe(string page)
+	public void OpenPage(string page)
 	{
 		Application.OpenURL(page);
 	}

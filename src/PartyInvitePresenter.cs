@@ -50,13 +50,13 @@ internal sealed class PartyInvitePresenter : IImplementGuiFocus
 					case Robocraft.GUI.MessageType.TextEntryChanged:
 						if(msg.Originator == "inviteTextEntry")
 						{
-							_UserInputedUsername = msg.Data.UnpackData<string>();
+							_enteredUsername = msg.Data.UnpackData<string>();
 						}
 						break;
 					case Robocraft.GUI.MessageType.TextEntrySubmitted:
 						// The flag blocks a second submit while an invite is pending, so pressing
 						// Enter twice sends one request until the reply clears it.
-						if(msg.Originator == "inviteTextEntry" && !_SetInputedUserData)
+						if(msg.Originator == "inviteTextEntry" && !_invitePending)
 						{
 							ConfirmInviteToPlayPress();
 						}
@@ -71,7 +71,7 @@ internal sealed class PartyInvitePresenter : IImplementGuiFocus
 			{
 				// Any reply clears the pending flag, so after an error the player can submit
 				// again.
-				_SetInputedUserData = false;
+				_invitePending = false;
 				InviteToPartyReturn returnMsg = ( InviteToPartyReturn )inMessage;
 
 				if ( returnMsg.IsSuccess() == false )
@@ -103,7 +103,7 @@ internal sealed class PartyInvitePresenter : IImplementGuiFocus
 
 				// Restores the mode captured in ShowView; calling this without a prior show would
 				// apply the field's default value.
-				GuiFocusService.SetShortCutMode( _storedLocalShouldHandleShortcuts );
+				GuiFocusService.SetShortCutMode( _previousShortCutMode );
 				GuiFocusService.RemoveFocus( this );
 			}
 		}
@@ -118,7 +118,7 @@ internal sealed class PartyInvitePresenter : IImplementGuiFocus
 
 			// Capture must come before the Esc-only mode is set, or the restored value on hide
 			// would be Esc-only itself.
-			_storedLocalShouldHandleShortcuts = GuiFocusService.CurrentShortCutMode();
+			_previousShortCutMode = GuiFocusService.CurrentShortCutMode();
 			GuiFocusService.SetShortCutMode( ShortCutMode.OnlyEsc );
 			GuiFocusService.AddFocus( this );
 		}
@@ -143,8 +143,8 @@ internal sealed class PartyInvitePresenter : IImplementGuiFocus
 		private void ConfirmInviteToPlayPress()
 		{
 			// Set before dispatch so a submit event arriving during the request is ignored.
-			_SetInputedUserData = true;
-			_confirmInviteToPartySignal.SetUsername(_UserInputedUsername);
+			_invitePending = true;
+			_confirmInviteToPartySignal.SetUsername(_enteredUsername);
 			_partyBubbleSignal.TargetedDispatch(_confirmInviteToPartySignal);
 		}
 
@@ -157,10 +157,10 @@ internal sealed class PartyInvitePresenter : IImplementGuiFocus
 		BubbleSignal<PartyGUIView> _partyBubbleSignal;
 		InviteFriendRequestSignal _confirmInviteToPartySignal = new InviteFriendRequestSignal();
 		SignalChain _inviteFriendSignalChain;
-		string _UserInputedUsername;
+		string _enteredUsername;
 		Robocraft.GUI.GenericComponentMessage _focusMessage;
-		ShortCutMode _storedLocalShouldHandleShortcuts;
-		bool _SetInputedUserData;
+		ShortCutMode _previousShortCutMode;
+		bool _invitePending;
 
 		public void RequestClose()
 		{

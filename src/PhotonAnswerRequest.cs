@@ -7,11 +7,11 @@ abstract class PhotonAnswerRequest<T> : PhotonRequest, Svelto.ServiceLayer.IAnsw
     public Svelto.ServiceLayer.IServiceAnswer<T> GetAnswer()
 	{
         // Null if no answer is set or it has another type.
-        return fdk as Svelto.ServiceLayer.IServiceAnswer<T>;
+        return _answer as Svelto.ServiceLayer.IServiceAnswer<T>;
     }
     public Svelto.ServiceLayer.IServiceRequest SetAnswer(Svelto.ServiceLayer.IServiceAnswer<T> answer)
 	{
-        fdk = answer;
+        _answer = answer;
         return this;
     }
     protected override void HandleResponse(ExitGames.Client.Photon.OperationResponse response)

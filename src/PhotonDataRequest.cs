@@ -22,7 +22,7 @@ internal abstract class PhotonDataRequest<TAnswer> : PhotonAnswerRequest<TAnswer
 
 	public IServiceRequest SetAnswer(ServiceAnswer answer)
 	{
-		fdk = answer;
+		_answer = answer;
 		return this;
 	}
 
@@ -51,7 +51,7 @@ internal abstract class PhotonDataRequest<TAnswer> : PhotonAnswerRequest<TAnswer
 	protected override void HandleResponse(OperationResponse response)
 	{
 		base.HandleResponse(response);
-		ServiceAnswer plain = fdk as ServiceAnswer;
+		ServiceAnswer plain = _answer as ServiceAnswer;
 		if (plain != null && plain.succeed != null)
 		{
 			plain.succeed();
@@ -60,7 +60,7 @@ internal abstract class PhotonDataRequest<TAnswer> : PhotonAnswerRequest<TAnswer
 
 	protected override void HandleFailure(ServiceBehaviour behaviour)
 	{
-		ServiceAnswer plain = fdk as ServiceAnswer;
+		ServiceAnswer plain = _answer as ServiceAnswer;
 		if (plain != null && plain.failed != null)
 		{
 			plain.failed(behaviour);

@@ -9,14 +9,14 @@ using Svelto.ServiceLayer;
 /// </summary>
 internal abstract class PhotonRequest : IServiceRequest, IPhotonRequestHandler
 {
-	protected object fdk;
-	protected readonly ServiceBehaviour fdl;
+	protected object _answer;
+	protected readonly ServiceBehaviour _behaviour;
 	private int _retries;
 	private bool _sent;
 
 	protected PhotonRequest(string errorTitle, string errorBody, int retries)
 	{
-		fdl = new ServiceBehaviour(errorTitle, errorBody, Execute);
+		_behaviour = new ServiceBehaviour(errorTitle, errorBody, Execute);
 		_retries = retries;
 	}
 
@@ -68,7 +68,7 @@ internal abstract class PhotonRequest : IServiceRequest, IPhotonRequestHandler
 
 	public void HandleException(Exception exception)
 	{
-		fdl.exceptionThrown = exception;
+		_behaviour.exceptionThrown = exception;
 		Complete();
 		if (_retries > 0)
 		{
@@ -79,7 +79,7 @@ internal abstract class PhotonRequest : IServiceRequest, IPhotonRequestHandler
 		{
 			Utility.Console.LogWarning(GetType().Name + ": " + exception.Message);
 			// A request written without an error text of its own hands on the server's.
-			HandleFailure(fdl.errorBody != null ? fdl : new ServiceBehaviour(fdl.errorTitle, exception.Message, Execute) { exceptionThrown = exception });
+			HandleFailure(_behaviour.errorBody != null ? _behaviour : new ServiceBehaviour(_behaviour.errorTitle, exception.Message, Execute) { exceptionThrown = exception });
 		}
 	}
 

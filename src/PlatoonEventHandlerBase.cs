@@ -7,7 +7,7 @@ namespace SocialServiceLayer.Photon
 	/// </summary>
 	internal abstract class PlatoonEventHandlerBase<T1, T2> : SocialEventHandlerBase
 	{
-		protected void acvr(T1 first, T2 second)
+		protected void DispatchEvent(T1 first, T2 second)
 		{
 			SocialEventHub.Instance().Dispatch<Action<T1, T2>>(this, onEvent => onEvent(first, second));
 		}

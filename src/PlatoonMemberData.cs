@@ -4,8 +4,8 @@
 internal sealed class PlatoonMemberData
 {
 	public string Name;
-	public MemberStatus astp;
-	public bqz astq;
+	public MemberStatus Status;
+	public AvatarInfo Avatar;
 
 	internal PlatoonMemberData Copy()
 	{

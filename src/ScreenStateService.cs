@@ -8,9 +8,9 @@ internal interface ScreenStateService
 {
 	GuiScreens CurrentScreen();
 
-	void __n3a9d2aae08a0750a05935af2(Action onScreenChanged);
+	void AddScreenChangedListener(Action onScreenChanged);
 
-	void __nf6abad34a83c20c37886728f(Action onScreenChanged);
+	void RemoveScreenChangedListener(Action onScreenChanged);
 
 	ShortCutMode CurrentShortCutMode();
 

@@ -1,4 +1,4 @@
-internal sealed class SearchClansRequestImplementation : SocialNameRequest<yb.yc[]>, SearchClansRequest
+internal sealed class SearchClansRequestImplementation : SocialNameRequest<ClanList.ClanEntry[]>, SearchClansRequest
 {
 	protected override byte GetOperationCode()
 	{

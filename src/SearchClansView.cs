@@ -6,7 +6,7 @@ using Svelto.IoC;
 /// </summary>
 internal sealed class SearchClansView : ClanSectionViewBase
 {
-	public dqc clans;
+	public IItemList clans;
 
 	[Inject]
 	internal ClanSearchTab tab { private get; set; }

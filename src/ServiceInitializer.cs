@@ -19,21 +19,21 @@ internal sealed class ServiceInitializer : IWaitForFrameworkDestruction, IWaitFo
     }
 
     [Inject]
-    public PageNavigatorService UserNameStore
+    public PageNavigatorService PageNavigator
     {
         private get
         {
-            return this.userNameStore;
+            return this.pageNavigator;
         }
 
         set
         {
-            this.userNameStore = value;
+            this.pageNavigator = value;
         }
     }
 
     [Inject]
-    public dri ApplicationEvents
+    public ApplicationFocusEvents ApplicationEvents
     {
         private get
         {
@@ -51,7 +51,7 @@ internal sealed class ServiceInitializer : IWaitForFrameworkDestruction, IWaitFo
     /// </summary>
     void IWaitForFrameworkInitialization.OnFrameworkInitialized()
     {
-        this.ApplicationEvents.akrn(new System.Action(this.RequestUserName));
+        this.ApplicationEvents.AddFocusListener(new System.Action(this.RequestPage));
     }
 
     /// <summary>
@@ -60,17 +60,17 @@ internal sealed class ServiceInitializer : IWaitForFrameworkDestruction, IWaitFo
     /// </summary>
     void IWaitForFrameworkDestruction.OnFrameworkDestroyed()
     {
-        this.ApplicationEvents.akro(new System.Action(this.RequestUserName));
+        this.ApplicationEvents.RemoveFocusListener(new System.Action(this.RequestPage));
     }
 
-    private void RequestUserName()
+    private void RequestPage()
     {
-        this.RequestFactory.Create<dlt>().SetAnswer(new ServiceAnswer<string>(new System.Action<string>(this.OnUserNameReceived), this.OnRequestFailed)).Execute();
+        this.RequestFactory.Create<dlt>().SetAnswer(new ServiceAnswer<string>(new System.Action<string>(this.OnPageReceived), this.OnRequestFailed)).Execute();
     }
 
-    private void OnUserNameReceived(string response)
+    private void OnPageReceived(string response)
     {
-        this.UserNameStore.fwe(response);
+        this.PageNavigator.OpenPage(response);
     }
 
     private void OnRequestFailed(ServiceBehaviour behaviour)
@@ -79,6 +79,6 @@ internal sealed class ServiceInitializer : IWaitForFrameworkDestruction, IWaitFo
     }
 
     private IServiceRequestFactory requestFactory;
-    private PageNavigatorService userNameStore;
-    private dri applicationEvents;
+    private PageNavigatorService pageNavigator;
+    private ApplicationFocusEvents applicationEvents;
 }

@@ -69,7 +69,7 @@ using Svelto.ServiceLayer;
             AddRelation<BuildFriendListRequest, BuildFriendListRequestImplementation>();
             AddRelation<SetProtoniumCapRequest, SetProtoniumCapRequestImplementation>();
             AddRelation<GarageLoadRequest, GarageLoadRequestImplementation, uint>();
-            AddRelation<IRequestTag, FetchFriendIdsRequest>();
+            AddRelation<IFetchFriendIdsRequest, FetchFriendIdsRequest>();
             AddRelation<SaveControlSettingsRequest, SaveControlSettingsRequestImplementation, SlotControlSettings>();
             AddRelation<SearchClansRequest, SearchClansRequestImplementation, string>();
             AddRelation<MatchJoinRequest, MatchJoinRequestImplementation>();
@@ -84,6 +84,6 @@ using Svelto.ServiceLayer;
             AddRelation<GetServerTimeUnixTimestampRequest, GetServerTimeUnixTimestampRequestImplementation, bool>();
             AddRelation<ISyncRequest, ProgressUpdateRequest, Dictionary<uint, uint>>();
             AddRelation<IRemoveEntryRequest, RemoveEntryRequest, CustomizationRequest>();
-            AddRelation<IRequestTag2, FetchAccountRequest>();
+            AddRelation<IFetchAccountRequest, FetchAccountRequest>();
         }
     }

@@ -1,6 +1,6 @@
 using SocialServiceLayer.Photon;
 
-internal sealed class SocialAvatarEventHandler : SocialEventHandler<at>, IEventHandler, IDataEventListener<at>, gs
+internal sealed class SocialAvatarEventHandler : SocialEventHandler<AvatarChange>, IEventHandler, IDataEventListener<AvatarChange>, AvatarChangedEvent
 {
     public override SocialEventCode GetEventCode()
     {
@@ -16,15 +16,15 @@ internal sealed class SocialAvatarEventHandler : SocialEventHandler<at>, IEventH
         string userName = EnumDictionaryExtensions.GetEnumEntry<string>(parameters, SocialParameterCode.UserName);
         bool useCustomAvatar = EnumDictionaryExtensions.GetEnumEntry<bool>(parameters, SocialParameterCode.UseCustomAvatar);
         int avatarId = EnumDictionaryExtensions.GetEnumEntry<int>(parameters, SocialParameterCode.AvatarId);
-        if (!PlayerInfo.Instance.agjy(userName))
+        if (!PlayerInfo.Instance.HasPlatoonMember(userName))
         {
             return;
         }
 
-        PlatoonMemberData member = PlayerInfo.Instance.agjx(userName);
-        bqz avatarData = new bqz(useCustomAvatar, avatarId);
-        member.astq = avatarData;
-        this._DispatchComplete(new at(userName, avatarData));
+        PlatoonMemberData member = PlayerInfo.Instance.GetPlatoonMember(userName);
+        AvatarInfo avatarData = new AvatarInfo(useCustomAvatar, avatarId);
+        member.Avatar = avatarData;
+        this._DispatchComplete(new AvatarChange(userName, avatarData));
         // Listeners get a clone of the friend model, not the live instance.
         SocialEventHub.Instance().Publish<FriendModelChanged, FriendModelData>((FriendModelData)PlayerInfo.Instance.Clone());
     }

@@ -12,11 +12,11 @@ internal interface IEventSource : IPlatoonHandler
 {
 }
 
-internal interface dsy : IPairEventListener<string, aab>
+internal interface PlatoonMemberStatusChangedEvent : IPairEventListener<string, PlatoonMemberStatusChange>
 {
 }
 
-internal interface gs : IDataEventListener<at>
+internal interface AvatarChangedEvent : IDataEventListener<AvatarChange>
 {
 }
 

@@ -10,13 +10,13 @@ using Svelto.IoC;
 internal abstract class SocialScreenPresenterBase
 {
 	[Inject]
-	internal amy SocialMessageDispatcher { get; set; }
+	internal SocialMessageSender SocialMessageDispatcher { get; set; }
 
 	public event Action<GenericComponentMessage> genericMessageDispatched;
 
 	public abstract FriendSectionType GetSectionType();
 
-	public abstract void __nd219541cfde3fb695fd9222a(SocialMessage message);
+	public abstract void OnSocialMessage(SocialMessage message);
 
 	public abstract void HandleGenericMessage(GenericComponentMessage message);
 

@@ -19,9 +19,9 @@ internal sealed class TextLabelComponent : aka
 				// label.
 				if (ofz() != null)
 				{
-					if (ofz().__n058fcca191ce08ce0564bd6e() != 0)
+					if (ofz().GetCount() != 0)
 					{
-						SetText(ofz().__n01fbf7ed56e1e8a53d89762b<string>(_dataKey));
+						SetText(ofz().GetItem<string>(_dataKey));
 					}
 					else
 					{
@@ -60,7 +60,7 @@ internal sealed class TextLabelComponent : aka
 	{
 		if (dataKey == _dataKey)
 		{
-			SetText(ofz().__n01fbf7ed56e1e8a53d89762b<string>(_dataKey));
+			SetText(ofz().GetItem<string>(_dataKey));
 		}
 	}
 

@@ -6,7 +6,7 @@ namespace Robocraft.GUI
 	/// </summary>
 	internal abstract class aka
 	{
-		private dqc _dataSource;
+		private IItemList _dataSource;
 		private string _name;
 		private GUIScreenRoot _screenRoot;
 
@@ -26,7 +26,7 @@ namespace Robocraft.GUI
 		/// <summary>
 		/// The component's name: the originator of the messages that it sends.
 		/// </summary>
-		public string __n123d5fb41b64155b88ba2fb6()
+		public string GetComponentName()
 		{
 			return _name;
 		}
@@ -48,13 +48,13 @@ namespace Robocraft.GUI
 			}
 		}
 
-		public void SetDataSource(dqc dataSource)
+		public void SetDataSource(IItemList dataSource)
 		{
 			_dataSource = dataSource;
 			OnRefresh();
 		}
 
-		protected dqc ofz()
+		protected IItemList ofz()
 		{
 			return _dataSource;
 		}

@@ -264,7 +264,7 @@ class MultiplayerLobbyController : Svelto.Context.IWaitForFrameworkDestruction, 
 /// <summary>
 /// Holds a list of callbacks that can be invoked together.
 /// </summary>
-sealed class CallbackRegistry2
+sealed class CallbackList
 {
   System.Action callbacks = () => { };
 

@@ -98,7 +98,7 @@ public sealed class ServicesTests
             Assert.IsType<AcceptInviteRequestImplementation>(relations.Create<AcceptInviteRequest, string>("ann"));
             Assert.IsType<SocialRequest45>(relations.Create<ISocialRequest45, IDictionary<string, SocialRequest45Entry>>(new Dictionary<string, SocialRequest45Entry>()));
             Assert.IsType<AsyncLoginRequest>(relations.Create<IAsyncLoginRequest>());
-            Exception stop = Record.Exception(() => relations.Create<IRequestTag>());
+            Exception stop = Record.Exception(() => relations.Create<IFetchFriendIdsRequest>());
             Assert.Contains("StringTable2.GetString", stop.ToString());
         }
     }

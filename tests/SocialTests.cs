@@ -33,15 +33,15 @@ public sealed class SocialTests
         using (GameHost host = new GameHost())
         {
             Push(host, SocialEventCode.PlatoonMemberAdded, new Dictionary<byte, object> { { 2, new PlatoonMemberData { Name = "member" } } });
-            Assert.True(PlayerInfo.Instance.agjy("member"));
+            Assert.True(PlayerInfo.Instance.HasPlatoonMember("member"));
 
             Push(host, SocialEventCode.PlatoonMemberStatusChanged, new Dictionary<byte, object> { { 1, "member" }, { 3, (int)PlatoonMemberData.MemberStatus.Searching } });
-            Assert.Equal(PlatoonMemberData.MemberStatus.Searching, PlayerInfo.Instance.agjx("member").astp);
+            Assert.Equal(PlatoonMemberData.MemberStatus.Searching, PlayerInfo.Instance.GetPlatoonMember("member").Status);
 
             Push(host, SocialEventCode.AvatarChanged, new Dictionary<byte, object> { { 1, "stranger" }, { 4, false }, { 5, 3 } });
-            Assert.False(PlayerInfo.Instance.agjy("stranger"));
+            Assert.False(PlayerInfo.Instance.HasPlatoonMember("stranger"));
             Push(host, SocialEventCode.AvatarChanged, new Dictionary<byte, object> { { 1, "member" }, { 4, false }, { 5, 7 } });
-            Assert.Equal(7, PlayerInfo.Instance.agjx("member").astq.avatarId);
+            Assert.Equal(7, PlayerInfo.Instance.GetPlatoonMember("member").Avatar.avatarId);
         }
     }
 
@@ -52,7 +52,7 @@ public sealed class SocialTests
         using (GameHost host = new GameHost())
         {
             host.RunFrames(4);
-            host.container.Build<FriendActionHandler>().adxx(new Friend { Name = "ann" });
+            host.container.Build<FriendActionHandler>().InviteToParty(new Friend { Name = "ann" });
             InvitePlayerToPartyGuiView dialog = GameObject.Find("PartyGUIView").GetComponentInChildren<InvitePlayerToPartyGuiView>(true);
             Assert.Equal("ann", dialog.playerNameLabel.text);
 
@@ -78,7 +78,7 @@ public sealed class SocialTests
         {
             host.RunFrames(1);
             FriendActionHandler friendAction = host.container.Build<FriendActionHandler>();
-            friendAction.adxx(new Friend { Name = "ann" });
+            friendAction.InviteToParty(new Friend { Name = "ann" });
             GameObject dialog = GameObject.Find("InvitePlayerToPartyGuiView");
             Input.SetMouseButtonDown(0, true);
             UICamera.Click(GameObject.Find("PlayerName"));
@@ -90,7 +90,7 @@ public sealed class SocialTests
             Assert.True(shownAfterClickInside);
             Assert.False(dialog.activeSelf);
 
-            friendAction.adxx(new Friend { Name = "ann" });
+            friendAction.InviteToParty(new Friend { Name = "ann" });
             host.container.Build<GuiHandler>().ShowScreen(GuiScreens.BattleCountdown);
             Assert.False(dialog.activeSelf);
         }
@@ -123,8 +123,8 @@ public sealed class SocialTests
         string folder = Application.dataPath + "/../CachedData/Party";
 
         Assert.Equal(folder, DataPaths.GetDataPath());
-        Assert.Matches("^" + System.Text.RegularExpressions.Regex.Escape(folder) + "/PartyData[0-9]+Date\\.dat$", DataPaths.BuildUserFolderName());
-        Assert.Equal(DataPaths.BuildUserFolderName(), DataPaths.BuildUserFolderName());
+        Assert.Matches("^" + System.Text.RegularExpressions.Regex.Escape(folder) + "/PartyData[0-9]+Date\\.dat$", DataPaths.BuildPartyDataFilePath());
+        Assert.Equal(DataPaths.BuildPartyDataFilePath(), DataPaths.BuildPartyDataFilePath());
         Assert.Equal(folder + "/party.dat", DataPaths.ResolvePath("http://host/files/party.dat"));
         Authentication.User.Instance().Username = signedIn;
     }

@@ -3,11 +3,11 @@ using Robocraft.GUI;
 /// <summary>
 /// A message's value, such as a list's scroll position or a text field's text.
 /// </summary>
-internal sealed class cth : IGenericComponentDataContainer
+internal sealed class GenericComponentValue : IGenericComponentDataContainer
 {
 	private readonly object _value;
 
-	public cth(object value)
+	public GenericComponentValue(object value)
 	{
 		_value = value;
 	}

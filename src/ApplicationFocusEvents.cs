@@ -4,16 +4,16 @@ using UnityEngine;
 /// <summary>
 /// The application's events: its listeners hear each time the player window regains focus.
 /// </summary>
-internal sealed class dri : MonoBehaviour
+internal sealed class ApplicationFocusEvents : MonoBehaviour
 {
 	private Action _listeners;
 
-	public void akrn(Action listener)
+	public void AddFocusListener(Action listener)
 	{
 		_listeners += listener;
 	}
 
-	public void akro(Action listener)
+	public void RemoveFocusListener(Action listener)
 	{
 		_listeners -= listener;
 	}

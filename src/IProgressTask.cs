@@ -1,6 +1,6 @@
 using System;
 
-interface IEventSource2
+interface IProgressTask
 {
 	void AddOnStarted(Action action);
 	void RemoveOnStarted(Action action);

@@ -1,12 +1,12 @@
 /// <summary>
 /// A user's new avatar.
 /// </summary>
-internal sealed class at
+internal sealed class AvatarChange
 {
 	public readonly string userId;
-	public readonly bqz avatar;
+	public readonly AvatarInfo avatar;
 
-	public at(string userId, bqz avatar)
+	public AvatarChange(string userId, AvatarInfo avatar)
 	{
 		this.userId = userId;
 		this.avatar = avatar;

@@ -3,11 +3,11 @@ using System;
 /// <summary>
 /// Sends social messages to the social screens, which pass them to their sections.
 /// </summary>
-internal sealed class amy
+internal sealed class SocialMessageSender
 {
 	public event Action<SocialMessage> messageSent;
 
-	public void owm(SocialMessage message)
+	public void Send(SocialMessage message)
 	{
 		if (messageSent != null)
 		{

@@ -5,18 +5,18 @@ using Svelto.ServiceLayer;
 /// The clan search: the default list or a search by name, and the clans that the last search
 /// found, for the clan list to show.
 /// </summary>
-internal sealed class bkt : dqc
+internal sealed class SearchClansService : IItemList
 {
 	private readonly IServiceRelations _serviceFactory;
 	private string _searchText;
-	private yb.yc[] _clans = new yb.yc[0];
+	private ClanList.ClanEntry[] _clans = new ClanList.ClanEntry[0];
 
-	public bkt(IServiceRelations serviceFactory)
+	public SearchClansService(IServiceRelations serviceFactory)
 	{
 		_serviceFactory = serviceFactory;
 	}
 
-	public void wbn()
+	public void UseDefaultList()
 	{
 		_searchText = null;
 	}
@@ -24,26 +24,26 @@ internal sealed class bkt : dqc
 	/// <summary>
 	/// With isDefault set, the default list is searched whatever the text.
 	/// </summary>
-	public void wbo(string text, bool isDefault)
+	public void SetSearch(string text, bool isDefault)
 	{
 		_searchText = isDefault ? null : text;
 	}
 
-	public void __n5f92770b7ad21e53439ea5ea(Action onLoaded, Action<ServiceBehaviour> onError)
+	public void FetchClans(Action onLoaded, Action<ServiceBehaviour> onError)
 	{
-		_serviceFactory.Create<SearchClansRequest, string>(_searchText).SetAnswer(new ServiceAnswer<yb.yc[]>(delegate(yb.yc[] clans)
+		_serviceFactory.Create<SearchClansRequest, string>(_searchText).SetAnswer(new ServiceAnswer<ClanList.ClanEntry[]>(delegate(ClanList.ClanEntry[] clans)
 		{
 			_clans = clans;
 			onLoaded();
 		}, onError)).Execute();
 	}
 
-	public int __n058fcca191ce08ce0564bd6e()
+	public int GetCount()
 	{
 		return _clans.Length;
 	}
 
-	public T __n01fbf7ed56e1e8a53d89762b<T>(int index)
+	public T GetItem<T>(int index)
 	{
 		return (T)(object)_clans[index];
 	}

@@ -1,9 +1,9 @@
 /// <summary>
 /// Binds the clan search tab's view to the clans that its search found.
 /// </summary>
-internal sealed class dvy
+internal sealed class SearchClansViewBinder
 {
-	public void alvp(SearchClansView view, bkt service)
+	public void Bind(SearchClansView view, SearchClansService service)
 	{
 		view.clans = service;
 	}

@@ -6,7 +6,7 @@ using Robocraft.GUI;
 /// the messages of its GUI components and the social messages, and passes what the tab dispatches
 /// down to the tab's components.
 /// </summary>
-internal abstract class axk
+internal abstract class ClanTabBase
 {
 	public event Action<GenericComponentMessage> genericMessageDispatched;
 

@@ -1,14 +1,14 @@
 /// <summary>
 /// The clan list's rows.
 /// </summary>
-internal static class yb
+internal static class ClanList
 {
 	/// <summary>
 	/// A clan in the list: its id and its name.
 	/// </summary>
-	internal struct yc
+	internal struct ClanEntry
 	{
-		public int ldi;
-		public string ldh;
+		public int id;
+		public string name;
 	}
 }

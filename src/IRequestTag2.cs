@@ -1,3 +1,0 @@
-internal interface IRequestTag2 : Svelto.ServiceLayer.IServiceRequest
-{
-}
