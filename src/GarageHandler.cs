@@ -14,9 +14,9 @@ internal sealed class GarageHandler
 	/// Injection has to come before Register, because Navigation is only set once the injection has
 	/// run.
 	/// </summary>
-	public GarageHandler(IContainer a)
+	public GarageHandler(IContainer container)
 	{
-		a.Inject<GarageHandler>(this);
+		container.Inject<GarageHandler>(this);
 		this.Navigation.Register(this);
 	}
 	[Inject]
@@ -83,25 +83,25 @@ internal sealed class GarageHandler
 	/// Selecting the current slot again does nothing. Otherwise the slot is set first, so the
 	/// refreshes and the change event read the new slot.
 	/// </summary>
-	public void ChangeGarage(uint a)
+	public void ChangeGarage(uint garageSlot)
 	{
-		if (a == this.Inventory.GetCurrentGarageSlot())
+		if (garageSlot == this.Inventory.GetCurrentGarageSlot())
 		{
 			return;
 		}
-		this.Inventory.SetCurrentGarageSlot(a);
+		this.Inventory.SetCurrentGarageSlot(garageSlot);
 		this.Inventory.RefreshMachine();
 		this.Inventory.RefreshCubes();
 		this.Inventory.RaiseGarageChanged();
 		GarageStatistics.Reset();
 	}
-	public void RequestGarageLoad(uint a)
+	public void RequestGarageLoad(uint garageSlot)
 	{
-		GarageLoadRequest garageLoadRequest = this.RequestFactory.Create<GarageLoadRequest, uint>(a);
-		garageLoadRequest.SetAnswer(new ServiceAnswer<GarageLoadAnswer>(delegate(GarageLoadAnswer c)
+		GarageLoadRequest garageLoadRequest = this.RequestFactory.Create<GarageLoadRequest, uint>(garageSlot);
+		garageLoadRequest.SetAnswer(new ServiceAnswer<GarageLoadAnswer>(delegate(GarageLoadAnswer answer)
 		{
-			this.Inventory.slotLimit = c.slotLimit;
-			this.Inventory.SetLoadout(a, c.loadout);
+			this.Inventory.slotLimit = answer.slotLimit;
+			this.Inventory.SetLoadout(garageSlot, answer.loadout);
 			this.Inventory.RefreshMachine();
 		}));
 		garageLoadRequest.Execute();
@@ -110,20 +110,20 @@ internal sealed class GarageHandler
 	/// Invalid names are silently ignored. The loading dialog key shown here has to match the one
 	/// used to hide it in both callbacks.
 	/// </summary>
-	public void RequestRename(string a)
+	public void RequestRename(string name)
 	{
-		if (this.Inventory.IsValidName(a))
+		if (this.Inventory.IsValidName(name))
 		{
 			this.Dialogs.ShowLoading(StringTable2.GetString(302703165), false);
-			GarageRenameRequest renameRequest = this.RequestFactory.Create<GarageRenameRequest, VersionedName>(new VersionedName(this.Inventory.GetCurrentGarageSlot(), a));
-			renameRequest.SetAnswer(new ServiceAnswer<string>(delegate(string c)
+			GarageRenameRequest renameRequest = this.RequestFactory.Create<GarageRenameRequest, VersionedName>(new VersionedName(this.Inventory.GetCurrentGarageSlot(), name));
+			renameRequest.SetAnswer(new ServiceAnswer<string>(delegate(string answer)
 			{
 				this.Dialogs.HideLoading(StringTable2.GetString(302703165));
-			}, delegate(ServiceBehaviour g)
+			}, delegate(ServiceBehaviour behaviour)
 			{
 				// On failure, the error handler receives ShowRenamingDialog, and the loading
 				// dialog is hidden afterwards.
-				CallbackRegistry.ShowError(g, new Action(this.ShowRenamingDialog));
+				CallbackRegistry.ShowError(behaviour, new Action(this.ShowRenamingDialog));
 				this.Dialogs.HideLoading(StringTable2.GetString(302703165));
 			}));
 			renameRequest.Execute();
