@@ -8,8 +8,8 @@ internal sealed class CubePlacementChecker : CubePlacementValidator
 	[Svelto.IoC.Inject]
 	internal PlacementRules PlacementRules { private get; set; }
 	
-	public override bool CanPlace(Vector3 pos, Quaternion rot, CubeTypeID ctid)
+	public override bool CanPlace(Vector3 position, Quaternion rotation, CubeTypeID cubeType)
 	{
-		return base.CanPlace(pos, rot, ctid);
+		return base.CanPlace(position, rotation, cubeType);
 	}
 }

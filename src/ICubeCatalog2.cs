@@ -4,7 +4,7 @@ interface ICubeCatalog2
 {
     CubeDefinition GetCubeDefinition(CubeTypeID cubeTypeID);
     long GetCubeCostA(CubeTypeID cubeTypeID);
-    long GetCubeCostB(CubeTypeID cubeID);
+    long GetCubeCostB(CubeTypeID cubeTypeID);
     Loot.CubeRarity GetCubeRarity(CubeTypeID cubeTypeID);
 
     int GetCubeLimit(CubeTypeID cubeTypeID);

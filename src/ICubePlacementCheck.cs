@@ -5,5 +5,5 @@ interface ICubePlacementCheck
     /// <summary>
     /// Checks one cube type at a given position and rotation.
     /// </summary>
-    bool CanPlace(Vector3 pos, Quaternion rot, CubeTypeID cubeTypeID);
+    bool CanPlace(Vector3 position, Quaternion rotation, CubeTypeID cubeTypeID);
 }

@@ -3,11 +3,11 @@ internal interface IDurabilityData
 
 	float GetDurability();
 
-	void SetDurability(float p0);
+	void SetDurability(float durability);
 
 	float[] GetDurabilityLevels();
 
-	void SetDurabilityLevels(float[] p0);
+	void SetDurabilityLevels(float[] levels);
 
 	/// <summary>
 	/// The dispatcher's sender type is this interface, with an ItemDescriptor payload.

@@ -9,7 +9,7 @@ internal interface IMothershipPropView
 	
 	bool IsVisible() ;
 	
-	void SetVisible(bool p0);
+	void SetVisible(bool visible);
 
-	void SetActivator(Mothership.MothershipPropActivator p0);
+	void SetActivator(Mothership.MothershipPropActivator activator);
 }

@@ -4,9 +4,9 @@ internal interface IMothershipView
 	/// <summary>
 	/// Listeners take three Vector3 values, and add and remove accept the same delegate type.
 	/// </summary>
-	void AddPositionListener(System.Action<UnityEngine.Vector3, UnityEngine.Vector3, UnityEngine.Vector3> p0) ;
+	void AddPositionListener(System.Action<UnityEngine.Vector3, UnityEngine.Vector3, UnityEngine.Vector3> listener) ;
 
-	void RemovePositionListener(System.Action<UnityEngine.Vector3, UnityEngine.Vector3, UnityEngine.Vector3> p0) ;
+	void RemovePositionListener(System.Action<UnityEngine.Vector3, UnityEngine.Vector3, UnityEngine.Vector3> listener) ;
 
 	bool IsActive() ;
 
@@ -14,8 +14,8 @@ internal interface IMothershipView
 
 	bool IsVisible() ;
 
-	void SetVisible(bool p0);
+	void SetVisible(bool visible);
 
-	void SetActivator(Mothership.MothershipPropActivator p0);
+	void SetActivator(Mothership.MothershipPropActivator activator);
 
 }

@@ -6,5 +6,5 @@ internal interface IPlayMakerRequestRegistrar
 	/// <summary>
 	/// The callback maps a request Type to a handler that takes an IPlayMakerDataRequest.
 	/// </summary>
-	void RegisterRequestHandler( Action<Type, Action<IPlayMakerDataRequest>>  request );
+	void RegisterRequestHandler( Action<Type, Action<IPlayMakerDataRequest>>  addHandler );
 }
