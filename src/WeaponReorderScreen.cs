@@ -141,8 +141,7 @@ sealed class WeaponReorderScreen : Svelto.ES.Legacy.IComponent, ITickable, IMain
         _changeWeapon = false;
 
         _oldWeaponIndex = oldWeaponIndex;
-        var weaponSprite = SlotLookup.GetWeaponSprite(_oldWeaponIndex);
-        _weaponCursor.ShowSpriteAndActivate(weaponSprite);
+        _weaponCursor.ShowSpriteAndActivate(SlotLookup.GetWeaponSprite(_oldWeaponIndex));
 
         ScreenNavigator.SetOverlayScreen(GuiScreens.ManageLoadoutScreen);
     }
@@ -216,9 +215,7 @@ sealed class WeaponReorderScreen : Svelto.ES.Legacy.IComponent, ITickable, IMain
         int category, size;
         CategoryUtil.ExtractCategoryAndSizeFromKey(itemDescriptorKey, out category, out size);
         string description = StringTableBase<StringTable>.Instance.GetString(string.Format("ConfigurableItemDescription{0}Description{1}", (ItemCategory)category, (ItemSize)size));
-        string strButton = StringTableBase<StringTable>.Instance.GetReplaceString("ActivateConfigurableItemStringID", "ActivateConfigurableItemModifierStringID", description);
-
-        _view.ShowConfirmDeleteDialog(strButton);
+        _view.ShowConfirmDeleteDialog(StringTableBase<StringTable>.Instance.GetReplaceString("ActivateConfigurableItemStringID", "ActivateConfigurableItemModifierStringID", description));
     }
 
     void WeaponSwitchActivated(WeaponReorderButton weaponSwitchButton)
@@ -240,13 +237,13 @@ sealed class WeaponReorderScreen : Svelto.ES.Legacy.IComponent, ITickable, IMain
         var weaponIndex = weaponCursorButton.newIndex;
         var buttonToMove = _reorderButtons[weaponIndex];
 
-        var currentWeaponInDeletedButton = buttonToMove.itemDescriptorKey;
-        var deletedWeaponIndex = weaponCursorButton.itemDescriptorKey;
+        var targetItemKey = buttonToMove.itemDescriptorKey;
+        var cursorItemKey = weaponCursorButton.itemDescriptorKey;
 
         // The two buttons swap their descriptor keys, so the weapon under the cursor and the one
         // in the target slot trade places.
-        UpdateButtonWeapon(buttonToMove, deletedWeaponIndex);
-        UpdateButtonWeapon(weaponCursorButton, currentWeaponInDeletedButton);
+        UpdateButtonWeapon(buttonToMove, cursorItemKey);
+        UpdateButtonWeapon(weaponCursorButton, targetItemKey);
 
         ShowReorderGrid(buttonToMove);
     }
@@ -273,10 +270,10 @@ sealed class WeaponReorderScreen : Svelto.ES.Legacy.IComponent, ITickable, IMain
         for (int itemIndex = 0; itemIndex < itemCount; itemIndex++)
         {
             var itemKey = loadoutItems.GetItemDescriptorKeyByIndex(itemIndex);
-            var weatherReorderButton = _reorderButtons[itemIndex];
-            weatherReorderButton.index = itemIndex;
-            weatherReorderButton.itemDescriptorKey = itemKey;
-            UpdateButtonWeapon(weatherReorderButton, itemKey);
+            var reorderButton = _reorderButtons[itemIndex];
+            reorderButton.index = itemIndex;
+            reorderButton.itemDescriptorKey = itemKey;
+            UpdateButtonWeapon(reorderButton, itemKey);
         }
     }
 
