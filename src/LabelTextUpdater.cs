@@ -29,10 +29,9 @@ internal sealed class LabelTextUpdater : IPromptAnimator
 		}
 		// Player id becomes slot index, then name key, then display text, each through its own
 		// service.
-		int slot = TargetLookup.GetTargetId(TargetType.Player, target);
-		int slotIndex = SlotService.GetPlayerId(TargetType.Player, slot);
+		int playerId = TargetLookup.GetTargetId(TargetType.Player, target);
+		int slotIndex = SlotService.GetPlayerId(TargetType.Player, playerId);
 		string nameKey = NameLookup.myb(slotIndex);
-		string text = TextResolver.ahed(nameKey);
-		label.text = text;
+		label.text = TextResolver.ahed(nameKey);
 	}
 }
