@@ -19,8 +19,7 @@ internal sealed class CubePlacementValidator2 : PlacementValidatorBase
 
         var cubePosition = ghostCube.finalGridPos.ToVector3();
 
-        bool checkValidPlacement = PlacementService.CheckValidPlacement(cubePosition, ghostCube.GetFinalCubeRotation(), cube);
-        if (checkValidPlacement)
+        if (PlacementService.CheckValidPlacement(cubePosition, ghostCube.GetFinalCubeRotation(), cube))
         {
             return true;
         }

@@ -127,9 +127,7 @@ sealed class EnterCodeScreenController : Svelto.ES.Legacy.IComponent, IMainMenuS
         // callback. A payload that isn't a JSON object arrives as null.
         codeScreen.Confirm(() =>
         {
-            var dictionary = RoboCraft.MiniJSON.Json.Deserialize(result.Payload()) as Dictionary<string, object>;
-            
-            CodeValidator.ValidateCodeMarketingCrateKeys(dictionary, () =>
+            CodeValidator.ValidateCodeMarketingCrateKeys(RoboCraft.MiniJSON.Json.Deserialize(result.Payload()) as Dictionary<string, object>, () =>
                                                                 {
                                                                     
                                                                 });

@@ -160,9 +160,7 @@ IWaitForFrameworkDestruction, Svelto.ES.Legacy.IComponent, IDependenciesInjected
 
     private void OnCheckTargetRobotDestroyedRequested(IPlayMakerDataRequest playMakerRequest)
     {
-        bool destroyed = _TargetRobotDestroyed;
-
-        playMakerRequest.AssignResults<CheckTargetRobotDestroyedRequestReturn>(new CheckTargetRobotDestroyedRequestReturn(destroyed));
+        playMakerRequest.AssignResults<CheckTargetRobotDestroyedRequestReturn>(new CheckTargetRobotDestroyedRequestReturn(_TargetRobotDestroyed));
         playMakerRequest.Execute();
     }
 

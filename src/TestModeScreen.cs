@@ -85,7 +85,6 @@ internal class TestModeScreen : IComponent, IMainMenuState, ps
     /// </summary>
     protected void StartTestMode()
     {
-        bng parameters = new bng(StringTable2.GetString(302707930), false, GameModeType.TestMode);
-        this.CommandBuilder.Build<avg>().Inject(parameters).Execute();
+        this.CommandBuilder.Build<avg>().Inject(new bng(StringTable2.GetString(302707930), false, GameModeType.TestMode)).Execute();
     }
 }

@@ -136,8 +136,7 @@ internal sealed class XsollaWebPopup : PopupViewBase
         {
             message = StringTable2.GetString(302680385);
         }
-        string message2 = message;
-        CallbackRegistry.ShowDialog(new ConfirmationDialog(StringTableBase<StringTable>.Instance.GetString(StringTable2.GetString(302680422)), StringTableBase<StringTable>.Instance.GetString(message2)), error, true);
+        CallbackRegistry.ShowDialog(new ConfirmationDialog(StringTableBase<StringTable>.Instance.GetString(StringTable2.GetString(302680422)), StringTableBase<StringTable>.Instance.GetString(message)), error, true);
     }
 
     private void ShowWaitingScreen()
