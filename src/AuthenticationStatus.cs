@@ -1,5 +1,5 @@
 /// <summary>
-/// How the player signed in: aakz() is true when it was through Steam.
+/// How the player signed in: IsViaSteam() is true when it was through Steam.
 /// </summary>
 internal sealed class AuthenticationStatus
 {
@@ -7,12 +7,12 @@ internal sealed class AuthenticationStatus
 
 	public bool viaSteam;
 
-	public static AuthenticationStatus aaky()
+	public static AuthenticationStatus GetStatus()
 	{
 		return _instance;
 	}
 
-	public bool aakz()
+	public bool IsViaSteam()
 	{
 		return viaSteam;
 	}

@@ -3,16 +3,16 @@ namespace Robocraft.GUI
 	/// <summary>
 	/// A button on its view.
 	/// </summary>
-	internal sealed class ButtonComponent : aka
+	internal sealed class ButtonComponent : GenericComponentBase
 	{
 		private GenericComponentViewBase _view;
 
-		public override bui GetView()
+		public override IGenericComponentView GetView()
 		{
 			return _view;
 		}
 
-		public override void SetView(bui view)
+		public override void SetView(IGenericComponentView view)
 		{
 			_view = view as GenericComponentViewBase;
 		}

@@ -32,7 +32,7 @@ internal sealed class CubeDestroyedAudioHandler : IWaitForFrameworkDestruction, 
 	}
 
 	[Inject]
-	public EventBus2 EventBus { private get; set; }
+	public DestructionEventBus EventBus { private get; set; }
 
 	[Inject]
 	public MachineLookupService TeamResolver { private get; set; }

@@ -5,11 +5,11 @@ namespace Robocraft.GUI
 	/// </summary>
 	internal sealed class GUIComponentController
 	{
-		public GUIComponentController(aka component)
+		public GUIComponentController(GenericComponentBase component)
 		{
 			GUIComponent = component;
 		}
 
-		public aka GUIComponent { get; private set; }
+		public GenericComponentBase GUIComponent { get; private set; }
 	}
 }

@@ -10,9 +10,9 @@ namespace Robocraft.GUI
 	/// </summary>
 	internal sealed class GUIScreenRoot : MonoBehaviour, IChainListener
 	{
-		private readonly List<aka> _components = new List<aka>();
+		private readonly List<GenericComponentBase> _components = new List<GenericComponentBase>();
 
-		public void Add(aka component)
+		public void Add(GenericComponentBase component)
 		{
 			_components.Add(component);
 		}
@@ -24,7 +24,7 @@ namespace Robocraft.GUI
 			{
 				return;
 			}
-			foreach (aka component in _components)
+			foreach (GenericComponentBase component in _components)
 			{
 				if (component.GetComponentName() == componentMessage.Target)
 				{

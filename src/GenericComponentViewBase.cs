@@ -7,9 +7,9 @@ namespace Robocraft.GUI
 	/// A GUI component's view: the messages that reach it go to its component, and it sends its
 	/// component's messages up to the views above it until one consumes them.
 	/// </summary>
-	internal class GenericComponentViewBase : MonoBehaviour, bui, IChainListener
+	internal class GenericComponentViewBase : MonoBehaviour, IGenericComponentView, IChainListener
 	{
-		internal aka component;
+		internal GenericComponentBase component;
 
 		public void Listen(object message)
 		{

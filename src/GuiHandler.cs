@@ -63,7 +63,7 @@ internal sealed class GuiHandler : ScreenNavigation
 		if (next != null)
 		{
 			_shortCutMode = next.GetShortCutMode();
-			Styles.SetStyle2(next.GetViewStyle());
+			Styles.SetStyle(next.GetViewStyle());
 		}
 		if (_onScreenChanged != null)
 		{

@@ -5,7 +5,7 @@ internal interface IMothershipPropView
 {
 	bool IsActive() ;
 	
-	cic GetPropState() ;
+	MothershipPropState GetPropState() ;
 	
 	bool IsVisible() ;
 	

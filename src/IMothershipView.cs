@@ -10,7 +10,7 @@ internal interface IMothershipView
 
 	bool IsActive() ;
 
-	cic GetPropState() ;
+	MothershipPropState GetPropState() ;
 
 	bool IsVisible() ;
 

@@ -9,7 +9,7 @@ internal sealed class LabelTextUpdater : IPromptAnimator
 	internal TargetLookup TargetLookup { private get; set; }
 
 	[Inject]
-	internal aew NameLookup { private get; set; }
+	internal PlayerNameKeys NameLookup { private get; set; }
 
 	[Inject]
 	internal MachineLookupService SlotService { private get; set; }
@@ -31,7 +31,7 @@ internal sealed class LabelTextUpdater : IPromptAnimator
 		// service.
 		int playerId = TargetLookup.GetTargetId(TargetType.Player, target);
 		int slotIndex = SlotService.GetPlayerId(TargetType.Player, playerId);
-		string nameKey = NameLookup.myb(slotIndex);
-		label.text = TextResolver.ahed(nameKey);
+		string nameKey = NameLookup.GetNameKey(slotIndex);
+		label.text = TextResolver.GetString(nameKey);
 	}
 }

@@ -4,7 +4,7 @@ namespace Robocraft.GUI
 	/// A list component: it shows up to a page of items in the rows under its view. A click on a
 	/// row's button reaches it as ButtonWithinListClicked; RefreshData counts the rows shown anew.
 	/// </summary>
-	internal abstract class ListComponentBase<T> : aka
+	internal abstract class ListComponentBase<T> : GenericComponentBase
 	{
 		private GenericComponentViewBase _view;
 
@@ -19,12 +19,12 @@ namespace Robocraft.GUI
 
 		public abstract int GetItemLimit();
 
-		public override bui GetView()
+		public override IGenericComponentView GetView()
 		{
 			return _view;
 		}
 
-		public override void SetView(bui view)
+		public override void SetView(IGenericComponentView view)
 		{
 			_view = view as GenericComponentViewBase;
 			GameObjectRegistry = new GameObjectRegistry(_view.transform);

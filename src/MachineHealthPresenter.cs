@@ -11,7 +11,7 @@ using UnityEngine;
 /// </summary>
 internal sealed class MachineHealthPresenter : IWaitForFrameworkDestruction, IDependenciesInjectedListener
 {
-    EventBus2 _messageDispatcher;
+    DestructionEventBus _messageDispatcher;
     MachineLookupService _machineLookup;
     WeaponEventHub _weaponEvents;
     BlockLookupService _machineRegistry;
@@ -27,7 +27,7 @@ internal sealed class MachineHealthPresenter : IWaitForFrameworkDestruction, IDe
     }
 
     [Inject]
-    internal EventBus2 MessageDispatcher
+    internal DestructionEventBus MessageDispatcher
     {
         private get { return _messageDispatcher; }
         set { _messageDispatcher = value; }

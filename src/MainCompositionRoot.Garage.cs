@@ -26,7 +26,7 @@ internal sealed partial class MainCompositionRoot
 		_container.Bind<ICubePlacementCheck>().AsSingle<CubePlacementChecker>();
 		InvalidPlacementObservable invalidPlacement = new InvalidPlacementObservable();
 		_container.Bind<InvalidPlacementObservable>().AsInstance(invalidPlacement);
-		_container.Bind<PlacementValidatorBase>().AsInstance(_container.Inject(new CubePlacementValidator2(invalidPlacement)));
+		_container.Bind<PlacementValidatorBase>().AsInstance(_container.Inject(new PlacementRulesValidator(invalidPlacement)));
 		_container.BindSelf<CubeCategoryToggles>();
 
 		_container.Bind<IMachine>().AsInstance(_container.Build<GarageStore>());
@@ -72,12 +72,12 @@ internal sealed partial class MainCompositionRoot
 		_container.Bind<PopupViewBase>().AsInstance(_container.Inject(new XsollaWebPopup(store)));
 		store.SetActive(false);
 
-		_container.BindSelf<vb>();
+		_container.BindSelf<PopupFlow>();
 		screens.AddState(_container.Inject(new TestModeScreen()));
 
 		_container.BindSelf<MenuNavigator>();
 		_container.BindSelf<SpawningPointRepository>();
-		_container.BindSelf<EventBus2>();
+		_container.BindSelf<DestructionEventBus>();
 		_container.BindSelf<FinishedReachedTutorial>();
 		_container.BindSelf<LoadEnemyRobotToTestMode>();
 		SimulationTutorialPresenter tutorial = _container.Inject(new SimulationTutorialPresenter(new TutorialContext(_container, screens)));
@@ -96,9 +96,9 @@ internal sealed partial class MainCompositionRoot
 		_ticker.Add(weaponReorder);
 
 		_container.BindSelf<MachineLookupService>();
-		_container.BindSelf<aew>();
+		_container.BindSelf<PlayerNameKeys>();
 		_container.Bind<IPromptAnimator>().AsSingle<LabelTextUpdater>();
-		_container.BindSelf<cgw>();
+		_container.BindSelf<MessageService>();
 	}
 
 	private static T BuildView<T>(string name) where T : Component

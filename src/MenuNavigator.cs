@@ -15,7 +15,7 @@ internal sealed class MenuNavigator
 		return _logbook;
 	}
 
-	public string ahed(string key)
+	public string GetString(string key)
 	{
 		return StringTableBase<StringTable>.Instance.GetString(key);
 	}

@@ -101,7 +101,7 @@ internal sealed class DestroyCubeCommand : NetworkCommand<DamageCubeData>
 	internal RigidbodyLookupService Bodies { private get; set; }
 
 	[Svelto.IoC.Inject]
-	internal EventBus2 Events { private get; set; }
+	internal DestructionEventBus Events { private get; set; }
 
 	public override void Execute()
 	{
@@ -257,7 +257,7 @@ internal sealed class IncomingBasePingClientCommand : NetworkCommand<IncomingBas
 internal sealed class KillConfirmationClientCommand : NetworkCommand<PlayerIdMessage>
 {
 	[Svelto.IoC.Inject]
-	internal EventBus2 Events { private get; set; }
+	internal DestructionEventBus Events { private get; set; }
 
 	public override void Execute()
 	{
@@ -287,7 +287,7 @@ internal sealed class LockOnNotificationClientCommand : NetworkCommand<LockOnNot
 internal sealed class MachineDestroyConfirmedClientCommand : NetworkCommand<PlayerIdMessage>
 {
 	[Svelto.IoC.Inject]
-	internal EventBus2 Events { private get; set; }
+	internal DestructionEventBus Events { private get; set; }
 
 	public override void Execute()
 	{

@@ -1,6 +1,6 @@
 internal interface PopupViewBase
 {
 	void Show(string url);
-	void __nffa608ed57e1584c22fe0c71();
+	void Hide();
 	bool IsVisible();
 }

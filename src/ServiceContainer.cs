@@ -30,8 +30,8 @@ internal sealed class ServiceContainer
 	{
 		KeyValuePair<Type, Type> kinds = _components[type.ToString()];
 		Component view = viewObject.GetComponent(kinds.Key) ?? viewObject.AddComponent(kinds.Key);
-		aka component = (aka)Activator.CreateInstance(kinds.Value);
-		component.SetView((bui)view);
+		GenericComponentBase component = (GenericComponentBase)Activator.CreateInstance(kinds.Value);
+		component.SetView((IGenericComponentView)view);
 		component.SetScreenRoot(screenRoot);
 		GenericComponentViewBase componentView = view as GenericComponentViewBase;
 		if (componentView != null)

@@ -4,7 +4,7 @@ using Svelto.IoC;
 internal sealed class ShowTextCommand : ICommand
 {
     [Inject]
-    internal cgw MessageService
+    internal MessageService MessageService
     {
         private get
         {
@@ -17,10 +17,10 @@ internal sealed class ShowTextCommand : ICommand
         }
     }
 
-    private cgw messageService;
+    private MessageService messageService;
 
     public void Execute()
     {
-        this.MessageService.abzf(StringTable2.GetString(302697070));
+        this.MessageService.ShowMessage(StringTable2.GetString(302697070));
     }
 }

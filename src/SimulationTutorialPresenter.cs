@@ -28,7 +28,7 @@ IWaitForFrameworkDestruction, Svelto.ES.Legacy.IComponent, IDependenciesInjected
 	/// </summary>
 	void IWaitForFrameworkDestruction.OnFrameworkDestroyed()
 	{
-		_Screen = null;
+		_screen = null;
 	}
 
 	[Svelto.IoC.Inject]
@@ -41,7 +41,7 @@ IWaitForFrameworkDestruction, Svelto.ES.Legacy.IComponent, IDependenciesInjected
 	internal FrameworkEventBus PlayerRobots { private get; set; }
 
 	[Svelto.IoC.Inject]
-	internal EventBus2 GameEvents { private get; set; }
+	internal DestructionEventBus GameEvents { private get; set; }
 
 	public GuiScreens GetCurrentScreen()
 	{
@@ -79,7 +79,7 @@ IWaitForFrameworkDestruction, Svelto.ES.Legacy.IComponent, IDependenciesInjected
 
 	public bool HasScreen()
 	{
-		return _Screen != null;
+		return _screen != null;
 	}
 
 	public ViewStyle GetViewStyle()
@@ -160,7 +160,7 @@ IWaitForFrameworkDestruction, Svelto.ES.Legacy.IComponent, IDependenciesInjected
 
     private void OnCheckTargetRobotDestroyedRequested(IPlayMakerDataRequest playMakerRequest)
     {
-        playMakerRequest.AssignResults<CheckTargetRobotDestroyedRequestReturn>(new CheckTargetRobotDestroyedRequestReturn(_TargetRobotDestroyed));
+        playMakerRequest.AssignResults<CheckTargetRobotDestroyedRequestReturn>(new CheckTargetRobotDestroyedRequestReturn(_targetRobotDestroyed));
         playMakerRequest.Execute();
     }
 
@@ -171,13 +171,13 @@ IWaitForFrameworkDestruction, Svelto.ES.Legacy.IComponent, IDependenciesInjected
     {
         if (componentId == 0)
         {
-            _TargetRobotDestroyed = true;
+            _targetRobotDestroyed = true;
         }
     }
 
     public override void SetScreen(TutorialScreenBase screen)
     {
-        _Screen = screen as SimulationTutorialScreen;
+        _screen = screen as SimulationTutorialScreen;
     }
 
     /// <summary>
@@ -185,7 +185,7 @@ IWaitForFrameworkDestruction, Svelto.ES.Legacy.IComponent, IDependenciesInjected
     /// </summary>
     public override bool IsInputBlocked()
     {
-        return _Screen.IsActive();
+        return _screen.IsActive();
     }
 
     public override void OpenScreen()
@@ -196,7 +196,7 @@ IWaitForFrameworkDestruction, Svelto.ES.Legacy.IComponent, IDependenciesInjected
     public override void CloseScreen()
     {
         _screenController.HideScreen(GuiScreens.SimulationTutorialScreen);
-        _Screen.HideScreen();
+        _screen.HideScreen();
     }
 
     /// <summary>
@@ -204,16 +204,16 @@ IWaitForFrameworkDestruction, Svelto.ES.Legacy.IComponent, IDependenciesInjected
     /// </summary>
     public NavigationModel GetNavigationModel()
     {
-        _Screen.Show();
+        _screen.Show();
         return NavigationModel.None;
     }
 
     public bool Hide()
     {
-        _Screen.HideScreen();
+        _screen.HideScreen();
         return true;
     }
 
-    private SimulationTutorialScreen _Screen;
-    private bool _TargetRobotDestroyed;
+    private SimulationTutorialScreen _screen;
+    private bool _targetRobotDestroyed;
 }

@@ -21,7 +21,7 @@ internal sealed class StyleApplier : EventBus
         this._items.UnorderredRemove(item);
     }
 
-    public void SetStyle2(ViewStyle style)
+    public void SetStyle(ViewStyle style)
     {
         this._style = style;
         for (int i = 0; i < this._items.Count; i++)

@@ -17,7 +17,7 @@ internal class TeamBaseRewardsController : IWaitForFrameworkDestruction, IDepend
 	internal CubeTypeRegistry CubeValues { private get; set; }
 
 	[Svelto.IoC.Inject]
-	public EventBus2 BaseEvents { get; set; }
+	public DestructionEventBus BaseEvents { get; set; }
 
 	[Svelto.IoC.Inject]
 	public WeaponEventHub WeaponEvents { private get; set; }

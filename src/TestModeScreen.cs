@@ -16,7 +16,7 @@ internal class TestModeScreen : IComponent, IMainMenuState, ps
     public lm ScreenController { private get; set; }
 
     [Inject]
-    public vb PopupFlow { protected get; set; }
+    public PopupFlow PopupFlow { protected get; set; }
 
     public GuiScreens GetCurrentScreen()
     {
@@ -67,7 +67,7 @@ internal class TestModeScreen : IComponent, IMainMenuState, ps
     /// </summary>
     public virtual NavigationModel GetNavigationModel()
     {
-        if (this.PopupFlow.kgg())
+        if (this.PopupFlow.CanProceed())
         {
             this.StartTestMode();
             return NavigationModel.Handled;
@@ -85,6 +85,6 @@ internal class TestModeScreen : IComponent, IMainMenuState, ps
     /// </summary>
     protected void StartTestMode()
     {
-        this.CommandBuilder.Build<avg>().Inject(new bng(StringTable2.GetString(302707930), false, GameModeType.TestMode)).Execute();
+        this.CommandBuilder.Build<StartGameCommand>().Inject(new GameStartParameters(StringTable2.GetString(302707930), false, GameModeType.TestMode)).Execute();
     }
 }

@@ -1,11 +1,11 @@
 using Robocraft.GUI;
 
-internal sealed class TextLabelComponent : aka
+internal sealed class TextLabelComponent : GenericComponentBase
 {
 	private GenericTextLabelComponentView _view;
 	private int _dataKey;
 
-	public override bui GetView()
+	public override IGenericComponentView GetView()
 	{
 		return _view;
 	}
@@ -17,11 +17,11 @@ internal sealed class TextLabelComponent : aka
 			case MessageType.RefreshData:
 				// With no data source, refresh leaves the text as it is; a zero count empties the
 				// label.
-				if (ofz() != null)
+				if (GetDataSource() != null)
 				{
-					if (ofz().GetCount() != 0)
+					if (GetDataSource().GetCount() != 0)
 					{
-						SetText(ofz().GetItem<string>(_dataKey));
+						SetText(GetDataSource().GetItem<string>(_dataKey));
 					}
 					else
 					{
@@ -47,7 +47,7 @@ internal sealed class TextLabelComponent : aka
 		_dataKey = dataKey;
 	}
 
-	public override void SetView(bui view)
+	public override void SetView(IGenericComponentView view)
 	{
 		// A view of another type leaves _view null and SetText then throws.
 		_view = view as GenericTextLabelComponentView;
@@ -60,7 +60,7 @@ internal sealed class TextLabelComponent : aka
 	{
 		if (dataKey == _dataKey)
 		{
-			SetText(ofz().GetItem<string>(_dataKey));
+			SetText(GetDataSource().GetItem<string>(_dataKey));
 		}
 	}
 

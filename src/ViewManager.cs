@@ -5,7 +5,7 @@ internal sealed class ViewManager
 {
 	public bool storeSignedIn { get; private set; }
 
-	public void ngf(bool hasFinishedAuthenticating)
+	public void SetStoreSignedIn(bool hasFinishedAuthenticating)
 	{
 		storeSignedIn = hasFinishedAuthenticating;
 	}

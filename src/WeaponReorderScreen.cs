@@ -96,7 +96,7 @@ sealed class WeaponReorderScreen : Svelto.ES.Legacy.IComponent, ITickable, IMain
     /// with no listeners added.
     /// </summary>
     private Action<WeaponReorderButton[]> _updateWeaponGridEvents = OnUpdateWeaponGrid;
-    private Action<int> _weaponCusorEvents = OnWeaponCursorChanged;
+    private Action<int> _weaponCursorEvents = OnWeaponCursorChanged;
 
     private WeaponReorderButton _deleteButton;
     private WeaponReorderCursor _weaponCursor;
@@ -161,7 +161,7 @@ sealed class WeaponReorderScreen : Svelto.ES.Legacy.IComponent, ITickable, IMain
                 {
                     // Listeners receive the descriptor key of the button being deleted, not its
                     // index.
-                    _weaponCusorEvents(_deleteButton.itemDescriptorKey);
+                    _weaponCursorEvents(_deleteButton.itemDescriptorKey);
                     UpdateWeaponView();
 
                     _view.HideConfirmDeleteDialog();
@@ -328,7 +328,7 @@ sealed class WeaponReorderScreen : Svelto.ES.Legacy.IComponent, ITickable, IMain
         }
         else
         {
-            _weaponCusorEvents(_oldWeaponIndex);
+            _weaponCursorEvents(_oldWeaponIndex);
         }
     }
 
@@ -357,12 +357,12 @@ sealed class WeaponReorderScreen : Svelto.ES.Legacy.IComponent, ITickable, IMain
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void AddSlotListener(Action<int> value)
     {
-        _weaponCusorEvents += value;
+        _weaponCursorEvents += value;
     }
 
     [MethodImpl(MethodImplOptions.Synchronized)]
     public void RemoveSlotListener(Action<int> value)
     {
-        _weaponCusorEvents -= value;
+        _weaponCursorEvents -= value;
     }
 }

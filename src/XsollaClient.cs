@@ -11,7 +11,7 @@ internal sealed class XsollaClient
 {
 	public const string TokenAddress = "xsolla/token";
 
-	public ITaskRoutine gtn(string username, bool viaSteam, ulong steamId, int buildNo, string url, Action<string, string> onToken, Action<Exception> onError)
+	public ITaskRoutine FetchToken(string username, bool viaSteam, ulong steamId, int buildNo, string url, Action<string, string> onToken, Action<Exception> onError)
 	{
 		return TaskRunner.Instance.Run(RequestToken(username + "\n" + viaSteam + "\n" + steamId + "\n" + buildNo, url, onToken, onError));
 	}

@@ -59,20 +59,20 @@ internal sealed class XsollaWebPopup : PopupViewBase
         this.m_xsollaStoreView.gameObject.SetActive(true);
         // The Steam ID is sent only when the player signed in through Steam; otherwise zero is
         // passed.
-        bool isUsingSteam = AuthenticationStatus.aaky().aakz();
+        bool isUsingSteam = AuthenticationStatus.GetStatus().IsViaSteam();
         // The returned routine is kept so hiding the popup can stop the sign-in request.
-        this.m_token = new XsollaClient().gtn(Authentication.User.Instance().Username, isUsingSteam, isUsingSteam ? Steamworks.SteamUser.GetSteamID().m_SteamID : 0UL, Authentication.User.Instance().UserBuildNo, url, new Action<string, string>(this.OnAuthenticationCompleted), delegate(Exception error)
+        this.m_signInRoutine = new XsollaClient().FetchToken(Authentication.User.Instance().Username, isUsingSteam, isUsingSteam ? Steamworks.SteamUser.GetSteamID().m_SteamID : 0UL, Authentication.User.Instance().UserBuildNo, url, new Action<string, string>(this.OnAuthenticationCompleted), delegate(Exception error)
  {
      this.HandleAuthenticationFailed(error.Message);
  }
 );
     }
 
-    void PopupViewBase.__nffa608ed57e1584c22fe0c71()
+    void PopupViewBase.Hide()
     {
         // The authentication flag is handed over before the view is deactivated, which also ends
         // the CheckOAuth loop.
-        this.Views.ngf(this.m_hasFinishedAuthenticating);
+        this.Views.SetStoreSignedIn(this.m_hasFinishedAuthenticating);
         this.m_xsollaStoreView.gameObject.SetActive(false);
         // Replacing the page means a reopened popup does not briefly show the previous shop page.
         this.m_browser.LoadHTML(StringTable2.GetString(302680448), null);
@@ -82,7 +82,7 @@ internal sealed class XsollaWebPopup : PopupViewBase
         this.m_browser.onFetchError -= this.OnFetchError;
         this.m_browser.onCertError -= this.OnCertError;
         this.HideWaitingScreen();
-        this.m_token.Stop();
+        this.m_signInRoutine.Stop();
     }
 
     bool PopupViewBase.IsVisible()
@@ -166,7 +166,7 @@ internal sealed class XsollaWebPopup : PopupViewBase
 
     private bool m_hasFinishedAuthenticating;
 
-    private ITaskRoutine m_token;
+    private ITaskRoutine m_signInRoutine;
 
     private Action m_OnClosedInternal = delegate()
     {

@@ -3,11 +3,11 @@ using Svelto.Command;
 /// <summary>
 /// Starts a game with the parameters it is given.
 /// </summary>
-internal sealed class avg : IInjectableCommand<bng>
+internal sealed class StartGameCommand : IInjectableCommand<GameStartParameters>
 {
-	private bng _parameters;
+	private GameStartParameters _parameters;
 
-	public ICommand Inject(bng parameters)
+	public ICommand Inject(GameStartParameters parameters)
 	{
 		_parameters = parameters;
 		return this;

@@ -5,7 +5,7 @@ using System;
 /// the target itself); when a machine is destroyed, by its instance id; when a batch of cubes of
 /// any target is destroyed; and when a batch of the team base's cubes is destroyed or removed.
 /// </summary>
-internal sealed class EventBus2
+internal sealed class DestructionEventBus
 {
 	private Action<int, int> _onTargetKilled = delegate { };
 	private Action<int> _onMachineDestroyed = delegate { };

@@ -4,15 +4,15 @@ namespace Robocraft.GUI
 	/// A GUI component: its view, its messages and the data source it shows. A new data source
 	/// refreshes it.
 	/// </summary>
-	internal abstract class aka
+	internal abstract class GenericComponentBase
 	{
 		private IItemList _dataSource;
 		private string _name;
 		private GUIScreenRoot _screenRoot;
 
-		public abstract bui GetView();
+		public abstract IGenericComponentView GetView();
 
-		public abstract void SetView(bui view);
+		public abstract void SetView(IGenericComponentView view);
 
 		public virtual void HandleMessage(GenericComponentMessage message)
 		{
@@ -54,7 +54,7 @@ namespace Robocraft.GUI
 			OnRefresh();
 		}
 
-		protected IItemList ofz()
+		protected IItemList GetDataSource()
 		{
 			return _dataSource;
 		}

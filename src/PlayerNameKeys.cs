@@ -3,7 +3,7 @@ using System.Collections.Generic;
 /// <summary>
 /// The name key of each player in the match.
 /// </summary>
-internal sealed class aew
+internal sealed class PlayerNameKeys
 {
 	private readonly Dictionary<int, string> _names = new Dictionary<int, string>();
 
@@ -12,7 +12,7 @@ internal sealed class aew
 		_names[playerId] = nameKey;
 	}
 
-	public string myb(int playerId)
+	public string GetNameKey(int playerId)
 	{
 		return _names[playerId];
 	}

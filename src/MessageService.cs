@@ -1,9 +1,9 @@
 /// <summary>
 /// Shows the player a message; there is no message box, so it goes to the log.
 /// </summary>
-internal sealed class cgw
+internal sealed class MessageService
 {
-	public void abzf(string message)
+	public void ShowMessage(string message)
 	{
 		Utility.Console.Log(message);
 	}

@@ -1,6 +1,6 @@
 using System;
 
-interface ICubeCatalog2
+interface ICubeDefinitionCatalog
 {
     CubeDefinition GetCubeDefinition(CubeTypeID cubeTypeID);
     long GetCubeCostA(CubeTypeID cubeTypeID);

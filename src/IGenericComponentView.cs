@@ -3,7 +3,7 @@ namespace Robocraft.GUI
 	/// <summary>
 	/// A GUI component's view.
 	/// </summary>
-	internal interface bui
+	internal interface IGenericComponentView
 	{
 	}
 }

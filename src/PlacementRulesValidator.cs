@@ -3,9 +3,9 @@ using Svelto.IoC;
 /// <summary>
 /// This class is used to send a bunch of flags to know make the world ghost green or red
 /// </summary>
-internal sealed class CubePlacementValidator2 : PlacementValidatorBase
+internal sealed class PlacementRulesValidator : PlacementValidatorBase
 {
-    public CubePlacementValidator2(InvalidPlacementObservable observable) : base(observable) { }
+    public PlacementRulesValidator(InvalidPlacementObservable observable) : base(observable) { }
 
     [Inject]
     internal PlacementRules PlacementService { private get; set; }
