@@ -6,32 +6,32 @@ internal interface CubeTypeRegistry
 
 	System.Collections.Generic.List<CubeTypeID> GetCubeIds();
 
-	void SetCubeData(System.Collections.Generic.Dictionary<uint, CubeTypeData> p0);
+	void SetCubeData(System.Collections.Generic.Dictionary<uint, CubeTypeData> cubeData);
 
-	CubeTypeData GetCubeData(CubeTypeID p0);
+	CubeTypeData GetCubeData(CubeTypeID cubeId);
 
-	CubeTypeID GetCubeIdByObject(UnityEngine.GameObject p0);
+	CubeTypeID GetCubeIdByObject(UnityEngine.GameObject cubeObject);
 
-	bool IsCubeAvailable(CubeTypeID p0);
+	bool IsCubeAvailable(CubeTypeID cubeId);
 
 	ItemDescriptor GetItemDescriptor(int p0);
 
-	bool IsCubeUnlocked(CubeTypeID p0);
+	bool IsCubeUnlocked(CubeTypeID cubeId);
 
-	BuildVisibility GetBuildVisibility(CubeTypeID p0);
+	BuildVisibility GetBuildVisibility(CubeTypeID cubeId);
 
-	bool IsDefault(CubeTypeID p0);
+	bool IsDefault(CubeTypeID cubeId);
 
-	int GetCubeLevel(uint p0);
+	int GetCubeLevel(uint cubeId);
 
-	int GetCubeCost(uint p0);
+	int GetCubeCost(uint cubeId);
 
-	uint GetCubeMaxCount(CubeTypeID p0);
+	uint GetCubeMaxCount(CubeTypeID cubeId);
 
-	ItemDescriptor GetCubeItemDescriptor(CubeTypeID p0);
+	ItemDescriptor GetCubeItemDescriptor(CubeTypeID cubeId);
 
-	bool IsCubeLocked(uint p0);
+	bool IsCubeLocked(uint cubeId);
 
-	uint GetCubeMinCount(CubeTypeID p0);
+	uint GetCubeMinCount(CubeTypeID cubeId);
 
 }

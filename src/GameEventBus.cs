@@ -5,19 +5,19 @@
 internal interface GameEventBus
 {
 
-	void DispatchCommand(RCNetwork.Events.NetworkEvent p0, Svelto.Command.ICommand p1);
+	void DispatchCommand(RCNetwork.Events.NetworkEvent eventCode, Svelto.Command.ICommand command);
 
 	/// <summary>
 	/// T must derive from SerializableMessageBase; DispatchCommand above takes no type argument.
 	/// </summary>
-	void Add<T>(RCNetwork.Events.NetworkEvent p0, Svelto.Command.ICommand p1) where T : SerializableMessageBase;
+	void Add<T>(RCNetwork.Events.NetworkEvent eventCode, Svelto.Command.ICommand command) where T : SerializableMessageBase;
 
-	void DispatchEvent(RCNetwork.Events.NetworkEvent p0, SerializableMessageBase p1);
+	void DispatchEvent(RCNetwork.Events.NetworkEvent eventCode, SerializableMessageBase message);
 
-	void DispatchEventAsync(RCNetwork.Events.NetworkEvent p0, SerializableMessageBase p1);
+	void DispatchEventAsync(RCNetwork.Events.NetworkEvent eventCode, SerializableMessageBase message);
 
-	void DispatchEventReliable(RCNetwork.Events.NetworkEvent p0, SerializableMessageBase p1);
+	void DispatchEventReliable(RCNetwork.Events.NetworkEvent eventCode, SerializableMessageBase message);
 
-	void DispatchPayload<T>(RCNetwork.Events.NetworkEvent p0, T p1, byte[] p2);
+	void DispatchPayload<T>(RCNetwork.Events.NetworkEvent eventCode, T message, byte[] data);
 
 }

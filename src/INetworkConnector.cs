@@ -1,7 +1,7 @@
 internal interface INetworkConnector
 {
 
-	void Connect(string p0, int p1, NetworkConfig p2);
+	void Connect(string host, int port, NetworkConfig config);
 
 	/// <summary>
 	/// Disconnect takes no arguments, so the implementer tracks the current connection itself.

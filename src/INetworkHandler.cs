@@ -3,8 +3,8 @@ internal interface INetworkHandler
 	/// <summary>
 	/// Values are logged as an int paired with a name string.
 	/// </summary>
-	void LogValue( string p_name, int p_value );
-	void Log( string p_name );
+	void LogValue( string name, int value );
+	void Log( string name );
 	void Flush();
 	void ClearLog();
 	void ResetLog();

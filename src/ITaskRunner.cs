@@ -7,6 +7,6 @@ internal interface ITaskRunner
 	/// </summary>
 	Svelto.Tasks.ITaskRoutine GetTaskRoutine();
 
-	void StartPausableTask(Svelto.Tasks.PausableTask p0);
+	void StartPausableTask(Svelto.Tasks.PausableTask task);
 
 }

@@ -4,6 +4,6 @@ internal interface MessageBus
 	/// <summary>
 	/// Register takes a callback that itself receives an Action&lt;Message&gt; and a System.Type.
 	/// </summary>
-	void Register(System.Action<System.Action<Message>, System.Type> p0) ;
+	void Register(System.Action<System.Action<Message>, System.Type> addHandler) ;
 
 }
