@@ -60,9 +60,9 @@ internal static partial class GameObjectUtility
             absoluteURL = StringTable2.GetString(302658763);
         }
 
-        string text = GameObjectUtility.TrimUrlToDirectory(absoluteURL);
-        Utility.Console.LogWarning(StringTable2.GetString(302658792) + text);
-        return text;
+        string baseUrl = GameObjectUtility.TrimUrlToDirectory(absoluteURL);
+        Utility.Console.LogWarning(StringTable2.GetString(302658792) + baseUrl);
+        return baseUrl;
     }
 
     /// <summary>
@@ -77,13 +77,11 @@ internal static partial class GameObjectUtility
         }
         else if (score < 1000000f)
         {
-            float num = UnityEngine.Mathf.Floor(score / 1000f);
-            return string.Format(StringTable2.GetString(302658691), num);
+            return string.Format(StringTable2.GetString(302658691), UnityEngine.Mathf.Floor(score / 1000f));
         }
         else
         {
-            float num2 = UnityEngine.Mathf.Floor(score / 1000000f);
-            return string.Format(StringTable2.GetString(302658705), num2);
+            return string.Format(StringTable2.GetString(302658705), UnityEngine.Mathf.Floor(score / 1000000f));
         }
     }
 
@@ -95,10 +93,10 @@ internal static partial class GameObjectUtility
     public static string TrimUrlToDirectory(string url)
     {
         System.Uri uri = new System.Uri(url);
-        string text = uri.Scheme + StringTable2.GetString(302658727) + uri.Authority + uri.AbsolutePath;
-        int num = text.LastIndexOf(StringTable2.GetString(302671717)) + 1;
-        text = text.Remove(num, text.Length - num);
-        return text;
+        string address = uri.Scheme + StringTable2.GetString(302658727) + uri.Authority + uri.AbsolutePath;
+        int directoryLength = address.LastIndexOf(StringTable2.GetString(302671717)) + 1;
+        address = address.Remove(directoryLength, address.Length - directoryLength);
+        return address;
     }
 
     /// <summary>
@@ -107,9 +105,9 @@ internal static partial class GameObjectUtility
     /// </summary>
     public static UnityEngine.Vector3 GetClosestOffsetToSegment(UnityEngine.Vector3 lineStart, UnityEngine.Vector3 lineEnd, UnityEngine.Vector3 point)
     {
-        UnityEngine.Vector3 vector = lineEnd - lineStart;
-        float num = UnityEngine.Vector3.SqrMagnitude(vector);
-        if (num == 0f)
+        UnityEngine.Vector3 segment = lineEnd - lineStart;
+        float lengthSquared = UnityEngine.Vector3.SqrMagnitude(segment);
+        if (lengthSquared == 0f)
         {
             return lineStart - point;
         }
@@ -117,19 +115,18 @@ internal static partial class GameObjectUtility
         // The projection parameter t runs from 0 at lineStart to 1 at lineEnd. For example, start
         // (0,0,0), end (2,0,0) and point (1,5,0) give t = 2/4 = 0.5, so the result is
         // (1,0,0)-(1,5,0) = (0,-5,0).
-        float num2 = UnityEngine.Vector3.Dot(point - lineStart, vector) / num;
-        if (num2 < 0f)
+        float t = UnityEngine.Vector3.Dot(point - lineStart, segment) / lengthSquared;
+        if (t < 0f)
         {
             return lineStart - point;
         }
-        else if (num2 > 1f)
+        else if (t > 1f)
         {
             return lineEnd - point;
         }
         else
         {
-            UnityEngine.Vector3 vector2 = lineStart + num2 * vector;
-            return vector2 - point;
+            return lineStart + t * segment - point;
         }
     }
 
@@ -222,9 +219,9 @@ internal static partial class GameObjectUtility
     /// </summary>
     public static void RemoveAtSwapBack<T>(this System.Collections.Generic.List<T> list, int index)
     {
-        int num = list.Count - 1;
-        list[index] = list[num];
-        list.RemoveAt(num);
+        int lastIndex = list.Count - 1;
+        list[index] = list[lastIndex];
+        list.RemoveAt(lastIndex);
     }
 
     public static void Shuffle<T>(this Svelto.DataStructures.FasterList<T> list)
@@ -247,22 +244,19 @@ internal static partial class GameObjectUtility
     {
         System.Text.Encoding encoding = System.Text.Encoding.UTF8;
         byte[] bytes = encoding.GetBytes(str);
-        string @string = encoding.GetString(bytes);
-        return @string;
+        return encoding.GetString(bytes);
     }
 
     public static string RoundToString(double score)
     {
-        int num = GameObjectUtility.RoundToInt(score);
-        return GameObjectUtility.IntToString(num);
+        return GameObjectUtility.IntToString(GameObjectUtility.RoundToInt(score));
     }
 
     public static int RoundToInt(double score)
     {
         // Math.Round uses banker's rounding, so 2.5 gives 2 and 3.5 gives 4. Values outside the
         // int range do not convert meaningfully.
-        int result = (int)System.Math.Round(score);
-        return result;
+        return (int)System.Math.Round(score);
     }
 
     public static string IntToString(int score)
@@ -276,10 +270,10 @@ internal static partial class GameObjectUtility
     }
 
     /// <summary>
-    /// Only Player targets are tested; every other target type, or a team with no info, counts as
+    /// Only Player targets are tested; every other target type, or a player with no entry, counts as
     /// having ground below.
     /// </summary>
-    public static bool HasClearGroundBelow(UnityEngine.Rigidbody rb, Simulation.Hardware.Weapons.TargetType targetType, float distanceToOrigin, TargetLookup teamFunctions, FrameworkEventBus teamsEntityViews)
+    public static bool HasClearGroundBelow(UnityEngine.Rigidbody rb, Simulation.Hardware.Weapons.TargetType targetType, float distanceToOrigin, TargetLookup targets, FrameworkEventBus players)
     {
         if (targetType != Simulation.Hardware.Weapons.TargetType.Player)
         {
@@ -287,26 +281,23 @@ internal static partial class GameObjectUtility
         }
 
         UnityEngine.Transform transform = rb.transform;
-        UnityEngine.GameObject gameObject = GameObjectUtility.GetRootGameObject(transform);
-        int teamIndex = teamFunctions.GetTargetId(targetType, gameObject);
-        cey teamInfo = teamsEntityViews.woa(teamIndex);
-        if (teamInfo == null)
+        cey player = players.woa(targets.GetTargetId(targetType, GameObjectUtility.GetRootGameObject(transform)));
+        if (player == null)
         {
             return true;
         }
 
-        UnityEngine.Vector3 size = teamInfo.abdx.acep;
         // The ray reaches past the given distance by half the body height measured from the center
         // of mass.
-        float num = distanceToOrigin + (size.y * 0.5f);
-        bool flag = UnityEngine.Physics.Raycast(rb.worldCenterOfMass, UnityEngine.Vector3.down, num, bmk.wlf);
-        if (!flag)
+        float rayLength = distanceToOrigin + (player.abdx.acep.y * 0.5f);
+        bool hit = UnityEngine.Physics.Raycast(rb.worldCenterOfMass, UnityEngine.Vector3.down, rayLength, bmk.wlf);
+        if (!hit)
         {
             // If the world-down ray misses, a second ray is cast along the body's own down so that
             // tilted bodies still find ground.
-            flag = UnityEngine.Physics.Raycast(rb.worldCenterOfMass, -transform.up, num, bmk.wlf);
+            hit = UnityEngine.Physics.Raycast(rb.worldCenterOfMass, -transform.up, rayLength, bmk.wlf);
         }
 
-        return flag;
+        return hit;
     }
 }
