@@ -4,10 +4,9 @@ internal sealed class MathHelper
     {
         // Uses one uniform sample from 0 to 2. At 0 the result is 1 - 2.5*0.3989 ≈ 0.003, and at 2
         // it is about 0.865, so values stay in that range.
-        float num = UnityEngine.Random.Range(0f, 2f);
-        float num2 = UnityEngine.Mathf.Exp(-num * num * 0.5f) * MathHelper.inverseSqrtTwoPi;
-        float result = 1f - (num2 * 2.5f);
-        return result;
+        float sample = UnityEngine.Random.Range(0f, 2f);
+        float density = UnityEngine.Mathf.Exp(-sample * sample * 0.5f) * MathHelper.inverseSqrtTwoPi;
+        return 1f - (density * 2.5f);
     }
 
     public static float RandomAngle()
@@ -26,22 +25,21 @@ internal sealed class MathHelper
             return lineStart;
         }
 
-        UnityEngine.Vector3 a = point - lineStart;
-        UnityEngine.Vector3 b = lineEnd - lineStart;
-        float num = (b.x * b.x) + (b.y * b.y);
-        float num2 = (a.x * b.x) + (a.y * b.y);
-        float num3 = num2 / num;
-        if (num3 < 0f)
+        UnityEngine.Vector3 toPoint = point - lineStart;
+        UnityEngine.Vector3 segment = lineEnd - lineStart;
+        float lengthSquared = (segment.x * segment.x) + (segment.y * segment.y);
+        float dot = (toPoint.x * segment.x) + (toPoint.y * segment.y);
+        float t = dot / lengthSquared;
+        if (t < 0f)
         {
-            num3 = 0f;
+            t = 0f;
         }
-        else if (num3 > 1f)
+        else if (t > 1f)
         {
-            num3 = 1f;
+            t = 1f;
         }
 
-        UnityEngine.Vector3 vector = lineStart + (b * num3);
-        return vector;
+        return lineStart + (segment * t);
     }
 
     private static readonly float inverseSqrtTwoPi = 1f / UnityEngine.Mathf.Sqrt(6.28318548f);

@@ -6,9 +6,9 @@ using UnityEngine;
 /// </summary>
 internal sealed class WobbleMotion : Svelto.Ticker.Legacy.ITickable, Svelto.Ticker.Legacy.ITickableBase
 {
-	public void Tick(float DT)
+	public void Tick(float deltaSec)
 	{
-		counter += DT * 50.0f;
+		counter += deltaSec * 50.0f;
 		offset = 10.0f * Mathf.Sin(Mathf.Deg2Rad * counter);
 	}
 	
@@ -18,10 +18,9 @@ internal sealed class WobbleMotion : Svelto.Ticker.Legacy.ITickable, Svelto.Tick
 	/// </summary>
 	public Vector3 ApplyWobble(Vector3 vec3ObjPosition, float distance)
 	{
-		float x = InterpollationCurves.Interpolate(Mathf.Clamp(distance + offset, 0f, maxDistance), maxDistance, InterpollationCurve.SharpInverseSquare);
-		float distancePoint = vec3ObjPosition.y * x;
-		Vector3 vec3Result = (vec3ObjPosition - new Vector3(0, vec3ObjPosition.y, 0)) + Vector3.up * distancePoint;		
-		return vec3Result;
+		float curveValue = InterpollationCurves.Interpolate(Mathf.Clamp(distance + offset, 0f, maxDistance), maxDistance, InterpollationCurve.SharpInverseSquare);
+		float distancePoint = vec3ObjPosition.y * curveValue;
+		return (vec3ObjPosition - new Vector3(0, vec3ObjPosition.y, 0)) + Vector3.up * distancePoint;
 	}
 
 	/// <summary>
@@ -31,17 +30,15 @@ internal sealed class WobbleMotion : Svelto.Ticker.Legacy.ITickable, Svelto.Tick
 	public Vector3 ApplyWobble( Vector3 vec3ObjPosition, float distance, float maxDistanceScale )
 	{
 		float scaledMaxDistance = maxDistance * maxDistanceScale;
-		float clampedDistance = InterpollationCurves.Interpolate(Mathf.Clamp(distance + offset, 0f, scaledMaxDistance), scaledMaxDistance, InterpollationCurve.SharpInverseSquare);
-		float distancePoint = vec3ObjPosition.y * clampedDistance;
-		Vector3 vec3Result = (vec3ObjPosition - new Vector3(0, vec3ObjPosition.y, 0)) + Vector3.up * distancePoint;
-		return vec3Result;
+		float curveValue = InterpollationCurves.Interpolate(Mathf.Clamp(distance + offset, 0f, scaledMaxDistance), scaledMaxDistance, InterpollationCurve.SharpInverseSquare);
+		float distancePoint = vec3ObjPosition.y * curveValue;
+		return (vec3ObjPosition - new Vector3(0, vec3ObjPosition.y, 0)) + Vector3.up * distancePoint;
 	}
 
 	public float ApplyWobble( float y, float distance )
 	{
-		float x = InterpollationCurves.Interpolate(Mathf.Clamp(distance + offset, 0f, maxDistance), maxDistance, InterpollationCurve.SharpInverseSquare);
-		float distancePoint = y * x;
-		return distancePoint;
+		float curveValue = InterpollationCurves.Interpolate(Mathf.Clamp(distance + offset, 0f, maxDistance), maxDistance, InterpollationCurve.SharpInverseSquare);
+		return y * curveValue;
 	}
 
 	/// <summary>
@@ -50,14 +47,13 @@ internal sealed class WobbleMotion : Svelto.Ticker.Legacy.ITickable, Svelto.Tick
 	/// </summary>
 	public float GetDampedOffset( float distance )
 	{
-		float x = 1.0f - InterpollationCurves.Interpolate(Mathf.Clamp(distance, 0f, maxDistance), maxDistance, InterpollationCurve.SharpInverseSquare);
-		float distancePoint = offset * x;
-		return distancePoint;
+		float damping = 1.0f - InterpollationCurves.Interpolate(Mathf.Clamp(distance, 0f, maxDistance), maxDistance, InterpollationCurve.SharpInverseSquare);
+		return offset * damping;
 	}
 	
-	public void SetRange( float maxDist )
+	public void SetRange( float range )
 	{
-		maxDistance = maxDist;
+		maxDistance = range;
 	}
 
 	public float GetRange()
