@@ -14,11 +14,11 @@ internal sealed class StateSnapshot : SerializableMessageBase
     {
     }
 
-    public void Set(int revision, float deviation, System.Collections.Generic.List<TileInfo> bits)
+    public void Set(int tier, float duration, System.Collections.Generic.List<TileInfo> entries)
     {
-        this.Tier = revision;
-        this.Duration = deviation;
-        this.Entries = bits;
+        this.Tier = tier;
+        this.Duration = duration;
+        this.Entries = entries;
     }
 
     /// <summary>
@@ -35,9 +35,9 @@ internal sealed class StateSnapshot : SerializableMessageBase
                 binaryWriter.Write((byte)this.Tier);
                 binaryWriter.Write(this.Duration);
                 // Entries beyond 65535 wrap the count and are silently dropped.
-                ushort num = (ushort)this.Entries.Count;
-                binaryWriter.Write(num);
-                for (int i = 0; i < (int)num; i++)
+                ushort count = (ushort)this.Entries.Count;
+                binaryWriter.Write(count);
+                for (int i = 0; i < count; i++)
                 {
                     TileInfo entry = this.Entries[i];
                     binaryWriter.Write(entry.Position.x);
@@ -62,13 +62,12 @@ internal sealed class StateSnapshot : SerializableMessageBase
         {
             using (System.IO.BinaryReader binaryReader = new System.IO.BinaryReader(memoryStream))
             {
-                this.Tier = (int)binaryReader.ReadByte();
+                this.Tier = binaryReader.ReadByte();
                 this.Duration = binaryReader.ReadSingle();
-                int num = (int)binaryReader.ReadUInt16();
-                for (int i = 0; i < num; i++)
+                int count = binaryReader.ReadUInt16();
+                for (int i = 0; i < count; i++)
                 {
-                    TileInfo item;
-                    item = new TileInfo();
+                    TileInfo item = new TileInfo();
                     // Each entry's Id is taken from the snapshot tier, not from the stream.
                     item.Id = this.Tier;
                     // The coordinates are read as single bytes, so Serialize must write them as
