@@ -12,7 +12,7 @@ internal sealed class InstanceProvider<T0> : Svelto.IoC.IProvider, Svelto.IoC.IP
     {
         // Assumes the property has an Inject attribute; without one, index 0 throws.
         string name = ((Svelto.IoC.InjectAttribute[])property.GetCustomAttributes(typeof(Svelto.IoC.InjectAttribute), false))[0].name;
-        bool flag = false;
+        bool created = false;
         T0 value;
         if (!string.IsNullOrEmpty(name))
         {
@@ -21,7 +21,7 @@ internal sealed class InstanceProvider<T0> : Svelto.IoC.IProvider, Svelto.IoC.IP
                 T0 newObject = new T0();
                 this.namedInstances[name] = newObject;
                 value = newObject;
-                flag = true;
+                created = true;
             }
         }
         else
@@ -29,7 +29,7 @@ internal sealed class InstanceProvider<T0> : Svelto.IoC.IProvider, Svelto.IoC.IP
             if (this.defaultInstance == null)
             {
                 this.defaultInstance = new T0();
-                flag = true;
+                created = true;
             }
 
             value = this.defaultInstance;
@@ -38,7 +38,7 @@ internal sealed class InstanceProvider<T0> : Svelto.IoC.IProvider, Svelto.IoC.IP
         instance = value;
         // Returns true only when this call created the instance, and false when an existing one
         // was reused.
-        return flag;
+        return created;
     }
 
     public System.Type contract

@@ -8,9 +8,9 @@ using System.IO;
 sealed class IntListData : SerializableMessageBase
 {
 	private List<int> intersection;
-	public IntListData(List<int> inter)
+	public IntListData(List<int> items)
 	{
-		setData(inter);
+		setData(items);
 	}
 	public IntListData(byte[] data) : base(data)
 	{
@@ -21,9 +21,9 @@ sealed class IntListData : SerializableMessageBase
 		return intersection;
 	}
 	
-	private void setData(List<int> inter)
+	private void setData(List<int> items)
 	{
-		intersection = inter;
+		intersection = items;
 	}
 
 	/// <summary>

@@ -15,9 +15,9 @@ internal abstract class MachineCommandBinder
     /// Must be called once by the subclass; the three fields are set before registration because
     /// both listener methods read them.
     /// </summary>
-    protected void Initialise(CommandFactory intentMachineProvider, INetworkContext networkEventRegistry, GameEventBus serversideReceiversDispatcher)
+    protected void Initialise(CommandFactory commandFactory, INetworkContext networkEventRegistry, GameEventBus serversideReceiversDispatcher)
     {
-        this._intentMachineProvider = intentMachineProvider;
+        this._intentMachineProvider = commandFactory;
         this._networkEventRegistry = networkEventRegistry;
         this._serversideReceiversDispatcher = serversideReceiversDispatcher;
         // Local listeners are registered before server listeners, so within the registry they come

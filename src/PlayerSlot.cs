@@ -13,24 +13,24 @@ internal sealed class PlayerSlot
 	{
 		return this.mode;
 	}
-	public void SetMode(byte a)
+	public void SetMode(byte mode)
 	{
-		this.mode = a;
+		this.mode = mode;
 	}
 	public int GetLevel()
 	{
 		return this.level;
 	}
-	public void SetLevel(int a)
+	public void SetLevel(int level)
 	{
-		this.level = a;
+		this.level = level;
 	}
 	public SlotOwner GetOwner()
 	{
 		return this.owner;
 	}
-	public void SetOwner(SlotOwner a)
+	public void SetOwner(SlotOwner owner)
 	{
-		this.owner = a;
+		this.owner = owner;
 	}
 }

@@ -28,22 +28,22 @@ internal sealed class SecureStringBuffer : IActualNetConString, IDisposable
         {
             throw new ArgumentOutOfRangeException();
         }
-        IntPtr intPtr = IntPtr.Zero;
-        char c = '\0';
+        IntPtr unicodeCopy = IntPtr.Zero;
+        char stored = '\0';
         try
         {
-            intPtr = Marshal.SecureStringToGlobalAllocUnicode(this._secureString);
+            unicodeCopy = Marshal.SecureStringToGlobalAllocUnicode(this._secureString);
             // Each char takes two bytes in the Unicode copy, so byte index 3 sits at offset 6.
-            c = (char)Marshal.ReadInt16(intPtr, index * 2);
-            value = SecureStringBuffer.Decode(c, index);
+            stored = (char)Marshal.ReadInt16(unicodeCopy, index * 2);
+            value = SecureStringBuffer.Decode(stored, index);
         }
         finally
         {
             // Clears the decoded char's local copy before returning.
-            Zeroer.Zero(ref c);
-            if (intPtr != IntPtr.Zero)
+            Zeroer.Zero(ref stored);
+            if (unicodeCopy != IntPtr.Zero)
             {
-                Marshal.ZeroFreeGlobalAllocUnicode(intPtr);
+                Marshal.ZeroFreeGlobalAllocUnicode(unicodeCopy);
             }
         }
     }

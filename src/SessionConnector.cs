@@ -57,28 +57,28 @@ using Svelto.ServiceLayer;
             // This request passes false while Connect passes true. Only the given callback is
             // invoked, not the other listeners.
             IServiceRequest request = serviceRequestFactory.Create<GetServerTimeUnixTimestampRequest, bool>(false)
-                                                .SetAnswer(new ServiceAnswer<long>((a) =>
+                                                .SetAnswer(new ServiceAnswer<long>((timestamp) =>
                                                 {
                                                     dialogService.HideLoading(StringTable2.GetString(302684654));
-                                                    callback(a);
+                                                    callback(timestamp);
                                                 }, OnServiceError));
             request.Execute();
         }
 
-        public void Connect(Action<long> gameStartTime = null)
+        public void Connect(Action<long> onConnected = null)
         {
             dialogService.ShowLoading(StringTable2.GetString(302684654), false);
 
             IServiceRequest request = serviceRequestFactory.Create<GetServerTimeUnixTimestampRequest, bool>(true)
-                                                .SetAnswer(new ServiceAnswer<long>((a) =>
+                                                .SetAnswer(new ServiceAnswer<long>((timestamp) =>
                                                 {
                                                     dialogService.HideLoading(StringTable2.GetString(302684654));
                                                     // Every registered listener receives the timestamp
                                                     // first, and then the optional one-off callback.
                                                     if (connectedCallbacks != null)
-                                                        connectedCallbacks(a);
-                                                    if (gameStartTime != null)
-                                                        gameStartTime(a);
+                                                        connectedCallbacks(timestamp);
+                                                    if (onConnected != null)
+                                                        onConnected(timestamp);
                                                 }, OnServiceError));
             request.Execute();
         }
