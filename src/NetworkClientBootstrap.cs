@@ -59,7 +59,7 @@ internal sealed class NetworkClientBootstrap : MachineCommandBinder, IWaitForFra
 
     public void OnDependenciesInjected()
     {
-        // Connection runs here because it uses the injected task runner, event bus, registry and
+        // Connection runs here because it uses the injected command factory, event bus, registry and
         // transmitter.
         Begin();
     }

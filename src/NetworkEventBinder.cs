@@ -17,7 +17,7 @@ sealed class NetworkEventBinder : IFrameworkComponent
 	public NetworkEventBinder(IContainer container)
     {
         _container = container;
-        // setupEngines must run first, because setupEvents uses the dispatcher, bus, context and
+        // SetupEngines must run first, because SetupEvents uses the dispatcher, bus, context and
         // command factory it creates.
         setupEngines();
         setupEvents();
