@@ -17,12 +17,12 @@ internal sealed class CooldownService
 	private Action _onStarted = delegate { };
 	private Action _onVisibilityChanged = delegate { };
 
-	public float xsk()
+	public float GetPlayerCooldown()
 	{
 		return playerCooldown;
 	}
 
-	public float xsm()
+	public float GetOtherCooldown()
 	{
 		return otherCooldown;
 	}
@@ -30,7 +30,7 @@ internal sealed class CooldownService
 	/// <summary>
 	/// While any cooldown runs the timer is already shown, so it is not shown twice.
 	/// </summary>
-	public void xti(int key, float seconds)
+	public void StartCooldown(int key, float seconds)
 	{
 		bool shown = cooldowns.Count > 0;
 		cooldowns[key] = seconds;

@@ -1,13 +1,13 @@
 /// <summary>
 /// Registers four type pairings when constructed.
 /// </summary>
-internal sealed class GameInstallerRegistry : cqn, duh, IDataTypeMap
+internal sealed class GameInstallerRegistry : EventHandlerRegistry, duh, IDataTypeMap
 {
     public GameInstallerRegistry()
     {
-        this.aemt<LogoutCompleted, FriendInviteCancelledHandler>();
-        this.aemt<IEventSource, PlatoonMemberAddedHandler>();
-        this.aemt<PlatoonMemberStatusChangedEvent, PlatoonMemberStatusHandler>();
-        this.aemt<AvatarChangedEvent, SocialAvatarEventHandler>();
+        this.AddHandler<LogoutCompleted, FriendInviteCancelledHandler>();
+        this.AddHandler<IEventSource, PlatoonMemberAddedHandler>();
+        this.AddHandler<PlatoonMemberStatusChangedEvent, PlatoonMemberStatusHandler>();
+        this.AddHandler<AvatarChangedEvent, SocialAvatarEventHandler>();
     }
 }

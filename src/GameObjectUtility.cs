@@ -290,12 +290,12 @@ internal static partial class GameObjectUtility
         // The ray reaches past the given distance by half the body height measured from the center
         // of mass.
         float rayLength = distanceToOrigin + (player.abdx.acep.y * 0.5f);
-        bool hit = UnityEngine.Physics.Raycast(rb.worldCenterOfMass, UnityEngine.Vector3.down, rayLength, bmk.wlf);
+        bool hit = UnityEngine.Physics.Raycast(rb.worldCenterOfMass, UnityEngine.Vector3.down, rayLength, LayerMasks.Ground);
         if (!hit)
         {
             // If the world-down ray misses, a second ray is cast along the body's own down so that
             // tilted bodies still find ground.
-            hit = UnityEngine.Physics.Raycast(rb.worldCenterOfMass, -transform.up, rayLength, bmk.wlf);
+            hit = UnityEngine.Physics.Raycast(rb.worldCenterOfMass, -transform.up, rayLength, LayerMasks.Ground);
         }
 
         return hit;

@@ -14,7 +14,7 @@ internal static class GenericTypeChecks
     /// True only for a constructed generic whose definition equals GenericListType; a non-generic
     /// type returns false.
     /// </summary>
-    public static bool IsGenericOfKnownType(Type type)
+    public static bool IsGenericList(Type type)
     {
         if (type.IsGenericType)
         {

@@ -7,10 +7,10 @@ using System.IO;
 /// </summary>
 sealed class IntListData : SerializableMessageBase
 {
-	private List<int> intersection;
+	private List<int> items;
 	public IntListData(List<int> items)
 	{
-		setData(items);
+		SetItems(items);
 	}
 	public IntListData(byte[] data) : base(data)
 	{
@@ -18,12 +18,12 @@ sealed class IntListData : SerializableMessageBase
 	
 	public List<int> GetItems()
 	{
-		return intersection;
+		return items;
 	}
 	
-	private void setData(List<int> items)
+	private void SetItems(List<int> items)
 	{
-		intersection = items;
+		this.items = items;
 	}
 
 	/// <summary>
@@ -54,7 +54,7 @@ sealed class IntListData : SerializableMessageBase
 	{
         // Deserialize replaces any list passed to the constructor with a new one, so GetItems
         // afterwards reflects only the decoded bytes.
-        setData(new List<int>());
+        SetItems(new List<int>());
         using (MemoryStream ms = new MemoryStream(serializedData))
         using (BinaryReader br = new BinaryReader(ms))
         {

@@ -1,9 +1,9 @@
 /// <summary>
-/// Observer that carries an int payload to the hm action.
+/// Observer that carries an int payload to the IntObservable action.
 /// </summary>
 internal sealed class IntObserver : Svelto.Observer.IntraNamespace.Observer<int>
 {
-    public IntObserver(hm action) : base(action)
+    public IntObserver(IntObservable action) : base(action)
     {
     }
 }

@@ -9,7 +9,7 @@ internal sealed partial class MainCompositionRoot
 	partial void InstallNetwork()
 	{
 		_container.Bind<CommandFactory>().AsSingle<ContainerCommandFactory>();
-		_container.Bind<NetworkEventDispatcher2>().AsSingle<NetworkEventDispatcher>();
+		_container.Bind<INetworkEventDispatcher>().AsSingle<NetworkEventDispatcher>();
 		_container.Bind<GameEventBus>().AsSingle<NetworkGameEventBus>();
 		_container.BindSelf<SyncTransmitter>();
 		_container.BindSelf<LoadingIndicator>();

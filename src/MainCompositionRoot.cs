@@ -56,8 +56,8 @@ internal sealed partial class MainCompositionRoot : ICompositionRoot
 	{
 		_container.Bind<ChangeObservable>().ToProvider(new InstanceProvider<ChangeObservable>());
 		_container.Bind<NetworkStatusObservable>().ToProvider(new InstanceProvider<NetworkStatusObservable>());
-		hm intChanges = new hm();
-		_container.Bind<hm>().AsInstance(intChanges);
+		IntObservable intChanges = new IntObservable();
+		_container.Bind<IntObservable>().AsInstance(intChanges);
 		_container.Bind<IntObserver>().AsInstance(new IntObserver(intChanges));
 		_container.Bind<TransformChangeNotifier>().ToProvider(new InstanceProvider<TransformChangeNotifier>());
 		_container.Bind<PhysicTaskRunner>().ToProvider(new InstanceProvider<PhysicTaskRunner>());

@@ -11,13 +11,13 @@ using UnityEngine.Networking;
 internal sealed class NetworkClientBootstrap : MachineCommandBinder, IWaitForFrameworkDestruction, IDependenciesInjectedListener, IFrameworkComponent, Svelto.Ticker.Legacy.ITickable
 {
     IEntitySystemContext _context;
-    MessageRouter2 _router;
+    ClientMessageRouter _router;
     NetworkConfig _config;
     string _host;
     int _port;
     NetworkClient _client;
     GameEventBus _gameEvents;
-    CommandFactory _taskRunner;
+    CommandFactory _commandFactory;
     LoadingIndicator _serviceRegistry;
     SyncTransmitter _transmitter;
 
@@ -37,10 +37,10 @@ internal sealed class NetworkClientBootstrap : MachineCommandBinder, IWaitForFra
     }
 
     [Inject]
-    internal CommandFactory TaskRunner
+    internal CommandFactory CommandFactory
     {
-        private get { return _taskRunner; }
-        set { _taskRunner = value; }
+        private get { return _commandFactory; }
+        set { _commandFactory = value; }
     }
 
     [Inject]
@@ -104,7 +104,7 @@ internal sealed class NetworkClientBootstrap : MachineCommandBinder, IWaitForFra
         if (!_client.isConnected)
         {
             Utility.Console.LogError(StringTable2.GetString(302687201), true);
-            TaskRunner.Build<ConnectionTask>().Execute();
+            CommandFactory.Build<ConnectionTask>().Execute();
             return;
         }
 
@@ -114,7 +114,7 @@ internal sealed class NetworkClientBootstrap : MachineCommandBinder, IWaitForFra
         var session = new NetworkSession(_client, handler);
         session.SetMaxDelay(_config.MaxDelay);
 
-        _router = new MessageRouter2(_client);
+        _router = new ClientMessageRouter(_client);
         new ClientEventBinder(_client, GameEvents as INetworkEntityRegistry);
         ServiceRegistry.Register(new ClientServiceTask(_client));
         new ClientSyncBinder(_client, Transmitter);
@@ -122,7 +122,7 @@ internal sealed class NetworkClientBootstrap : MachineCommandBinder, IWaitForFra
         // Components and bindings are set up before the connected event is broadcast, so listeners
         // see a complete context when they react.
         RegisterNetworkSystem();
-        Initialise(TaskRunner, networkContext, GameEvents);
+        Initialise(CommandFactory, networkContext, GameEvents);
 
         networkContext.Broadcast<NetworkEvent>(NetworkEvent.OnConnectedToServer);
     }

@@ -11,7 +11,7 @@ sealed class NetworkEventBinder : IFrameworkComponent
     private INetworkConnector _roomConnection;
     private INetworkContext _networkContext;
     private NetworkGameEventBus _gameEventBus;
-    private NetworkEventDispatcher2 _eventDispatcher;
+    private INetworkEventDispatcher _eventDispatcher;
     private CommandFactory _cachedCommandFactory;
 
 	public NetworkEventBinder(IContainer container)
@@ -19,8 +19,8 @@ sealed class NetworkEventBinder : IFrameworkComponent
         _container = container;
         // SetupEngines must run first, because SetupEvents uses the dispatcher, bus, context and
         // command factory it creates.
-        setupEngines();
-        setupEvents();
+        SetupEngines();
+        SetupEvents();
     }
 
     public void Begin()
@@ -33,13 +33,13 @@ sealed class NetworkEventBinder : IFrameworkComponent
         _roomConnection.Disconnect();
     }
 
-	void setupEngines()
+	void SetupEngines()
     {
         _networkContext = new NetworkContext();
 
         _cachedCommandFactory = _container.Build<CommandFactory>();
 
-        _eventDispatcher = _container.Build<NetworkEventDispatcher2>();
+        _eventDispatcher = _container.Build<INetworkEventDispatcher>();
 
         // The "as" cast gives null if the built bus is not a NetworkGameEventBus, and the next
         // line would then throw.
@@ -52,17 +52,17 @@ sealed class NetworkEventBinder : IFrameworkComponent
         _roomConnection = new NetworkRoomConnection(_networkContext, _eventDispatcher);
     }
 
-    void setupEvents()
+    void SetupEvents()
     {
-        setupNetworkLocalEvents(_networkContext);
-        setupNetworkRemoteEvents(_gameEventBus);
+        SetupNetworkLocalEvents(_networkContext);
+        SetupNetworkRemoteEvents(_gameEventBus);
     }
 
     /// <summary>
     /// Some events are subscribed on the dispatcher directly and others on the bus. Each event code
     /// should be registered in only one place, unless two handlers are really wanted.
     /// </summary>
-    void setupNetworkRemoteEvents(GameEventBus eventBus)
+    void SetupNetworkRemoteEvents(GameEventBus eventBus)
     {
         _eventDispatcher.Subscribe<EmptyNetworkData>(NetworkEvent.MachineDestroyed, _cachedCommandFactory.Build<MachineDestroyedCommand>());
         _eventDispatcher.Subscribe<SerializableMessageBase>(NetworkEvent.RequestRespawnPoint, _cachedCommandFactory.Build<RequestRespawnPointCommand>());
@@ -93,7 +93,7 @@ sealed class NetworkEventBinder : IFrameworkComponent
         _eventDispatcher.Subscribe<HealCubeData>(NetworkEvent.HealAlly, _cachedCommandFactory.Build<HealAllyCommand>());
     }
 
-    void setupNetworkLocalEvents(INetworkContext context)
+    void SetupNetworkLocalEvents(INetworkContext context)
     {
         // Both commands subscribe to OnMachineSpawned. They are listed in the order they are
         // registered here.

@@ -9,7 +9,7 @@ using UnityEngine.Networking;
 /// after earlier ones. The commands subscribed to an event run when its message arrives from the
 /// server, and messages for the server go out through the open client.
 /// </summary>
-internal sealed class NetworkEventDispatcher : NetworkEventDispatcher2
+internal sealed class NetworkEventDispatcher : INetworkEventDispatcher
 {
     private Dictionary<NetworkEvent, EventHandler> _handlers = new Dictionary<NetworkEvent, EventHandler>();
     private Dictionary<NetworkEvent, List<KeyValuePair<Type, ICommand>>> _commands = new Dictionary<NetworkEvent, List<KeyValuePair<Type, ICommand>>>();

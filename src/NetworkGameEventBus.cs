@@ -10,7 +10,7 @@ using Svelto.IoC;
 internal sealed class NetworkGameEventBus : GameEventBus, INetworkEntityRegistry
 {
 	[Inject]
-	internal NetworkEventDispatcher2 eventDispatcher { private get; set; }
+	internal INetworkEventDispatcher eventDispatcher { private get; set; }
 
 	public void DispatchCommand(NetworkEvent eventCode, ICommand command)
 	{

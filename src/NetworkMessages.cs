@@ -631,7 +631,7 @@ internal sealed class WeaponEffectMessage : SerializableMessageBase
 /// </summary>
 internal sealed class PingRequestData : SerializableMessageBase
 {
-	public int ldc;
+	public int playerId;
 
 	public PingRequestData(byte[] data) : base(data)
 	{
@@ -639,12 +639,12 @@ internal sealed class PingRequestData : SerializableMessageBase
 
 	public override byte[] Serialize()
 	{
-		return System.BitConverter.GetBytes(ldc);
+		return System.BitConverter.GetBytes(playerId);
 	}
 
 	public override void Deserialize(byte[] data)
 	{
-		ldc = System.BitConverter.ToInt32(data, 0);
+		playerId = System.BitConverter.ToInt32(data, 0);
 	}
 }
 
@@ -653,8 +653,8 @@ internal sealed class PingRequestData : SerializableMessageBase
 /// </summary>
 internal sealed class SurrenderDeclinedMessage : SerializableMessageBase
 {
-	public int aife;
-	public int aiff;
+	public int playerId;
+	public int cooldownKey;
 
 	public SurrenderDeclinedMessage(byte[] data) : base(data)
 	{
@@ -666,8 +666,8 @@ internal sealed class SurrenderDeclinedMessage : SerializableMessageBase
 		{
 			using (System.IO.BinaryWriter writer = new System.IO.BinaryWriter(stream))
 			{
-				writer.Write(aife);
-				writer.Write(aiff);
+				writer.Write(playerId);
+				writer.Write(cooldownKey);
 				return stream.ToArray();
 			}
 		}
@@ -677,8 +677,8 @@ internal sealed class SurrenderDeclinedMessage : SerializableMessageBase
 	{
 		using (System.IO.BinaryReader reader = new System.IO.BinaryReader(new System.IO.MemoryStream(data)))
 		{
-			aife = reader.ReadInt32();
-			aiff = reader.ReadInt32();
+			playerId = reader.ReadInt32();
+			cooldownKey = reader.ReadInt32();
 		}
 	}
 }

@@ -7,7 +7,7 @@ internal sealed class NetworkRoomConnection : INetworkConnector
 {
 	private NetworkClient _client;
 
-	public NetworkRoomConnection(INetworkContext context, NetworkEventDispatcher2 dispatcher)
+	public NetworkRoomConnection(INetworkContext context, INetworkEventDispatcher dispatcher)
 	{
 	}
 

@@ -6,11 +6,11 @@ using UnityEngine;
 /// <summary>
 /// Task runner whose queued tasks are driven by a coroutine on the physics step.
 /// </summary>
-internal sealed class PhysicTaskRunner : sz
+internal sealed class PhysicTaskRunner : MonoRunner
 {
     private static readonly ThreadSafeQueue<PausableTask> s_taskQueue;
-    private static readonly sz.td s_flushingOperation;
-    private static readonly sz.tc s_runningInfo;
+    private static readonly MonoRunner.FlushingOperation s_flushingOperation;
+    private static readonly MonoRunner.RunningTasksInfo s_runningInfo;
 
     /// <summary>
     /// Queue, flushing state and running info are static, so every instance shares one runner.
@@ -18,26 +18,26 @@ internal sealed class PhysicTaskRunner : sz
     static PhysicTaskRunner()
     {
         s_taskQueue = new ThreadSafeQueue<PausableTask>();
-        s_flushingOperation = new sz.td();
-        s_runningInfo = new sz.tc();
+        s_flushingOperation = new MonoRunner.FlushingOperation();
+        s_runningInfo = new MonoRunner.RunningTasksInfo();
         // A shared host object is created on first use and survives scene loads, so the coroutine
         // is not stopped by a level change.
-        if (sz.jqc == null)
+        if (MonoRunner.HostObject == null)
         {
-            sz.jqc = new GameObject(StringTable2.GetString(302721414));
-            Object.DontDestroyOnLoad(sz.jqc);
+            MonoRunner.HostObject = new GameObject(StringTable2.GetString(302721414));
+            Object.DontDestroyOnLoad(MonoRunner.HostObject);
         }
         // Initial capacity of three for the running coroutine list.
         FasterList<PausableTask> coroutines = new FasterList<PausableTask>(3);
-        RunnerBehaviourPhysic runnerBehaviour = sz.jqc.AddComponent<RunnerBehaviourPhysic>();
-        runnerBehaviour.StartCoroutinePhysic(sz.jqf(s_taskQueue, coroutines, s_flushingOperation, s_runningInfo, null));
+        RunnerBehaviourPhysic runnerBehaviour = MonoRunner.HostObject.AddComponent<RunnerBehaviourPhysic>();
+        runnerBehaviour.StartCoroutinePhysic(MonoRunner.ProcessTasks(s_taskQueue, coroutines, s_flushingOperation, s_runningInfo, null));
     }
 
-    public override int numberOfRunningTasks
+    public override int NumberOfRunningTasks
     {
         get
         {
-            return s_runningInfo.jrm;
+            return s_runningInfo.RunningCount;
         }
     }
 
@@ -46,7 +46,7 @@ internal sealed class PhysicTaskRunner : sz
         return s_taskQueue;
     }
 
-    protected override sz.td __n4f7b1a91abff598411456f5f()
+    protected override MonoRunner.FlushingOperation GetFlushingOperation()
     {
         return s_flushingOperation;
     }

@@ -7,16 +7,16 @@ using UnityEngine;
     /// </summary>
     internal sealed class PositionStore
     {
-        private readonly Dictionary<int, Vector3> cameraOverRAyPos = new Dictionary<int, Vector3>();
+        private readonly Dictionary<int, Vector3> vehiclePositions = new Dictionary<int, Vector3>();
 
         public void SetPosition(int vehicleId, Vector3 position)
         {
-            cameraOverRAyPos[vehicleId] = position;
+            vehiclePositions[vehicleId] = position;
         }
 
         public Vector3 GetPosition(int vehicleId)
         {
             // This throws KeyNotFoundException for an id that was never set.
-            return cameraOverRAyPos[vehicleId];
+            return vehiclePositions[vehicleId];
         }
     }

@@ -6,7 +6,7 @@ using ExitGames.Client.Photon;
 /// </summary>
 internal sealed class RequestTracker
 {
-	protected PhotonPeerBase operationSender;
+	protected PhotonPeerBase _operationSender;
 	private IPhotonRequestHandler _request;
 	private string _requestId;
 
@@ -28,7 +28,7 @@ internal sealed class RequestTracker
 
 	public void SetPeer(PhotonPeerBase peer)
 	{
-		operationSender = peer;
+		_operationSender = peer;
 	}
 
 	public void OnFinished(bool success, Exception exception)
@@ -49,7 +49,7 @@ internal sealed class RequestTracker
 		request.Parameters.Add(0, _requestId);
 		// A send that fails straight away is reported to the request as an exception; no response
 		// will come.
-		if (!operationSender.ExecuteOperation(request, _request.IsConnectedToServer()))
+		if (!_operationSender.ExecuteOperation(request, _request.IsConnectedToServer()))
 		{
 			_request.HandleException(new Exception(StringTable2.GetString(302692637)));
 		}

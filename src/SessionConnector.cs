@@ -11,9 +11,9 @@ using Svelto.ServiceLayer;
     internal sealed class SessionConnector : IWaitForFrameworkInitialization, IConnectable
     {
         internal Action<long> connectedCallbacks;
-        [Inject] public IServiceRequestFactory serviceRequestFactory { private get; set; }
-        [Inject] public IGameObjectFactory gameObjectFactory { private get; set; }
-        [Inject] public DialogService dialogService { private get; set; }
+        [Inject] public IServiceRequestFactory ServiceRequestFactory { private get; set; }
+        [Inject] public IGameObjectFactory GameObjectFactory { private get; set; }
+        [Inject] public DialogService DialogService { private get; set; }
 
         /// <summary>
         /// Connects once at framework start, with no one-off callback.
@@ -52,14 +52,14 @@ using Svelto.ServiceLayer;
 
         public void RequestConnection(Action<long> callback)
         {
-            dialogService.ShowLoading(StringTable2.GetString(302684654), false);
+            DialogService.ShowLoading(StringTable2.GetString(302684654), false);
 
             // This request passes false while Connect passes true. Only the given callback is
             // invoked, not the other listeners.
-            IServiceRequest request = serviceRequestFactory.Create<GetServerTimeUnixTimestampRequest, bool>(false)
+            IServiceRequest request = ServiceRequestFactory.Create<GetServerTimeUnixTimestampRequest, bool>(false)
                                                 .SetAnswer(new ServiceAnswer<long>((timestamp) =>
                                                 {
-                                                    dialogService.HideLoading(StringTable2.GetString(302684654));
+                                                    DialogService.HideLoading(StringTable2.GetString(302684654));
                                                     callback(timestamp);
                                                 }, OnServiceError));
             request.Execute();
@@ -67,12 +67,12 @@ using Svelto.ServiceLayer;
 
         public void Connect(Action<long> onConnected = null)
         {
-            dialogService.ShowLoading(StringTable2.GetString(302684654), false);
+            DialogService.ShowLoading(StringTable2.GetString(302684654), false);
 
-            IServiceRequest request = serviceRequestFactory.Create<GetServerTimeUnixTimestampRequest, bool>(true)
+            IServiceRequest request = ServiceRequestFactory.Create<GetServerTimeUnixTimestampRequest, bool>(true)
                                                 .SetAnswer(new ServiceAnswer<long>((timestamp) =>
                                                 {
-                                                    dialogService.HideLoading(StringTable2.GetString(302684654));
+                                                    DialogService.HideLoading(StringTable2.GetString(302684654));
                                                     // Every registered listener receives the timestamp
                                                     // first, and then the optional one-off callback.
                                                     if (connectedCallbacks != null)
@@ -85,13 +85,13 @@ using Svelto.ServiceLayer;
 
         private void OnServiceError(ServiceBehaviour serviceBehaviour)
         {
-            dialogService.HideLoading(StringTable2.GetString(302684654));
+            DialogService.HideLoading(StringTable2.GetString(302684654));
             // The confirm action shows the loading dialog again and reruns the service's main
             // behaviour. The alternative action is handed to the dialog as the service's own
             // Alternative.
             CallbackRegistry.ShowDialog(new ConfirmationDialog(serviceBehaviour.errorTitle, serviceBehaviour.errorBody, StringTableBase<StringTable>.Instance.GetString(StringTable2.GetString(302651906)), serviceBehaviour.alternativeText, () =>
             {
-                dialogService.ShowLoading(StringTable2.GetString(302684654), false);
+                DialogService.ShowLoading(StringTable2.GetString(302684654), false);
                 serviceBehaviour.MainBehaviour();
             }, serviceBehaviour.Alternative), null, true);
         }

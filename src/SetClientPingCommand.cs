@@ -16,11 +16,11 @@ internal sealed class SetClientPingCommand : ICommand, IInjectableCommand
 
 	public void Execute()
 	{
-		NetworkDispatcher.SendToTarget(NetworkEvent.SetClientPing, pingData.ldc, pingData);
+		NetworkDispatcher.SendToTarget(NetworkEvent.SetClientPing, pingData.playerId, pingData);
 	}
 
 	[Inject]
-	public NetworkEventDispatcher2 NetworkDispatcher { private get; set; }
+	public INetworkEventDispatcher NetworkDispatcher { private get; set; }
 
 	private PingRequestData pingData;
 }

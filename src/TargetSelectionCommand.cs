@@ -4,19 +4,19 @@ using Svelto.IoC;
 
 internal sealed class TargetSelectionCommand : ICommand, Svelto.Command.Dispatcher.IInjectableCommand, IInjectableCommand<object>
 {
-	private SurrenderDeclinedMessage _dependency;
+	private SurrenderDeclinedMessage _message;
 
 	[Inject]
 	internal TargetRegistry TargetingService { private get; set; }
 
 	[Inject]
-	internal CooldownService ProjectileService { private get; set; }
+	internal CooldownService Cooldowns { private get; set; }
 
 	public ICommand Inject(object dependency)
 	{
 		// The "as" cast yields null for any other type, and Execute then throws on the first field
 		// access, so Inject must be given a SurrenderDeclinedMessage.
-		_dependency = dependency as SurrenderDeclinedMessage;
+		_message = dependency as SurrenderDeclinedMessage;
 		return this;
 	}
 
@@ -24,13 +24,13 @@ internal sealed class TargetSelectionCommand : ICommand, Svelto.Command.Dispatch
 	{
 		// Whether the target is a player picks which of the two cooldown values is applied to the
 		// same entry.
-		if (TargetingService.IsTargetOfType(TargetType.Player, _dependency.aife))
+		if (TargetingService.IsTargetOfType(TargetType.Player, _message.playerId))
 		{
-			ProjectileService.xti(_dependency.aiff, ProjectileService.xsk());
+			Cooldowns.StartCooldown(_message.cooldownKey, Cooldowns.GetPlayerCooldown());
 		}
 		else
 		{
-			ProjectileService.xti(_dependency.aiff, ProjectileService.xsm());
+			Cooldowns.StartCooldown(_message.cooldownKey, Cooldowns.GetOtherCooldown());
 		}
 	}
 }

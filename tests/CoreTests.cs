@@ -13,7 +13,7 @@ public sealed class CoreTests
     {
         [Inject] internal ChangeObservable changes { get; set; }
         [Inject] internal IntObserver intObserver { get; set; }
-        [Inject] internal hm intChanges { get; set; }
+        [Inject] internal IntObservable intChanges { get; set; }
         [Inject] internal TransformChangeNotifier transformChanges { get; set; }
     }
 
@@ -169,7 +169,7 @@ public sealed class CoreTests
             keptOrder |= shuffled[0] == 0;
         }
         Assert.True(keptOrder);
-        Assert.True(GenericTypeChecks.IsGenericOfKnownType(typeof(List<int>)));
+        Assert.True(GenericTypeChecks.IsGenericList(typeof(List<int>)));
         Assert.Equal(2, GameObjectUtility.RoundToInt(2.5));
     }
 

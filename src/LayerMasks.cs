@@ -1,10 +1,10 @@
 /// <summary>
 /// Layer masks for the physics queries.
 /// </summary>
-internal static class bmk
+internal static class LayerMasks
 {
 	/// <summary>
 	/// The ground: every layer but Unity's "Ignore Raycast" (2).
 	/// </summary>
-	public static int wlf = ~(1 << 2);
+	public static int Ground = ~(1 << 2);
 }

@@ -3,6 +3,6 @@ using Svelto.Observer;
 /// <summary>
 /// Observable of int changes that IntObserver watches.
 /// </summary>
-internal sealed class hm : Observable<int>
+internal sealed class IntObservable : Observable<int>
 {
 }

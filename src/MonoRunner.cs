@@ -8,14 +8,14 @@ using UnityEngine;
 /// the runner is queued, and the coroutine takes it up on its next step and moves it on once a
 /// step until it ends.
 /// </summary>
-internal abstract class sz
+internal abstract class MonoRunner
 {
 	/// <summary>
 	/// The host object of the runners' coroutines, made once and kept across scenes.
 	/// </summary>
-	public static GameObject jqc;
+	public static GameObject HostObject;
 
-	public virtual int numberOfRunningTasks
+	public virtual int NumberOfRunningTasks
 	{
 		get
 		{
@@ -31,7 +31,7 @@ internal abstract class sz
 
 	protected abstract ThreadSafeQueue<PausableTask> GetTaskQueue();
 
-	protected abstract sz.td __n4f7b1a91abff598411456f5f();
+	protected abstract MonoRunner.FlushingOperation GetFlushingOperation();
 
 	protected abstract void OnRun();
 
@@ -39,7 +39,7 @@ internal abstract class sz
 	/// The runner's coroutine: each step takes up the queued tasks, moves every running task on
 	/// once, drops the finished ones and records how many still run.
 	/// </summary>
-	protected static IEnumerator jqf(ThreadSafeQueue<PausableTask> newTasks, FasterList<PausableTask> running, sz.td flushingOperation, sz.tc info, object owner = null)
+	protected static IEnumerator ProcessTasks(ThreadSafeQueue<PausableTask> newTasks, FasterList<PausableTask> running, MonoRunner.FlushingOperation flushingOperation, MonoRunner.RunningTasksInfo info, object owner = null)
 	{
 		while (true)
 		{
@@ -51,7 +51,7 @@ internal abstract class sz
 					running.RemoveAt(i--);
 				}
 			}
-			info.jrm = running.Count;
+			info.RunningCount = running.Count;
 			yield return null;
 		}
 	}
@@ -59,15 +59,15 @@ internal abstract class sz
 	/// <summary>
 	/// State of a runner's flush of its queue.
 	/// </summary>
-	internal sealed class td
+	internal sealed class FlushingOperation
 	{
 	}
 
 	/// <summary>
 	/// What a runner's coroutine reports of itself.
 	/// </summary>
-	internal sealed class tc
+	internal sealed class RunningTasksInfo
 	{
-		public int jrm;
+		public int RunningCount;
 	}
 }

@@ -3,11 +3,11 @@ using UnityEngine.Networking;
 /// <summary>
 /// Hands each message that has arrived at the client to the handler registered for its type.
 /// </summary>
-internal sealed class MessageRouter2
+internal sealed class ClientMessageRouter
 {
 	private readonly NetworkClient _client;
 
-	public MessageRouter2(NetworkClient client)
+	public ClientMessageRouter(NetworkClient client)
 	{
 		_client = client;
 	}

@@ -1,4 +1,4 @@
-internal interface NetworkEventDispatcher2
+internal interface INetworkEventDispatcher
 { 
 	/// <summary>
 	/// Every method takes the NetworkEvent code first. The other arguments choose the target and
