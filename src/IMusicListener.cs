@@ -3,5 +3,5 @@ internal interface IMusicListener
     /// <summary>
     /// Receives a MusicManager instance through a single callback method.
     /// </summary>
-    void OnMusicManager(MusicManager p0);
+    void OnMusicManager(MusicManager musicManager);
 }

@@ -5,8 +5,8 @@ internal interface ISpawnPoints
 	/// SetSpawningPoints takes a whole array with an int, and GetSpawningPoint returns a single
 	/// point.
 	/// </summary>
-	void SetSpawningPoints(int p0, SpawningPoint[] p1) ;
+	void SetSpawningPoints(int count, SpawningPoint[] points) ;
 
-	SpawningPoint GetSpawningPoint(int p0) ;
+	SpawningPoint GetSpawningPoint(int robotId) ;
 
 }
