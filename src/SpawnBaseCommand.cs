@@ -258,105 +258,103 @@ internal sealed class SpawnBaseCommand : ICommand, IInjectableCommand, IInjectab
         this.SpawnBase(1, armorData);
     }
 
-    private void SpawnBase(int factionServerType, brp factionArmorType)
+    private void SpawnBase(int team, brp armorData)
     {
         // The team the provider returns is treated as the enemy; this flag drives visibility,
         // collisions, beam and marker.
-        bool flag = this.IsEnemyTeam(factionServerType);
-        cey baseInfo = this.BasePool.acug(factionServerType);
+        bool isEnemy = this.IsEnemyTeam(team);
+        cey baseInfo = this.BasePool.acug(team);
         baseInfo.abds.SetActive(true);
         // Armor is applied before registration so that registered blocks already carry it.
-        this.SetBlocksArmor(baseInfo.abdo, factionArmorType.xpb);
-        this.RegisterBase(baseInfo, factionServerType);
-        UnityEngine.GameObject gameObject = this.GetCubeRoot(baseInfo.abds);
-        UnityEngine.Transform transform = gameObject.transform;
-        this.PlaceBase(baseInfo, this.spawnData.mxs[factionServerType], this.spawnData.mxt[factionServerType], transform);
-        this.BeamRegistry.SetPositionVisible(this.spawnData.mxs[factionServerType], flag);
-        this.ToggleCollisions(flag, baseInfo);
-        this.SwitchBeam(flag, transform);
-        this.AttachTeamMarker(flag, transform);
-        this.ViewCollectionRegistry.ahqm(factionServerType, gameObject);
-        ced data = new ced(factionServerType, factionServerType, flag, TargetType.TeamBase, baseInfo, factionArmorType);
+        this.SetBlocksArmor(baseInfo.abdo, armorData.xpb);
+        this.RegisterBase(baseInfo, team);
+        UnityEngine.GameObject cubeRoot = this.GetCubeRoot(baseInfo.abds);
+        UnityEngine.Transform cubeBase = cubeRoot.transform;
+        this.PlaceBase(baseInfo, this.spawnData.mxs[team], this.spawnData.mxt[team], cubeBase);
+        this.BeamRegistry.SetPositionVisible(this.spawnData.mxs[team], isEnemy);
+        this.ToggleCollisions(isEnemy, baseInfo);
+        this.SwitchBeam(isEnemy, cubeBase);
+        this.AttachTeamMarker(isEnemy, cubeBase);
+        this.ViewCollectionRegistry.ahqm(team, cubeRoot);
         // Spawn data is dispatched last, after the base is placed and registered.
-        this.BaseSpawnDispatcher.abqe(data);
+        this.BaseSpawnDispatcher.abqe(new ced(team, team, isEnemy, TargetType.TeamBase, baseInfo, armorData));
     }
 
-    private UnityEngine.GameObject GetCubeRoot(UnityEngine.GameObject go)
+    private UnityEngine.GameObject GetCubeRoot(UnityEngine.GameObject baseObject)
     {
         // Assumes a CubeInstance exists under the base; otherwise this throws.
-        return go.GetComponentInChildren<CubeInstance>().gameObject;
+        return baseObject.GetComponentInChildren<CubeInstance>().gameObject;
     }
 
-    private void SetBlocksArmor(Svelto.DataStructures.FasterList<BlockInfo> entities, int factionArmor)
+    private void SetBlocksArmor(Svelto.DataStructures.FasterList<BlockInfo> blocks, int armor)
     {
-        for (int i = 0; i < entities.Count; i++)
+        for (int i = 0; i < blocks.Count; i++)
         {
-            entities[i].zsi = factionArmor;
+            blocks[i].zsi = armor;
         }
     }
 
-    private void RegisterBase(cey info, int factionServerType)
+    private void RegisterBase(cey baseInfo, int team)
     {
         // The base id equals the team index, so ids 0 and 1 are unique only while there are just
         // two bases.
-        int baseId = factionServerType;
-        info.abdz = baseId;
-        this.BaseTeamRegistry.AddPlayer(TargetType.TeamBase, factionServerType, baseId);
-        this.BaseTeamRegistry.abes(TargetType.TeamBase, factionServerType, baseId);
-        this.BaseTransformRegistry.aguk(TargetType.TeamBase, baseId, info.abdu);
-        this.TargetResolver.AddTarget(TargetType.TeamBase, baseId, info.abds);
-        this.ColliderRegistry.agli(TargetType.TeamBase, baseId, info.abdq[0].agin);
-        this.BaseHealthRegistry.nll(TargetType.TeamBase, baseId, info.abdw);
-        this.TeamStateRegistry.rch(TargetType.TeamBase, factionServerType);
-        this.BaseOwnershipRegistry.RegisterTarget(TargetType.TeamBase, factionServerType, factionServerType);
+        int baseId = team;
+        baseInfo.abdz = baseId;
+        this.BaseTeamRegistry.AddPlayer(TargetType.TeamBase, team, baseId);
+        this.BaseTeamRegistry.abes(TargetType.TeamBase, team, baseId);
+        this.BaseTransformRegistry.aguk(TargetType.TeamBase, baseId, baseInfo.abdu);
+        this.TargetResolver.AddTarget(TargetType.TeamBase, baseId, baseInfo.abds);
+        this.ColliderRegistry.agli(TargetType.TeamBase, baseId, baseInfo.abdq[0].agin);
+        this.BaseHealthRegistry.nll(TargetType.TeamBase, baseId, baseInfo.abdw);
+        this.TeamStateRegistry.rch(TargetType.TeamBase, team);
+        this.BaseOwnershipRegistry.RegisterTarget(TargetType.TeamBase, team, team);
     }
 
     private void AttachTeamMarker(bool isEnemy, UnityEngine.Transform cubeBase)
     {
-        UnityEngine.GameObject gameObject = null;
+        UnityEngine.GameObject marker = null;
         if (isEnemy)
         {
-            gameObject = this.ViewFactory.Build(StringTable2.GetString(302726634));
+            marker = this.ViewFactory.Build(StringTable2.GetString(302726634));
         }
         else
         {
-            gameObject = this.ViewFactory.Build(StringTable2.GetString(302726530));
+            marker = this.ViewFactory.Build(StringTable2.GetString(302726530));
         }
 
-        gameObject.transform.SetParent(cubeBase);
-        gameObject.transform.localPosition = UnityEngine.Vector3.zero;
-        gameObject.transform.localRotation = UnityEngine.Quaternion.identity;
+        marker.transform.SetParent(cubeBase);
+        marker.transform.localPosition = UnityEngine.Vector3.zero;
+        marker.transform.localRotation = UnityEngine.Quaternion.identity;
     }
 
-    private void PlaceBase(cey team, UnityEngine.Vector3 position, UnityEngine.Quaternion rotation, UnityEngine.Transform cubeBase)
+    private void PlaceBase(cey baseInfo, UnityEngine.Vector3 position, UnityEngine.Quaternion rotation, UnityEngine.Transform cubeBase)
     {
         // Offsets the root so that the cube child, not the root, lands at the requested position,
         // with its local offset rotated accordingly.
-        UnityEngine.Vector3 position2 = position - rotation * cubeBase.localPosition;
-        UnityEngine.Transform transform = team.abdq[0].agio.transform;
-        transform.position = position2;
-        transform.rotation = rotation;
-        UnityEngine.Vector3 position3 = team.abdq[0].agin.position;
+        UnityEngine.Vector3 rootPosition = position - rotation * cubeBase.localPosition;
+        UnityEngine.Transform rootTransform = baseInfo.abdq[0].agio.transform;
+        rootTransform.position = rootPosition;
+        rootTransform.rotation = rotation;
+        UnityEngine.Vector3 bodyPosition = baseInfo.abdq[0].agin.position;
         // The body is lowered by 1.9 units after placement.
-        position3.y -= 1.9f;
-        team.abdq[0].agin.position = position3;
+        bodyPosition.y -= 1.9f;
+        baseInfo.abdq[0].agin.position = bodyPosition;
     }
 
-    private void ToggleCollisions(bool isEnemy, cey teamInfo)
+    private void ToggleCollisions(bool isEnemy, cey baseInfo)
     {
         // Collisions are switched on only for the friendly base.
-        this.CollisionToggler.pud(!isEnemy, teamInfo.abds);
+        this.CollisionToggler.pud(!isEnemy, baseInfo.abds);
     }
 
     private void SwitchBeam(bool isEnemy, UnityEngine.Transform cubeBase)
     {
         // Assumes the switcher is present on the cube root.
-        BaseBeamTeamSwitcher component = cubeBase.GetComponent<BaseBeamTeamSwitcher>();
-        component.SwitchBeam(isEnemy);
+        cubeBase.GetComponent<BaseBeamTeamSwitcher>().SwitchBeam(isEnemy);
     }
 
-    private bool IsEnemyTeam(int factionServerType)
+    private bool IsEnemyTeam(int team)
     {
-        return (int)this.TeamProvider.aheb() == factionServerType;
+        return (int)this.TeamProvider.aheb() == team;
     }
 }
