@@ -69,68 +69,67 @@ internal sealed class CubeDestroyedAudioHandler : IWaitForFrameworkDestruction, 
 
 	private void PlayEventAtMachine(int instanceID)
 	{
-		int playerIDFromPlayerInstanceID = TeamResolver.GetPlayerId(TargetType.Player, instanceID);
-		Rigidbody rigidbody = RigidbodyLookup.aglk(TargetType.Player, playerIDFromPlayerInstanceID);
-		GameObject gameObject = SpawnAudioObject(rigidbody.worldCenterOfMass);
-		Fabric.EventManager.Instance.PostEvent(StringTable2.GetString(302743410), Fabric.EventAction.PlaySound, gameObject);
+		int playerId = TeamResolver.GetPlayerId(TargetType.Player, instanceID);
+		Rigidbody rigidbody = RigidbodyLookup.aglk(TargetType.Player, playerId);
+		GameObject audioObject = SpawnAudioObject(rigidbody.worldCenterOfMass);
+		Fabric.EventManager.Instance.PostEvent(StringTable2.GetString(302743410), Fabric.EventAction.PlaySound, audioObject);
 	}
 
-	private void OnCubesDestroyed(BatchUpdateData impacts)
+	private void OnCubesDestroyed(BatchUpdateData batch)
 	{
 		// Final batches or batches with no blocks play nothing; the sound is placed at the first
 		// block only.
-		if (!impacts.isFinal && impacts.cubes.Count > 0)
+		if (!batch.isFinal && batch.cubes.Count > 0)
 		{
-			GameObject gameObject = SpawnAudioObjectAtBlock(impacts.zgy, impacts.cubes[0]);
-			PlayCubesDestroyedSound(impacts.cubes.Count, gameObject);
+			GameObject audioObject = SpawnAudioObjectAtBlock(batch.zgy, batch.cubes[0]);
+			PlayCubesDestroyedSound(batch.cubes.Count, audioObject);
 		}
 	}
 
 	private void OnMachineDestroyed(int instanceID)
 	{
-		int playerIDFromPlayerInstanceID = TeamResolver.GetPlayerId(TargetType.Player, instanceID);
-		IMachineGridView machineGrid = BlockLookup.GetMachineGrid(TargetType.Player, playerIDFromPlayerInstanceID);
+		int playerId = TeamResolver.GetPlayerId(TargetType.Player, instanceID);
+		IMachineGridView machineGrid = BlockLookup.GetMachineGrid(TargetType.Player, playerId);
 		HashSet<BlockInfo> blocks = machineGrid.__ncba3c0a1693f87fc463b68be();
-		Rigidbody rigidbody = RigidbodyLookup.aglk(TargetType.Player, playerIDFromPlayerInstanceID);
-		GameObject gameObject = SpawnAudioObject(rigidbody.worldCenterOfMass);
-		PlayCubesDestroyedSound(blocks.Count, gameObject);
+		Rigidbody rigidbody = RigidbodyLookup.aglk(TargetType.Player, playerId);
+		GameObject audioObject = SpawnAudioObject(rigidbody.worldCenterOfMass);
+		PlayCubesDestroyedSound(blocks.Count, audioObject);
 	}
 
-	private GameObject SpawnAudioObjectAtBlock(Rigidbody body, BlockInfo impact)
+	private GameObject SpawnAudioObjectAtBlock(Rigidbody body, BlockInfo block)
 	{
-		Vector3 position = BlockPositionCalculator.wza(impact.GridPosition, body, TargetType.Player);
-		GameObject gameObject = SpawnAudioObject(position);
-		return gameObject;
+		Vector3 position = BlockPositionCalculator.wza(block.GridPosition, body, TargetType.Player);
+		return SpawnAudioObject(position);
 	}
 
 	private GameObject SpawnAudioObject(Vector3 position)
 	{
-		GameObject gameObject = AudioObjectPool.Use(1, audioObjectFactory);
-		gameObject.SetActive(true);
-		gameObject.transform.position = position;
-		return gameObject;
+		GameObject audioObject = AudioObjectPool.Use(1, audioObjectFactory);
+		audioObject.SetActive(true);
+		audioObject.transform.position = position;
+		return audioObject;
 	}
 
 	/// <summary>
 	/// Count is bucketed into five sound tiers by inclusive upper bounds: 5 plays the 1–5 sound, 6
 	/// the 6–14 sound, 60 and above the top tier.
 	/// </summary>
-	private void PlayCubesDestroyedSound(float numberOfExplodedCube, GameObject blockGameObject)
+	private void PlayCubesDestroyedSound(float cubeCount, GameObject audioObject)
 	{
 		string eventName = string.Empty;
-		if (numberOfExplodedCube <= 5f)
+		if (cubeCount <= 5f)
 		{
 			eventName = AudioFabricEvent.Name(AudioFabricGameEvents.CubesDestroyed_1_5);
 		}
-		else if (numberOfExplodedCube <= 14f)
+		else if (cubeCount <= 14f)
 		{
 			eventName = AudioFabricEvent.Name(AudioFabricGameEvents.CubesDestroyed_6_14);
 		}
-		else if (numberOfExplodedCube <= 35f)
+		else if (cubeCount <= 35f)
 		{
 			eventName = AudioFabricEvent.Name(AudioFabricGameEvents.CubesDestroyed_15_35);
 		}
-		else if (numberOfExplodedCube <= 59f)
+		else if (cubeCount <= 59f)
 		{
 			eventName = AudioFabricEvent.Name(AudioFabricGameEvents.CubesDestroyed_36_59);
 		}
@@ -138,7 +137,7 @@ internal sealed class CubeDestroyedAudioHandler : IWaitForFrameworkDestruction, 
 		{
 			eventName = AudioFabricEvent.Name(AudioFabricGameEvents.CubesDestroyed_60);
 		}
-		Fabric.EventManager.Instance.PostEvent(eventName, Fabric.EventAction.PlaySound, blockGameObject);
+		Fabric.EventManager.Instance.PostEvent(eventName, Fabric.EventAction.PlaySound, audioObject);
 	}
 
 	private Func<GameObject> audioObjectFactory;

@@ -131,8 +131,7 @@ internal sealed class GameLostCommand : ICommand, IInjectableCommand, IInjectabl
         this.InputController.akxr = false;
         this.MatchService.ajyd(this.commandData.puj, delegate()
         {
-            ICommand command = this.GameFactory.Build<ResetAndShowCommand>();
-            command.Execute();
+            this.GameFactory.Build<ResetAndShowCommand>().Execute();
         });
     }
 

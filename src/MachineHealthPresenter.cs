@@ -84,7 +84,7 @@ internal sealed class MachineHealthPresenter : IWaitForFrameworkDestruction, IDe
                 GameObject cell = grid.GetCellObject(block.GridPosition);
                 // Ratio of current to max health; a MaxHealth of 0 gives Infinity or NaN through
                 // float division.
-                float healthRatio = (float)block.CurrentHealth / (float)block.MaxHealth;
+                float healthRatio = (float)block.CurrentHealth / block.MaxHealth;
 
                 // Any damage caps the ratio at 0.8, so 95 of 100 health tints as 0.8 and even
                 // light damage shows clearly; full health stays 1.

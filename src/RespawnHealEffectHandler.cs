@@ -166,17 +166,17 @@ internal sealed class RespawnHealEffectHandler : IWaitForFrameworkDestruction, I
     /// <summary>
     /// Only the first value is kept as the heal duration; the second is ignored.
     /// </summary>
-    private void OnHealDurationChanged(float arg, float arg2)
+    private void OnHealDurationChanged(float duration, float ignored)
     {
-        this.healDuration = arg;
+        this.healDuration = duration;
     }
 
-    private void ShowHealEffect(TargetHitData arg)
+    private void ShowHealEffect(TargetHitData hit)
     {
         GameObject effect;
         // The friendly or enemy prefab is chosen by whether the player is on the local side.
-        int playerLocalId = this.TargetRegistry.GetPlayerId(TargetType.Player, arg.targetId);
-        if (this.TeamRegistry.agwy(TargetType.Player, arg.targetId))
+        int playerId = this.TargetRegistry.GetPlayerId(TargetType.Player, hit.targetId);
+        if (this.TeamRegistry.agwy(TargetType.Player, hit.targetId))
         {
             // Pool names are the prefab names; the factory runs only when the pool is empty.
             effect = this.EffectPool.Use(this.healEffectData.respawnHealEffectPrefab.name, () => this.EffectPool.AddRecycleOnDisableForGameObject(this.healEffectData.respawnHealEffectPrefab, true, true));
@@ -187,28 +187,28 @@ internal sealed class RespawnHealEffectHandler : IWaitForFrameworkDestruction, I
         }
 
         Transform transform = effect.transform;
-        Rigidbody rigidbody = this.RigidbodyRegistry.aglk(TargetType.Player, playerLocalId);
-        cho simulationSetup = this.SpawnRegistry.woa(playerLocalId).abdx;
+        Rigidbody rigidbody = this.RigidbodyRegistry.aglk(TargetType.Player, playerId);
+        cho bounds = this.SpawnRegistry.woa(playerId).abdx;
         transform.parent = rigidbody.transform;
         transform.localRotation = Quaternion.identity;
-        transform.localPosition = simulationSetup.aceq;
-        // Scales the effect by the length of the setup size vector, so a size of (2,2,1) gives
+        transform.localPosition = bounds.aceq;
+        // Scales the effect by the length of the bounds size vector, so a size of (2,2,1) gives
         // scale 3.
-        transform.localScale = Vector3.one * simulationSetup.acep.magnitude;
-        Animator component = effect.GetComponent<Animator>();
+        transform.localScale = Vector3.one * bounds.acep.magnitude;
+        Animator animator = effect.GetComponent<Animator>();
         effect.SetActive(true);
         // Resets the end flag because pooled effects may keep it from an earlier use.
-        component.SetBool(StringTable2.GetString(302718553), false);
-        TaskRunner.Instance.Run(this.RunHealEffect(Time.timeSinceLevelLoad, arg.targetId, effect, component));
+        animator.SetBool(StringTable2.GetString(302718553), false);
+        TaskRunner.Instance.Run(this.RunHealEffect(Time.timeSinceLevelLoad, hit.targetId, effect, animator));
     }
 
     /// <summary>
     /// Runs until the duration passes or the player stops being in the tracked state, then disables
     /// the effect, which returns it to the pool.
     /// </summary>
-    private IEnumerator RunHealEffect(float startTime, int playerLocalId, GameObject effect, Animator animator)
+    private IEnumerator RunHealEffect(float startTime, int targetId, GameObject effect, Animator animator)
     {
-        while (Time.timeSinceLevelLoad - startTime < this.healDuration && this.TeamStateRegistry.rcj(TargetType.Player, playerLocalId))
+        while (Time.timeSinceLevelLoad - startTime < this.healDuration && this.TeamStateRegistry.rcj(TargetType.Player, targetId))
         {
             // Sends progress from 0 to 1 to the audio parameter. With a duration of 10, it is 0.5
             // after 5 seconds.
