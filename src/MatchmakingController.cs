@@ -165,8 +165,7 @@ internal sealed partial class MatchmakingController : IWaitForFrameworkDestructi
 		Utility.Console.Log(StringTable2.GetString(302704486));
 		ScreenOverlay.Show(true);
 
-		MatchJoinRequest request = RequestFactoryProvider.Create<MatchJoinRequest>();
-		request.SetAnswer(new ServiceAnswer<bool>(alreadyInMatch => OnMatchJoinChecked(alreadyInMatch), OnRequestFailed)).Execute();
+		RequestFactoryProvider.Create<MatchJoinRequest>().SetAnswer(new ServiceAnswer<bool>(alreadyInMatch => OnMatchJoinChecked(alreadyInMatch), OnRequestFailed)).Execute();
 	}
 
 	private void OnMatchJoinChecked(bool alreadyInMatch)
@@ -379,11 +378,9 @@ internal sealed partial class MatchmakingController : IWaitForFrameworkDestructi
 			_matchEvents.Register<PlayerLeftQueueEvent>(OnPlayerLeftQueue, null);
 		}
 
-		BrawlVersionRequest request = RequestFactory.Create<BrawlVersionRequest>();
-		request.SetAnswer(new ServiceAnswer<GetBrawlRequestResult>(result =>
+		RequestFactory.Create<BrawlVersionRequest>().SetAnswer(new ServiceAnswer<GetBrawlRequestResult>(result =>
 		{
-			int brawlVersion = result.BrawlParameters.VersionNumber;
-			SendJoinRequest(brawlVersion);
+			SendJoinRequest(result.BrawlParameters.VersionNumber);
 		},
 		behaviour =>
 		{
@@ -466,8 +463,7 @@ internal sealed partial class MatchmakingController : IWaitForFrameworkDestructi
 			ErrorLogger.Report(error, null, null, details);
 		}
 
-		HostConnectData connectData = new HostConnectData(hostAddress, host.hostPort, networkConfig);
-		CommandBuilder.Build<HostConnectCommand>().Inject(connectData).Execute();
+		CommandBuilder.Build<HostConnectCommand>().Inject(new HostConnectData(hostAddress, host.hostPort, networkConfig)).Execute();
 	}
 
 	private void OnPlayerJoinedQueue()
