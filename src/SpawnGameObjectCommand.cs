@@ -9,9 +9,9 @@ using UnityEngine;
 /// </summary>
 internal sealed class SpawnGameObjectCommand : ICommand, IInjectableCommand
 {
-	public ICommand Inject(object shot)
+	public ICommand Inject(object value)
 	{
-		spawnData = (shot as SpawnRequestData);
+		spawnData = (value as SpawnRequestData);
 		return this;
 	}
 
@@ -32,20 +32,18 @@ internal sealed class SpawnGameObjectCommand : ICommand, IInjectableCommand
 
 	public void Execute()
 	{
-		int objectId = spawnData.lwy;
-		Byte3 gridPosition = spawnData.lwz;
-		GameObject gameObject = ObjectFactory.mps(gridPosition, objectId);
+		GameObject spawned = ObjectFactory.mps(spawnData.lwz, spawnData.lwy);
 		// Nothing is dispatched when the factory returns null or a destroyed Unity object.
-		if (!IsMissing(gameObject))
+		if (!IsMissing(spawned))
 		{
-			int instanceId = gameObject.GetInstanceID();
+			int instanceId = spawned.GetInstanceID();
 			ObjectSpawnedDispatcher.Dispatch(ref instanceId);
 		}
 	}
 
-	private bool IsMissing(GameObject blockGameObject)
+	private bool IsMissing(GameObject spawned)
 	{
-		return blockGameObject == null;
+		return spawned == null;
 	}
 
 	private SpawnRequestData spawnData;

@@ -44,10 +44,7 @@ class SpawnScheduler : IWaitForFrameworkDestruction, IDependenciesInjectedListen
 
     public virtual void StartSession()
     {
-		var username = User.Instance().Username;
-		var sessionData = new UserSessionData( username );
-
-		_sessionStartCommand.Inject( sessionData );
+		_sessionStartCommand.Inject( new UserSessionData( User.Instance().Username ) );
 		_sessionStartCommand.Execute ();
     }
 
@@ -55,30 +52,30 @@ class SpawnScheduler : IWaitForFrameworkDestruction, IDependenciesInjectedListen
 	/// Each qualifying event replaces _startSpawnCoroutine, so only the latest routine can be
 	/// stopped on destruction; earlier ones keep running.
 	/// </summary>
-	void SpawnSpawnPointOnOtherMachine( int playerId, int waitFrames )
+	void SpawnSpawnPointOnOtherMachine( int machineId, int waitSeconds )
 	{
-		if ( TargetRegistry.IsTargetOfType( TargetType.Player, playerId ) )
+		if ( TargetRegistry.IsTargetOfType( TargetType.Player, machineId ) )
 		{
-			_startSpawnCoroutine = TaskRunner.Instance.AllocateNewTaskRoutine().SetEnumeratorProvider(() => StartSpawning(playerId, waitFrames));
+			_startSpawnCoroutine = TaskRunner.Instance.AllocateNewTaskRoutine().SetEnumeratorProvider(() => StartSpawning(machineId, waitSeconds));
 			_startSpawnCoroutine.Start(null, null);
 		}
 	}
 
 	/// <summary>
-	/// waitFrames is compared against accumulated seconds, not counted frames: a value of 3 waits
+	/// waitSeconds is compared against accumulated seconds, not counted frames: a value of 3 waits
 	/// about three seconds whatever the frame rate. Zero or negative spawns on the first step.
 	/// </summary>
-	private IEnumerator StartSpawning(int spawnId, int waitFrames)
+	private IEnumerator StartSpawning(int machineId, int waitSeconds)
 	{
 		float timeSinceStart = 0.0f;
 
-		while (timeSinceStart < waitFrames)
+		while (timeSinceStart < waitSeconds)
 		{
 			timeSinceStart += Time.deltaTime;
 			yield return null;
 		}
 
-		FrameEvents.SpawnEntity(spawnId);
+		FrameEvents.SpawnEntity(machineId);
 	}
 
 	private       SessionStartCommand _sessionStartCommand;

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Simulation;
 using Svelto.Context;
 using Svelto.IoC;
@@ -23,8 +22,7 @@ using Svelto.IoC;
         void IDependenciesInjectedListener.OnDependenciesInjected()
         {
             uint localTeamId = menuNavigator.GetLocalTeam();
-            HashSet<int> teamIds = menuNavigator.GetTeamIds();
-            foreach (int teamId in teamIds)
+            foreach (int teamId in menuNavigator.GetTeamIds())
             {
                 // The callbacks read the view field when they run, so they need SetView to have
                 // been called before stats arrive.
