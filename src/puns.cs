@@ -59,13 +59,13 @@ sealed partial class ErrorDialogCommand : Svelto.Command.ICommand, Svelto.Comman
       header = StringTableBase<StringTable>.Instance.GetString(signal.reason + MessageKeySuffix.Header);
       body = StringTableBase<StringTable>.Instance.GetString(signal.reason + MessageKeySuffix.Body);
     }
-    string OKId = StringTableBase<StringTable>.Instance.GetString("STR_BUTTON_MODAL_MAIN_" + "OK");
-    ConfirmationDialog errorScreenParams = new ConfirmationDialog(header, body, OKId, GoBackToMenu);
+    string okLabel = StringTableBase<StringTable>.Instance.GetString("STR_BUTTON_MODAL_MAIN_" + "OK");
+    ConfirmationDialog dialog = new ConfirmationDialog(header, body, okLabel, GoBackToMenu);
 
     // Keyboard shortcuts stay blocked while the dialog is open, and nothing here restores them
     // after OK is pressed.
     ShortCuts.SetShortCutMode(ShortCutMode.NoKeyboardInputAllowed);
-    CallbackRegistry.ShowDialog(errorScreenParams, null, true);
+    CallbackRegistry.ShowDialog(dialog, null, true);
   }
 
   void GoBackToMenu()
@@ -107,9 +107,9 @@ sealed class HeadLightToggler : IDependenciesInjectedListener, Svelto.Ticker.Leg
       int spawnedPlayerID = TargetIds.GetSpawnedId(Simulation.Hardware.Weapons.TargetType.Player, playerID);
       GameObject spawnedPlayerOrAI = Targets.GetTargetObject(Simulation.Hardware.Weapons.TargetType.Player, spawnedPlayerID);
 
-      MachineInputWrapper cachedHeadLightsToggleBehaviour = spawnedPlayerOrAI.GetComponentInChildren<MachineInputWrapper>();
+      MachineInputWrapper inputWrapper = spawnedPlayerOrAI.GetComponentInChildren<MachineInputWrapper>();
 
-      RegisterGameContext(playerID, cachedHeadLightsToggleBehaviour);
+      RegisterGameContext(playerID, inputWrapper);
     });
 
     HitEvents.AddMachineSpawnedListener(data =>
@@ -156,15 +156,15 @@ sealed class HeadLightToggler : IDependenciesInjectedListener, Svelto.Ticker.Leg
     set { _targets = value; }
   }
 
-  void RegisterGameContext(int spawnedPlayerID, InputWrapper cachedHeadLightsToggleBehaviour)
+  void RegisterGameContext(int playerID, InputWrapper inputWrapper)
   {
-    if(cachedHeadLightsToggleBehaviour != null)
-      headLightsNetworksByPlayerId[spawnedPlayerID] = cachedHeadLightsToggleBehaviour;
+    if(inputWrapper != null)
+      headLightsNetworksByPlayerId[playerID] = inputWrapper;
 
     // Every registration starts the light as on. Re-registering an id replaces its event delegate,
     // which drops any handlers subscribed before.
-    on2OffByPlayerIndex[spawnedPlayerID] = true;
-    networkLightEvents[spawnedPlayerID] = aOn =>
+    on2OffByPlayerIndex[playerID] = true;
+    networkLightEvents[playerID] = isOn =>
     {
 
     };
@@ -172,8 +172,8 @@ sealed class HeadLightToggler : IDependenciesInjectedListener, Svelto.Ticker.Leg
 
   public void SubscribeLight(Simulation.HeadLightSwitch switcher, Action<bool> onLightSwitched)
   {
-    GameObject switcherGO = GameObjectUtility.GetRootGameObject(switcher.transform);
-    int spawnedPlayerID = Targets.GetTargetId(Simulation.Hardware.Weapons.TargetType.Player, switcherGO);
+    GameObject switcherRoot = GameObjectUtility.GetRootGameObject(switcher.transform);
+    int spawnedPlayerID = Targets.GetTargetId(Simulation.Hardware.Weapons.TargetType.Player, switcherRoot);
 
     int playerID = TargetIds.GetPlayerId(Simulation.Hardware.Weapons.TargetType.Player, spawnedPlayerID);
 
@@ -188,11 +188,11 @@ sealed class HeadLightToggler : IDependenciesInjectedListener, Svelto.Ticker.Leg
     // longer a known target.
     if(Targets != null)
     {
-      GameObject switcherGO = GameObjectUtility.GetRootGameObject(switcher.transform);
+      GameObject switcherRoot = GameObjectUtility.GetRootGameObject(switcher.transform);
 
-      if(Targets.HasTarget(Simulation.Hardware.Weapons.TargetType.Player, switcherGO))
+      if(Targets.HasTarget(Simulation.Hardware.Weapons.TargetType.Player, switcherRoot))
       {
-        int spawnedPlayerID = Targets.GetTargetId(Simulation.Hardware.Weapons.TargetType.Player, switcherGO);
+        int spawnedPlayerID = Targets.GetTargetId(Simulation.Hardware.Weapons.TargetType.Player, switcherRoot);
         int playerID = TargetIds.GetPlayerId(Simulation.Hardware.Weapons.TargetType.Player, spawnedPlayerID);
         networkLightEvents[playerID] -= onLightSwitched;
       }
@@ -203,17 +203,17 @@ sealed class HeadLightToggler : IDependenciesInjectedListener, Svelto.Ticker.Leg
   {
     // Handlers invoked from here must not register a new player with a wrapper, since adding to
     // headLightsNetworksByPlayerId during this foreach throws InvalidOperationException.
-    foreach(KeyValuePair<int, InputWrapper> component in headLightsNetworksByPlayerId)
+    foreach(KeyValuePair<int, InputWrapper> entry in headLightsNetworksByPlayerId)
     {
-      int playerID = component.Key;
+      int playerID = entry.Key;
 
       if(playerID == localID)
       {
-        HandleLocalPlayer(component.Value.toggleLight);
+        HandleLocalPlayer(entry.Value.toggleLight);
       }
       else // for remote players
       {
-        HandleNetPlayers(playerID, component.Value.toggleLight);
+        HandleNetPlayers(playerID, entry.Value.toggleLight);
       }
     }
   }
@@ -290,16 +290,16 @@ sealed class EmpMainBeamFactory
     _empMainBeamPool.Preallocate(prototypeEmpBeam.name, numberOfEntries, _instantiateImplementation);
   }
 
-  public EmpMainBeamBehaviour UseBeam(GameObject prototypeEmp, Vector3 position, float anim, Vector3 scale)
+  public EmpMainBeamBehaviour UseBeam(GameObject prototype, Vector3 position, float animationSpeed, Vector3 scale)
   {
     // Stored before Use because OnInstantiate clones whatever prototype is current when the pool
     // has to create a new instance.
-    prototypeEmpBeam = prototypeEmp;
+    prototypeEmpBeam = prototype;
 
     EmpMainBeamBehaviour behaviour = _empMainBeamPool.Use(prototypeEmpBeam.name, _instantiateImplementation);
     behaviour.transform.position = position;
     behaviour.transform.localScale = scale;
-    behaviour.SetAnimationSpeed(anim);
+    behaviour.SetAnimationSpeed(animationSpeed);
     behaviour.SetPool(_empMainBeamPool);
     // Activated last so the beam's first active frame already has its final position, scale, speed
     // and pool.
@@ -310,14 +310,14 @@ sealed class EmpMainBeamFactory
 
   EmpMainBeamBehaviour OnInstantiate()
   {
-    GameObject spawnedEnitity = UnityEngine.Object.Instantiate(prototypeEmpBeam) as GameObject;
+    GameObject beam = UnityEngine.Object.Instantiate(prototypeEmpBeam);
     // Resetting the name removes Unity's "(Clone)" suffix, so the instance keeps the same name as
     // the prototype, which is the pool key.
-    spawnedEnitity.name = prototypeEmpBeam.name;
+    beam.name = prototypeEmpBeam.name;
     // Pooled instances stay inactive until UseBeam places and enables them.
-    spawnedEnitity.SetActive(false);
+    beam.SetActive(false);
 
-    return spawnedEnitity.GetComponent<EmpMainBeamBehaviour>();
+    return beam.GetComponent<EmpMainBeamBehaviour>();
   }
 }
 
@@ -358,12 +358,12 @@ sealed class ProgressUpdateRequest : PhotonAnswerRequest<ProgressResponse>, Svel
     // BinaryFormatter writes the .NET Dictionary type itself, so the receiving side must read that
     // format.
 #pragma warning disable SYSLIB0011
-    System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-    System.IO.MemoryStream ms = new System.IO.MemoryStream();
-    bFormatter.Serialize(ms, uintCustomizations);
+    System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+    System.IO.MemoryStream stream = new System.IO.MemoryStream();
+    formatter.Serialize(stream, uintCustomizations);
 #pragma warning restore SYSLIB0011
 
-    request.Parameters[(byte)72] = ms.ToArray();
+    request.Parameters[72] = stream.ToArray();
     request.OperationCode = GetOperationCode();
 
     return request;
@@ -373,15 +373,15 @@ sealed class ProgressUpdateRequest : PhotonAnswerRequest<ProgressResponse>, Svel
   {
     // The "as" cast yields null if the parameter has another type, and the foreach below then
     // throws NullReferenceException.
-    Dictionary<string, int> readCustomizations = operationResponse.Parameters[(byte)73] as Dictionary<string, int>;
+    Dictionary<string, int> readCustomizations = operationResponse.Parameters[73] as Dictionary<string, int>;
 
     // second update the save data with potentially unknown customizations
-    long coins = System.Convert.ToInt64(operationResponse.Parameters[(byte)74]);
-    ProgressData constructor = new ProgressData();
+    long coins = System.Convert.ToInt64(operationResponse.Parameters[74]);
+    ProgressData progress = new ProgressData();
     // Converting to uint throws OverflowException for a negative value or one above uint.MaxValue.
     // Because this runs before the store is updated, a failure leaves PlayerDataStore.coins
     // unchanged.
-    constructor.currentScore = System.Convert.ToUInt32(coins);
+    progress.currentScore = System.Convert.ToUInt32(coins);
     PlayerDataStore.coins = coins;
 
     if(PlayerDataStore.customizations == null)
@@ -401,7 +401,7 @@ sealed class ProgressUpdateRequest : PhotonAnswerRequest<ProgressResponse>, Svel
     }
 
     return new ProgressResponse(
-      constructor, new Dictionary<uint, uint>(dictionaryCustomizations)
+      progress, new Dictionary<uint, uint>(dictionaryCustomizations)
     );
   }
 }
@@ -507,7 +507,7 @@ sealed class EacAuthenticationPeer : PhotonPeerBase
     {
       byte[] eacToken = EasyAntiCheatClient.GetUserToken();
       OperationRequest request = new OperationRequest() { OperationCode = 37 };
-      request.Parameters = new Dictionary<byte, object>() { { (byte)64, eacToken } };
+      request.Parameters = new Dictionary<byte, object>() { { 64, eacToken } };
       // A failed send throws before the session flag is set, so the flag stays cleared.
       if(ExecuteOperation(request, false) == false)
         throw new Exception("Failed to execute photon op AUTHENTICATE_EAC" + GetLobbyName());
@@ -519,10 +519,10 @@ sealed class EacAuthenticationPeer : PhotonPeerBase
 
   protected override string BuildConnectionInfo()
   {
-    string eacTokenUSB64 = System.Convert.ToBase64String(EasyAntiCheatClient.GetUserToken());
+    string eacTokenBase64 = System.Convert.ToBase64String(EasyAntiCheatClient.GetUserToken());
     // Appends the stored session id and a freshly requested, base64-encoded token, joined by '&'.
     // A null session id produces an empty segment.
-    return base.BuildConnectionInfo() + "&" + Authentication.User.Instance().SessionId + "&" + eacTokenUSB64;
+    return base.BuildConnectionInfo() + "&" + Authentication.User.Instance().SessionId + "&" + eacTokenBase64;
   }
 
   protected override void OnDisconnected()
@@ -581,22 +581,22 @@ sealed class CubeBuildPermissions : ICubeCategoryRules
   [Svelto.IoC.Inject]
   internal CubeTypeRegistry CubeTypes { private get; set; }
 
-  public bool CanCubeBeUsedIn(CubeTypeID id, CubeCategory requestedCategory)
+  public bool CanCubeBeUsedIn(CubeTypeID cubeId, CubeCategory category)
   {
     // Only default cubes are allowed; the requested category is not considered.
-    if(CubeTypes.IsDefault(id))
+    if(CubeTypes.IsDefault(cubeId))
       return true;
 
     return false;
   }
 
-  public bool IsCubeInCategory(CubeTypeID customizationId, CubeCategory customizationCategory)
+  public bool IsCubeInCategory(CubeTypeID cubeId, CubeCategory category)
   {
     // The cube must be active and belong to the given category.
-    bool isVisible = CubeTypes.GetCubeData(customizationId).active && CubeTypes.GetCubeData(customizationId).cubeData.category == customizationCategory;
+    bool isActiveInCategory = CubeTypes.GetCubeData(cubeId).active && CubeTypes.GetCubeData(cubeId).cubeData.category == category;
     // It must also have Tutorial or All visibility to count as in the category.
-    bool checkVisible = isVisible && (CubeTypes.GetBuildVisibility(customizationId) == BuildVisibility.Tutorial || CubeTypes.GetBuildVisibility(customizationId) == BuildVisibility.All);
-    return (isVisible && checkVisible);
+    bool isVisible = isActiveInCategory && (CubeTypes.GetBuildVisibility(cubeId) == BuildVisibility.Tutorial || CubeTypes.GetBuildVisibility(cubeId) == BuildVisibility.All);
+    return (isActiveInCategory && isVisible);
   }
 }
 
@@ -625,13 +625,12 @@ sealed class RemoveEntryRequest : PhotonAnswerRequest<bool>, Svelto.ServiceLayer
   {
     OperationRequest request = new OperationRequest();
     request.OperationCode = GetOperationCode();
-    string[] customizationId = new[] { _customizationId };
+    string[] customizationIds = new[] { _customizationId };
     // The id is sent as a one-element array together with a fixed false flag.
-    Dictionary<byte, object> parameters = new Dictionary<byte, object>() {
-      {(byte)84, customizationId},
-      {(byte)90, false},
+    request.Parameters = new Dictionary<byte, object>() {
+      {84, customizationIds},
+      {90, false},
       };
-    request.Parameters = parameters;
 
     return request;
   }
@@ -643,7 +642,7 @@ sealed class RemoveEntryRequest : PhotonAnswerRequest<bool>, Svelto.ServiceLayer
 
     // As in the progress request, keys are hex strings, and a missing or mistyped parameter makes
     // the foreach throw.
-    Dictionary<string, int> readCustomizations = operationResponse.Parameters[(byte)73] as Dictionary<string, int>;
+    Dictionary<string, int> readCustomizations = operationResponse.Parameters[73] as Dictionary<string, int>;
     foreach(KeyValuePair<string, int> keyValue in readCustomizations)
     {
       uint key = Convert.ToUInt32(keyValue.Key, 16);
