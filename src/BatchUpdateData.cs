@@ -9,7 +9,7 @@ internal sealed class BatchUpdateData
 {
 	public FasterList<BlockInfo> cubes;
 	public IMachineGridView Grid;
-	public Rigidbody zgy;
+	public Rigidbody body;
 	public int playerId;
 	public int hitOwnerId;
 	public bool isDestroyed;

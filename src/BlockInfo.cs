@@ -6,7 +6,7 @@ internal sealed class BlockInfo
 	public Byte3 GridPosition;
 	public int CurrentHealth;
 	public int MaxHealth;
-	public int zsi;
+	public int Armor;
 	private readonly CubeInstance _cube;
 	private readonly CubeTypeData _blockData;
 

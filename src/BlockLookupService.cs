@@ -8,7 +8,7 @@ internal sealed class BlockLookupService
 {
 	private readonly Dictionary<(TargetType, int), IMachineGridView> grids = new Dictionary<(TargetType, int), IMachineGridView>();
 
-	public void nll(TargetType type, int id, IMachineGridView grid)
+	public void AddMachineGrid(TargetType type, int id, IMachineGridView grid)
 	{
 		grids[(type, id)] = grid;
 	}

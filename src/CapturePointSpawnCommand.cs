@@ -16,7 +16,7 @@ internal sealed class CapturePointSpawnCommand : ICommand, Svelto.Command.Dispat
 	private IGameObjectFactory  _gameObjectFactory;
 	private TargetLookup        _entityRegistry;
 	private TargetRegistry      _targetRegistry;
-	private IMinimapPresenter   _positionRegistry;
+	private IMinimapPresenter   _minimap;
 	private MenuNavigator       _arenaState;
 	private IEntityFactory      _entityFactory;
 	private EventDispatcherType _dispatcher;
@@ -31,7 +31,7 @@ internal sealed class CapturePointSpawnCommand : ICommand, Svelto.Command.Dispat
 	public TargetRegistry        TargetRegistry    { private get { return _targetRegistry;    } set { _targetRegistry    = value; } }
 
 	[Inject]
-	public IMinimapPresenter     PositionRegistry  { private get { return _positionRegistry;  } set { _positionRegistry  = value; } }
+	public IMinimapPresenter     Minimap  { private get { return _minimap;  } set { _minimap  = value; } }
 
 	[Inject]
 	public MenuNavigator         ArenaState        { private get { return _arenaState;        } set { _arenaState        = value; } }
@@ -83,7 +83,7 @@ internal sealed class CapturePointSpawnCommand : ICommand, Svelto.Command.Dispat
 
 		TargetRegistry.RegisterTarget(TargetType.CapturePoint, index, entityId);
 		EntityRegistry.AddTarget(TargetType.CapturePoint, index, capturePoint);
-		PositionRegistry.MoveMarker(_spawnData.positions[index], index);
+		Minimap.MoveMarker(_spawnData.positions[index], index);
 
 		CapturePointEvent capturePointEvent = new CapturePointEvent();
 		// No team is involved at spawn, so both team fields are -1.

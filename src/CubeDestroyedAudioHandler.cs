@@ -13,7 +13,7 @@ internal sealed class CubeDestroyedAudioHandler : IWaitForFrameworkDestruction, 
 	void IDependenciesInjectedListener.OnDependenciesInjected()
 	{
 		EventBus.Subscribe(OnCubesDestroyed);
-		EventBus.ajmn(OnMachineDestroyed);
+		EventBus.AddMachineDestroyedListener(OnMachineDestroyed);
 		EventBus.AddTargetKilledListener(HandleInstancePair);
 		audioObjectFactory = delegate()
 		{
@@ -27,7 +27,7 @@ internal sealed class CubeDestroyedAudioHandler : IWaitForFrameworkDestruction, 
 	void Svelto.Context.IWaitForFrameworkDestruction.OnFrameworkDestroyed()
 	{
 		EventBus.Unsubscribe(OnCubesDestroyed);
-		EventBus.ajmo(OnMachineDestroyed);
+		EventBus.RemoveMachineDestroyedListener(OnMachineDestroyed);
 		EventBus.RemoveTargetKilledListener(HandleInstancePair);
 	}
 
@@ -70,7 +70,7 @@ internal sealed class CubeDestroyedAudioHandler : IWaitForFrameworkDestruction, 
 	private void PlayEventAtMachine(int instanceID)
 	{
 		int playerId = TeamResolver.GetPlayerId(TargetType.Player, instanceID);
-		Rigidbody rigidbody = RigidbodyLookup.aglk(TargetType.Player, playerId);
+		Rigidbody rigidbody = RigidbodyLookup.GetRigidbody(TargetType.Player, playerId);
 		GameObject audioObject = SpawnAudioObject(rigidbody.worldCenterOfMass);
 		Fabric.EventManager.Instance.PostEvent(StringTable2.GetString(302743410), Fabric.EventAction.PlaySound, audioObject);
 	}
@@ -81,7 +81,7 @@ internal sealed class CubeDestroyedAudioHandler : IWaitForFrameworkDestruction, 
 		// block only.
 		if (!batch.isFinal && batch.cubes.Count > 0)
 		{
-			GameObject audioObject = SpawnAudioObjectAtBlock(batch.zgy, batch.cubes[0]);
+			GameObject audioObject = SpawnAudioObjectAtBlock(batch.body, batch.cubes[0]);
 			PlayCubesDestroyedSound(batch.cubes.Count, audioObject);
 		}
 	}
@@ -90,15 +90,15 @@ internal sealed class CubeDestroyedAudioHandler : IWaitForFrameworkDestruction, 
 	{
 		int playerId = TeamResolver.GetPlayerId(TargetType.Player, instanceID);
 		IMachineGridView machineGrid = BlockLookup.GetMachineGrid(TargetType.Player, playerId);
-		HashSet<BlockInfo> blocks = machineGrid.__ncba3c0a1693f87fc463b68be();
-		Rigidbody rigidbody = RigidbodyLookup.aglk(TargetType.Player, playerId);
+		HashSet<BlockInfo> blocks = machineGrid.GetOccupiedCells();
+		Rigidbody rigidbody = RigidbodyLookup.GetRigidbody(TargetType.Player, playerId);
 		GameObject audioObject = SpawnAudioObject(rigidbody.worldCenterOfMass);
 		PlayCubesDestroyedSound(blocks.Count, audioObject);
 	}
 
 	private GameObject SpawnAudioObjectAtBlock(Rigidbody body, BlockInfo block)
 	{
-		Vector3 position = BlockPositionCalculator.wza(block.GridPosition, body, TargetType.Player);
+		Vector3 position = BlockPositionCalculator.GetCellWorldPosition(block.GridPosition, body, TargetType.Player);
 		return SpawnAudioObject(position);
 	}
 

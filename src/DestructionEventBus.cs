@@ -28,12 +28,12 @@ internal sealed class DestructionEventBus
 		_onTargetKilled(senderId, componentId);
 	}
 
-	public void ajmn(Action<int> listener)
+	public void AddMachineDestroyedListener(Action<int> listener)
 	{
 		_onMachineDestroyed += listener;
 	}
 
-	public void ajmo(Action<int> listener)
+	public void RemoveMachineDestroyedListener(Action<int> listener)
 	{
 		_onMachineDestroyed -= listener;
 	}

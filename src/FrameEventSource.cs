@@ -8,7 +8,7 @@ using Simulation.Hardware.Weapons;
 internal sealed class FrameEventSource
 {
 	private Action<TargetHitData> _onTargetHit = delegate { };
-	private Action<ced> _onMachineSpawned = delegate { };
+	private Action<MachineSpawnedData> _onMachineSpawned = delegate { };
 	private Action<int, int> _onSpawnPoint = delegate { };
 
 	[Svelto.IoC.Inject]
@@ -61,15 +61,15 @@ internal sealed class FrameEventSource
 	public void SpawnEntity(int machineId)
 	{
 		int playerId = Machines.GetPlayerId(TargetType.Player, machineId);
-		abqe(new ced(playerId, Targets.GetOwner(TargetType.Player, machineId), !Targets.agwy(TargetType.Player, machineId), TargetType.Player, Players.woa(playerId), null));
+		DispatchMachineSpawned(new MachineSpawnedData(playerId, Targets.GetOwner(TargetType.Player, machineId), !Targets.IsOnLocalTeam(TargetType.Player, machineId), TargetType.Player, Players.GetPlayer(playerId), null));
 	}
 
-	public void AddMachineSpawnedListener(Action<ced> listener)
+	public void AddMachineSpawnedListener(Action<MachineSpawnedData> listener)
 	{
 		_onMachineSpawned += listener;
 	}
 
-	public void abqe(ced data)
+	public void DispatchMachineSpawned(MachineSpawnedData data)
 	{
 		_onMachineSpawned(data);
 	}

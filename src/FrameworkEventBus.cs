@@ -5,7 +5,7 @@ using System.Collections.Generic;
 /// </summary>
 internal sealed class FrameworkEventBus
 {
-	private readonly Dictionary<int, cey> players = new Dictionary<int, cey>();
+	private readonly Dictionary<int, MachineData> players = new Dictionary<int, MachineData>();
 	private readonly Dictionary<string, HubCachedRobotData> robots = new Dictionary<string, HubCachedRobotData>();
 	private System.Action _onReady = delegate { };
 
@@ -33,9 +33,9 @@ internal sealed class FrameworkEventBus
 	/// <summary>
 	/// Null for a player the battle has no entry for.
 	/// </summary>
-	public cey woa(int playerId)
+	public MachineData GetPlayer(int playerId)
 	{
-		cey player;
+		MachineData player;
 		players.TryGetValue(playerId, out player);
 		return player;
 	}
@@ -51,10 +51,10 @@ internal sealed class FrameworkEventBus
 	/// <summary>
 	/// Keeps the player's machine, and its body as its owner's robot.
 	/// </summary>
-	public void AddPlayer(int playerId, string owner, cey machine)
+	public void AddPlayer(int playerId, string owner, MachineData machine)
 	{
 		HubCachedRobotData.Frame frame = new HubCachedRobotData.Frame();
-		frame.robot = machine.abdq[0].agin;
+		frame.robot = machine.bodies[0].rigidbody;
 		players[playerId] = machine;
 		robots[owner] = new HubCachedRobotData { Frames = new[] { frame } };
 	}

@@ -19,7 +19,7 @@ internal sealed class GameLostCommand : ICommand, IInjectableCommand, IInjectabl
     }
 
     [Inject]
-    internal doj MatchService
+    internal ActiveMatch MatchService
     {
         private get
         {
@@ -33,21 +33,21 @@ internal sealed class GameLostCommand : ICommand, IInjectableCommand, IInjectabl
     }
 
     [Inject]
-    internal LoadingIndicator CameraController
+    internal LoadingIndicator LoadingIndicator
     {
         private get
         {
-            return this.cameraController;
+            return this.loadingIndicator;
         }
 
         set
         {
-            this.cameraController = value;
+            this.loadingIndicator = value;
         }
     }
 
     [Inject]
-    internal wf GameStateService
+    internal GameState GameStateService
     {
         private get
         {
@@ -103,9 +103,9 @@ internal sealed class GameLostCommand : ICommand, IInjectableCommand, IInjectabl
     }
 
     private CommandFactory gameFactory;
-    private doj matchService;
-    private LoadingIndicator cameraController;
-    private wf gameStateService;
+    private ActiveMatch matchService;
+    private LoadingIndicator loadingIndicator;
+    private GameState gameStateService;
     private ScreenStateService inputModeService;
     private InputManager inputController;
     private HudService hudController;
@@ -124,12 +124,12 @@ internal sealed class GameLostCommand : ICommand, IInjectableCommand, IInjectabl
     /// </summary>
     public void Execute()
     {
-        this.GameStateService.kqq(Simulation.GameStateResult.Lost);
+        this.GameStateService.SetResult(Simulation.GameStateResult.Lost);
         this.HudController.ShowHud(false);
-        this.CameraController.Hide();
+        this.LoadingIndicator.Hide();
         this.InputModeService.SetShortCutMode(ShortCutMode.OnlyEsc);
-        this.InputController.akxr = false;
-        this.MatchService.ajyd(this.commandData.puj, delegate()
+        this.InputController.InputEnabled = false;
+        this.MatchService.Close(this.commandData.endState, delegate()
         {
             this.GameFactory.Build<ResetAndShowCommand>().Execute();
         });

@@ -281,7 +281,7 @@ internal static partial class GameObjectUtility
         }
 
         UnityEngine.Transform transform = rb.transform;
-        cey player = players.woa(targets.GetTargetId(targetType, GameObjectUtility.GetRootGameObject(transform)));
+        MachineData player = players.GetPlayer(targets.GetTargetId(targetType, GameObjectUtility.GetRootGameObject(transform)));
         if (player == null)
         {
             return true;
@@ -289,7 +289,7 @@ internal static partial class GameObjectUtility
 
         // The ray reaches past the given distance by half the body height measured from the center
         // of mass.
-        float rayLength = distanceToOrigin + (player.abdx.acep.y * 0.5f);
+        float rayLength = distanceToOrigin + (player.bounds.size.y * 0.5f);
         bool hit = UnityEngine.Physics.Raycast(rb.worldCenterOfMass, UnityEngine.Vector3.down, rayLength, LayerMasks.Ground);
         if (!hit)
         {

@@ -46,7 +46,7 @@ internal interface IMachineGridView
 	/// <summary>
 	/// The blocks of every occupied cell.
 	/// </summary>
-	HashSet<BlockInfo> __ncba3c0a1693f87fc463b68be();
+	HashSet<BlockInfo> GetOccupiedCells();
 	void HighlightCell(BlockInfo block);
 	void UnhighlightCell(BlockInfo block);
 	int GetCellCount();

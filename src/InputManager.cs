@@ -14,7 +14,7 @@ internal sealed class InputManager : ITickable, IEntitySystemContext
 	/// <summary>
 	/// Whether the player's input is read; off, the sources are left alone.
 	/// </summary>
-	public bool akxr
+	public bool InputEnabled
 	{
 		set { _enabled = value; }
 	}

@@ -5,6 +5,6 @@ using UnityEngine;
 /// </summary>
 internal sealed class MachineBody
 {
-	public Rigidbody agin;
-	public GameObject agio;
+	public Rigidbody rigidbody;
+	public GameObject gameObject;
 }

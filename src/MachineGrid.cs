@@ -151,7 +151,7 @@ internal sealed class MachineGrid : IMachineGridView
 		return _highlightedCells;
 	}
 
-	public HashSet<BlockInfo> __ncba3c0a1693f87fc463b68be()
+	public HashSet<BlockInfo> GetOccupiedCells()
 	{
 		HashSet<BlockInfo> blocks = new HashSet<BlockInfo>();
 		foreach (MachineCell cell in _cells.Values)

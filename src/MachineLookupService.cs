@@ -20,7 +20,7 @@ internal sealed class MachineLookupService
 		players[spawnedId] = playerId;
 	}
 
-	public void abes(TargetType type, int playerId, int spawnedId)
+	public void AddSpawnedId(TargetType type, int playerId, int spawnedId)
 	{
 		spawnedIdByPlayer[(type, playerId)] = spawnedId;
 	}

@@ -16,8 +16,8 @@ internal sealed partial class MainCompositionRoot
 		_container.BindSelf<BlockLookupService>();
 		_container.BindSelf<SceneSettingsService>();
 		_container.BindSelf<ProjectilePool>();
-		_container.BindSelf<dem>();
-		_container.BindSelf<aqm>();
+		_container.BindSelf<TeamBaseViews>();
+		_container.BindSelf<CollisionToggler>();
 		_container.Bind<UiEventSource>().AsInstance(new UiEventSource(BuildTeamBase(0), BuildTeamBase(1)));
 		_container.Bind<IMinimapPresenter>().AsSingle<MinimapPresenter>();
 		_container.Bind<IWorldSwitchPresenter>().AsSingle<WorldSwitchPresenter>();
@@ -28,7 +28,7 @@ internal sealed partial class MainCompositionRoot
 		_container.BindSelf<ObjectFactoryService>();
 		_container.BindSelf<ObjectSpawnedDispatcher>();
 		_container.BindSelf<StatsRegistry>();
-		_container.BindSelf<bbj>();
+		_container.BindSelf<HealTimeEvents>();
 		_container.BindSelf<GameObjectPool>();
 		_container.BindSelf<CooldownService>();
 
@@ -66,7 +66,7 @@ internal sealed partial class MainCompositionRoot
 	/// A team's base as the arena holds it until the match spawns it: hidden, one body whose cube
 	/// root carries the base's one cube, its beam and its collider.
 	/// </summary>
-	private static cey BuildTeamBase(int team)
+	private static MachineData BuildTeamBase(int team)
 	{
 		GameObject root = new GameObject("TeamBase" + team);
 		GameObject cubeRoot = new GameObject("CubeRoot");
@@ -80,15 +80,15 @@ internal sealed partial class MainCompositionRoot
 		MachineGrid grid = new MachineGrid();
 		grid.AddCellObject(block.GridPosition, block, cubeRoot);
 		MachineBody body = new MachineBody();
-		body.agin = root.AddComponent<Rigidbody>();
-		body.agio = root;
-		cey teamBase = new cey();
-		teamBase.abds = root;
-		teamBase.abdo = new FasterList<BlockInfo> { block };
-		teamBase.abdu = root.transform;
-		teamBase.abdq = new[] { body };
-		teamBase.abdw = grid;
-		teamBase.abdx = new cho();
+		body.rigidbody = root.AddComponent<Rigidbody>();
+		body.gameObject = root;
+		MachineData teamBase = new MachineData();
+		teamBase.root = root;
+		teamBase.blocks = new FasterList<BlockInfo> { block };
+		teamBase.rootTransform = root.transform;
+		teamBase.bodies = new[] { body };
+		teamBase.grid = grid;
+		teamBase.bounds = new MachineBounds();
 		root.SetActive(false);
 		return teamBase;
 	}

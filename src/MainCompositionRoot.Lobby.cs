@@ -26,8 +26,8 @@ internal sealed partial class MainCompositionRoot
 		_container.BindSelf<HudControl>();
 		_container.Bind<MatchmakingController>().ToProvider(new FirstRequestProvider<MatchmakingController>(() => _matchmaking = new MatchmakingController(OnHostConnected, NetworkClient.ShutdownAll)));
 		_container.Bind<IConnectable>().AsSingle<SessionConnector>();
-		_container.BindSelf<doj>();
-		_container.BindSelf<wf>();
+		_container.BindSelf<ActiveMatch>();
+		_container.BindSelf<GameState>();
 		_container.BindSelf<HudService>();
 		_container.BindSelf<ResultsPresenter>();
 		_container.BindSelf<ReadyStateChecker>();

@@ -8,18 +8,18 @@ using Svelto.IoC;
 internal sealed class MatchEndCommand : ICommand, Svelto.Command.Dispatcher.IInjectableCommand, IInjectableCommand<object>
 {
 	private GameModeTimeStateMessage  _matchResult;
-	private ResultsPresenter _matchService;
-	private ReadyStateChecker _statsService;
-	private HudService       _progressService;
+	private ResultsPresenter _results;
+	private ReadyStateChecker _readyState;
+	private HudService       _hud;
 
 	[Inject]
-	public ResultsPresenter  MatchService    { private get { return _matchService;    } set { _matchService    = value; } }
+	public ResultsPresenter  Results    { private get { return _results;    } set { _results    = value; } }
 
 	[Inject]
-	public ReadyStateChecker StatsService    { private get { return _statsService;    } set { _statsService    = value; } }
+	public ReadyStateChecker ReadyState    { private get { return _readyState;    } set { _readyState    = value; } }
 
 	[Inject]
-	public HudService        ProgressService { private get { return _progressService; } set { _progressService = value; } }
+	public HudService        Hud { private get { return _hud; } set { _hud = value; } }
 
 	public ICommand Inject(object value)
 	{
@@ -33,9 +33,9 @@ internal sealed class MatchEndCommand : ICommand, Svelto.Command.Dispatcher.IInj
 	/// </summary>
 	public void Execute()
 	{
-		MatchService.SetResults(_matchResult.results);
-		MatchService.Show();
-		StatsService.Reset();
-		ProgressService.ShowHud(true);
+		Results.SetResults(_matchResult.results);
+		Results.Show();
+		ReadyState.Reset();
+		Hud.ShowHud(true);
 	}
 }

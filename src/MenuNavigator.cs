@@ -33,7 +33,7 @@ internal sealed class MenuNavigator
 	/// <summary>
 	/// The team that the local player plays against.
 	/// </summary>
-	public uint aheb()
+	public uint GetEnemyTeam()
 	{
 		return 1u - _localTeam;
 	}

@@ -109,7 +109,7 @@ internal sealed class DestroyCubeCommand : NetworkCommand<DamageCubeData>
 		batch.playerId = Machines.GetPlayerId(message.targetType, message.targetId);
 		batch.Grid = Grids.GetMachineGrid(message.targetType, batch.playerId);
 		batch.cubes = message.GetCubes(batch.Grid);
-		batch.zgy = Bodies.aglk(message.targetType, batch.playerId);
+		batch.body = Bodies.GetRigidbody(message.targetType, batch.playerId);
 		batch.hitOwnerId = message.shooterId;
 		batch.isDestroyed = true;
 		batch.isProtonium = message.isProtonium;
@@ -394,38 +394,38 @@ internal class RegisterExistingMachineClientCommand : NetworkCommand<RemoteRegis
 	public override void Execute()
 	{
 		Simulation.Hardware.Weapons.TargetType player = Simulation.Hardware.Weapons.TargetType.Player;
-		cey machine = new cey();
-		machine.abds = new UnityEngine.GameObject(message.owner);
-		machine.abdu = machine.abds.transform;
-		machine.abdz = message.machineId;
-		machine.abdq = new[] { new MachineBody() };
-		machine.abdq[0].agio = machine.abds;
-		machine.abdq[0].agin = machine.abds.AddComponent<UnityEngine.Rigidbody>();
-		machine.abdx = new cho();
-		machine.abdx.acep = message.size;
-		machine.abdx.aceq = message.centre;
-		machine.abdo = new Svelto.DataStructures.FasterList<BlockInfo>();
+		MachineData machine = new MachineData();
+		machine.root = new UnityEngine.GameObject(message.owner);
+		machine.rootTransform = machine.root.transform;
+		machine.id = message.machineId;
+		machine.bodies = new[] { new MachineBody() };
+		machine.bodies[0].gameObject = machine.root;
+		machine.bodies[0].rigidbody = machine.root.AddComponent<UnityEngine.Rigidbody>();
+		machine.bounds = new MachineBounds();
+		machine.bounds.size = message.size;
+		machine.bounds.centre = message.centre;
+		machine.blocks = new Svelto.DataStructures.FasterList<BlockInfo>();
 		MachineGrid grid = new MachineGrid();
-		machine.abdw = grid;
+		machine.grid = grid;
 		for (int i = 0; i < message.cells.Count; i++)
 		{
 			Byte3 cell = message.cells[i];
 			UnityEngine.GameObject cube = new UnityEngine.GameObject("Cube");
-			cube.transform.SetParent(machine.abdu);
+			cube.transform.SetParent(machine.rootTransform);
 			cube.transform.localPosition = new UnityEngine.Vector3(cell.x, cell.y, cell.z);
 			cube.AddComponent<MachinePartColorUpdater>();
 			BlockInfo block = new BlockInfo(cube.AddComponent<CubeInstance>(), new CubeTypeData());
 			block.GridPosition = cell;
 			block.MaxHealth = block.CurrentHealth = message.healths[i];
 			grid.AddCellObject(cell, block, cube);
-			machine.abdo.Add(block);
+			machine.blocks.Add(block);
 		}
 		Machines.AddPlayer(player, message.machineId, message.playerId);
-		Machines.abes(player, message.playerId, message.machineId);
+		Machines.AddSpawnedId(player, message.playerId, message.machineId);
 		Targets.RegisterTarget(player, message.machineId, message.team);
-		TargetObjects.AddTarget(player, message.machineId, machine.abds);
-		Bodies.agli(player, message.playerId, machine.abdq[0].agin);
-		Grids.nll(player, message.playerId, grid);
+		TargetObjects.AddTarget(player, message.machineId, machine.root);
+		Bodies.AddRigidbody(player, message.playerId, machine.bodies[0].rigidbody);
+		Grids.AddMachineGrid(player, message.playerId, grid);
 		Players.AddPlayer(message.playerId, message.owner, machine);
 	}
 }

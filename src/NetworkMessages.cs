@@ -258,7 +258,7 @@ internal sealed class FullHealMessage : SerializableMessageBase
 /// </summary>
 internal sealed class GameEndStateMessage : SerializableMessageBase
 {
-	public byte puj;
+	public byte endState;
 
 	public GameEndStateMessage(byte[] data) : base(data)
 	{
@@ -266,7 +266,7 @@ internal sealed class GameEndStateMessage : SerializableMessageBase
 
 	public override void Deserialize(byte[] data)
 	{
-		puj = data[0];
+		endState = data[0];
 	}
 }
 
@@ -532,8 +532,8 @@ internal sealed class SpawnPointMsg : SerializableMessageBase
 /// </summary>
 internal sealed class SpawnRequestData : SerializableMessageBase
 {
-	public int lwy;
-	public Byte3 lwz;
+	public int objectId;
+	public Byte3 gridPosition;
 
 	public SpawnRequestData(byte[] data) : base(data)
 	{
@@ -541,8 +541,8 @@ internal sealed class SpawnRequestData : SerializableMessageBase
 
 	public override void Deserialize(byte[] data)
 	{
-		lwy = System.BitConverter.ToInt32(data, 0);
-		lwz = new Byte3(data[4], data[5], data[6]);
+		objectId = System.BitConverter.ToInt32(data, 0);
+		gridPosition = new Byte3(data[4], data[5], data[6]);
 	}
 }
 
@@ -566,9 +566,9 @@ internal sealed class SurrenderMsg : SerializableMessageBase
 /// </summary>
 internal sealed class TeamBaseDataMessage : SerializableMessageBase
 {
-	public int mxu;
-	public UnityEngine.Vector3[] mxs;
-	public UnityEngine.Quaternion[] mxt;
+	public int armor;
+	public UnityEngine.Vector3[] positions;
+	public UnityEngine.Quaternion[] rotations;
 
 	public TeamBaseDataMessage(byte[] data) : base(data)
 	{
@@ -577,15 +577,15 @@ internal sealed class TeamBaseDataMessage : SerializableMessageBase
 	public override void Deserialize(byte[] data)
 	{
 		int teams = (data.Length - 4) / 28;
-		mxs = new UnityEngine.Vector3[teams];
-		mxt = new UnityEngine.Quaternion[teams];
+		positions = new UnityEngine.Vector3[teams];
+		rotations = new UnityEngine.Quaternion[teams];
 		using (System.IO.BinaryReader reader = new System.IO.BinaryReader(new System.IO.MemoryStream(data)))
 		{
-			mxu = reader.ReadInt32();
+			armor = reader.ReadInt32();
 			for (int i = 0; i < teams; i++)
 			{
-				mxs[i] = new UnityEngine.Vector3(reader.ReadSingle(), reader.ReadSingle(), reader.ReadSingle());
-				mxt[i] = new UnityEngine.Quaternion(reader.ReadSingle(), reader.ReadSingle(), reader.ReadSingle(), reader.ReadSingle());
+				positions[i] = new UnityEngine.Vector3(reader.ReadSingle(), reader.ReadSingle(), reader.ReadSingle());
+				rotations[i] = new UnityEngine.Quaternion(reader.ReadSingle(), reader.ReadSingle(), reader.ReadSingle(), reader.ReadSingle());
 			}
 		}
 	}

@@ -8,7 +8,7 @@ internal sealed class ObjectFactoryService
 	/// <summary>
 	/// A blank object named after its object id, placed one unit a cell from the arena's origin.
 	/// </summary>
-	public GameObject mps(Byte3 gridPosition, int objectId)
+	public GameObject CreateObject(Byte3 gridPosition, int objectId)
 	{
 		GameObject spawned = new GameObject(objectId.ToString());
 		spawned.transform.position = new Vector3(gridPosition.x, gridPosition.y, gridPosition.z);

@@ -49,7 +49,7 @@ internal sealed class PanelControllerService
 	/// <summary>
 	/// Shows or hides the panel of the match's end.
 	/// </summary>
-	public void jyn(bool show)
+	public void ShowMatchEndPanel(bool show)
 	{
 		panelShown = show;
 	}

@@ -11,7 +11,7 @@ internal sealed class ProgressReporter : IWaitForFrameworkInitialization
 {
 	void IWaitForFrameworkInitialization.OnFrameworkInitialized()
 	{
-		CoroutineRunner.GetTaskCollection().Add( updateScoreInfo());
+		CoroutineRunner.GetTaskCollection().Add( UpdateScoreInfo());
 	}
 
 	[Svelto.IoC.Inject]
@@ -31,14 +31,14 @@ internal sealed class ProgressReporter : IWaitForFrameworkInitialization
 	/// </summary>
 	public void SetScore( int gameModeWorldType, uint score )
 	{
-		this.competitionWorldDictionary[gameModeWorldType] = score;
+		this.scoreByWorldType[gameModeWorldType] = score;
 	}
 	
 	/// <summary>
 	/// Runs one time, when the match's settings are applied; a score set for the match's mode by
 	/// then is reported.
 	/// </summary>
-	private IEnumerator updateScoreInfo()
+	private IEnumerator UpdateScoreInfo()
 	{
 		if ( this.ProgressSource.IsReady() == false )
 			yield break;
@@ -47,7 +47,7 @@ internal sealed class ProgressReporter : IWaitForFrameworkInitialization
 
 		uint score;
 
-		if ( this.competitionWorldDictionary.TryGetValue( thisWorldType, out score ) )
+		if ( this.scoreByWorldType.TryGetValue( thisWorldType, out score ) )
 		{
 			// Whole minutes, truncated, e.g. 90 seconds gives 1.
 			int runTime = (int)(System.DateTime.UtcNow - TimeProvider.GetStartTime()).TotalMinutes;
@@ -58,5 +58,5 @@ internal sealed class ProgressReporter : IWaitForFrameworkInitialization
 		yield return null;
 	}
 	
-	Dictionary<int, uint> competitionWorldDictionary = new Dictionary<int, uint>();
+	Dictionary<int, uint> scoreByWorldType = new Dictionary<int, uint>();
 }

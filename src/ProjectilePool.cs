@@ -9,7 +9,7 @@ internal sealed class ProjectilePool
 {
 	private readonly Dictionary<(TargetType, int), Transform> transforms = new Dictionary<(TargetType, int), Transform>();
 
-	public void aguk(TargetType type, int id, Transform target)
+	public void AddTransform(TargetType type, int id, Transform target)
 	{
 		transforms[(type, id)] = target;
 	}

@@ -16,6 +16,6 @@ internal sealed class ResetAndShowCommand : ICommand
 	public void Execute()
 	{
 		SessionManager.OnStopForced();
-		PanelController.jyn(true);
+		PanelController.ShowMatchEndPanel(true);
 	}
 }

@@ -14,13 +14,13 @@ internal sealed class RespawnHealEffectHandler : IWaitForFrameworkDestruction, I
     void IDependenciesInjectedListener.OnDependenciesInjected()
     {
         this.EventBus.AddTargetHitListener(new System.Action<TargetHitData>(this.ShowHealEffect));
-        this.TimeService.tkt(new System.Action<float, float>(this.OnHealDurationChanged));
+        this.HealTimeEvents.AddHealTimeListener(new System.Action<float, float>(this.OnHealDurationChanged));
     }
 
     void IWaitForFrameworkDestruction.OnFrameworkDestroyed()
     {
         this.EventBus.RemoveTargetHitListener(new System.Action<TargetHitData>(this.ShowHealEffect));
-        this.TimeService.tku(new System.Action<float, float>(this.OnHealDurationChanged));
+        this.HealTimeEvents.RemoveHealTimeListener(new System.Action<float, float>(this.OnHealDurationChanged));
     }
 
     [Inject]
@@ -108,16 +108,16 @@ internal sealed class RespawnHealEffectHandler : IWaitForFrameworkDestruction, I
     }
 
     [Inject]
-    internal SceneSettingsService TeamStateRegistry
+    internal SceneSettingsService SpawnedTargets
     {
         private get
         {
-            return this.teamStateRegistry;
+            return this.spawnedTargets;
         }
 
         set
         {
-            this.teamStateRegistry = value;
+            this.spawnedTargets = value;
         }
     }
 
@@ -136,30 +136,30 @@ internal sealed class RespawnHealEffectHandler : IWaitForFrameworkDestruction, I
     }
 
     [Inject]
-    internal FrameworkEventBus SpawnRegistry
+    internal FrameworkEventBus Players
     {
         private get
         {
-            return this.spawnRegistry;
+            return this.players;
         }
 
         set
         {
-            this.spawnRegistry = value;
+            this.players = value;
         }
     }
 
     [Inject]
-    internal bbj TimeService
+    internal HealTimeEvents HealTimeEvents
     {
         private get
         {
-            return this.timeService;
+            return this.healTimeEvents;
         }
 
         set
         {
-            this.timeService = value;
+            this.healTimeEvents = value;
         }
     }
 
@@ -176,7 +176,7 @@ internal sealed class RespawnHealEffectHandler : IWaitForFrameworkDestruction, I
         GameObject effect;
         // The friendly or enemy prefab is chosen by whether the player is on the local side.
         int playerId = this.TargetRegistry.GetPlayerId(TargetType.Player, hit.targetId);
-        if (this.TeamRegistry.agwy(TargetType.Player, hit.targetId))
+        if (this.TeamRegistry.IsOnLocalTeam(TargetType.Player, hit.targetId))
         {
             // Pool names are the prefab names; the factory runs only when the pool is empty.
             effect = this.EffectPool.Use(this.healEffectData.respawnHealEffectPrefab.name, () => this.EffectPool.AddRecycleOnDisableForGameObject(this.healEffectData.respawnHealEffectPrefab, true, true));
@@ -187,14 +187,14 @@ internal sealed class RespawnHealEffectHandler : IWaitForFrameworkDestruction, I
         }
 
         Transform transform = effect.transform;
-        Rigidbody rigidbody = this.RigidbodyRegistry.aglk(TargetType.Player, playerId);
-        cho bounds = this.SpawnRegistry.woa(playerId).abdx;
+        Rigidbody rigidbody = this.RigidbodyRegistry.GetRigidbody(TargetType.Player, playerId);
+        MachineBounds bounds = this.Players.GetPlayer(playerId).bounds;
         transform.parent = rigidbody.transform;
         transform.localRotation = Quaternion.identity;
-        transform.localPosition = bounds.aceq;
+        transform.localPosition = bounds.centre;
         // Scales the effect by the length of the bounds size vector, so a size of (2,2,1) gives
         // scale 3.
-        transform.localScale = Vector3.one * bounds.acep.magnitude;
+        transform.localScale = Vector3.one * bounds.size.magnitude;
         Animator animator = effect.GetComponent<Animator>();
         effect.SetActive(true);
         // Resets the end flag because pooled effects may keep it from an earlier use.
@@ -208,7 +208,7 @@ internal sealed class RespawnHealEffectHandler : IWaitForFrameworkDestruction, I
     /// </summary>
     private IEnumerator RunHealEffect(float startTime, int targetId, GameObject effect, Animator animator)
     {
-        while (Time.timeSinceLevelLoad - startTime < this.healDuration && this.TeamStateRegistry.rcj(TargetType.Player, targetId))
+        while (Time.timeSinceLevelLoad - startTime < this.healDuration && this.SpawnedTargets.IsSpawned(TargetType.Player, targetId))
         {
             // Sends progress from 0 to 1 to the audio parameter. With a duration of 10, it is 0.5
             // after 5 seconds.
@@ -252,8 +252,8 @@ internal sealed class RespawnHealEffectHandler : IWaitForFrameworkDestruction, I
     private RigidbodyLookupService rigidbodyRegistry;
     private BlockLookupService healthRegistry;
     private TargetLookup targetResolver;
-    private SceneSettingsService teamStateRegistry;
+    private SceneSettingsService spawnedTargets;
     private TargetRegistry teamRegistry;
-    private FrameworkEventBus spawnRegistry;
-    private bbj timeService;
+    private FrameworkEventBus players;
+    private HealTimeEvents healTimeEvents;
 }

@@ -9,12 +9,12 @@ internal sealed class RigidbodyLookupService
 {
 	private readonly Dictionary<(TargetType, int), Rigidbody> bodies = new Dictionary<(TargetType, int), Rigidbody>();
 
-	public void agli(TargetType type, int id, Rigidbody body)
+	public void AddRigidbody(TargetType type, int id, Rigidbody body)
 	{
 		bodies[(type, id)] = body;
 	}
 
-	public Rigidbody aglk(TargetType type, int id)
+	public Rigidbody GetRigidbody(TargetType type, int id)
 	{
 		return bodies[(type, id)];
 	}

@@ -8,12 +8,12 @@ internal sealed class SceneSettingsService
 {
 	private readonly HashSet<(TargetType, int)> spawned = new HashSet<(TargetType, int)>();
 
-	public void rch(TargetType type, int id)
+	public void AddSpawned(TargetType type, int id)
 	{
 		spawned.Add((type, id));
 	}
 
-	public bool rcj(TargetType type, int id)
+	public bool IsSpawned(TargetType type, int id)
 	{
 		return spawned.Contains((type, id));
 	}

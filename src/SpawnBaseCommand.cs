@@ -68,30 +68,30 @@ internal sealed class SpawnBaseCommand : ICommand, IInjectableCommand, IInjectab
     }
 
     [Inject]
-    public RigidbodyLookupService ColliderRegistry
+    public RigidbodyLookupService Rigidbodies
     {
         private get
         {
-            return this.colliderRegistry;
+            return this.rigidbodies;
         }
 
         set
         {
-            this.colliderRegistry = value;
+            this.rigidbodies = value;
         }
     }
 
     [Inject]
-    public SceneSettingsService TeamStateRegistry
+    public SceneSettingsService SpawnedTargets
     {
         private get
         {
-            return this.teamStateRegistry;
+            return this.spawnedTargets;
         }
 
         set
         {
-            this.teamStateRegistry = value;
+            this.spawnedTargets = value;
         }
     }
 
@@ -110,44 +110,44 @@ internal sealed class SpawnBaseCommand : ICommand, IInjectableCommand, IInjectab
     }
 
     [Inject]
-    public BlockLookupService BaseHealthRegistry
+    public BlockLookupService MachineGrids
     {
         private get
         {
-            return this.baseHealthRegistry;
+            return this.machineGrids;
         }
 
         set
         {
-            this.baseHealthRegistry = value;
+            this.machineGrids = value;
         }
     }
 
     [Inject]
-    public IMinimapPresenter BeamRegistry
+    public IMinimapPresenter Minimap
     {
         private get
         {
-            return this.beamRegistry;
+            return this.minimap;
         }
 
         set
         {
-            this.beamRegistry = value;
+            this.minimap = value;
         }
     }
 
     [Inject]
-    public dem ViewCollectionRegistry
+    public TeamBaseViews BaseViews
     {
         private get
         {
-            return this.viewCollectionRegistry;
+            return this.baseViews;
         }
 
         set
         {
-            this.viewCollectionRegistry = value;
+            this.baseViews = value;
         }
     }
 
@@ -194,7 +194,7 @@ internal sealed class SpawnBaseCommand : ICommand, IInjectableCommand, IInjectab
     }
 
     [Inject]
-    public aqm CollisionToggler
+    public CollisionToggler CollisionToggler
     {
         private get
         {
@@ -226,16 +226,16 @@ internal sealed class SpawnBaseCommand : ICommand, IInjectableCommand, IInjectab
     private ProjectilePool baseTransformRegistry;
     private dzr damageRegistry;
     private TargetLookup targetResolver;
-    private RigidbodyLookupService colliderRegistry;
-    private SceneSettingsService teamStateRegistry;
+    private RigidbodyLookupService rigidbodies;
+    private SceneSettingsService spawnedTargets;
     private TargetRegistry baseOwnershipRegistry;
-    private BlockLookupService baseHealthRegistry;
-    private IMinimapPresenter beamRegistry;
-    private dem viewCollectionRegistry;
+    private BlockLookupService machineGrids;
+    private IMinimapPresenter minimap;
+    private TeamBaseViews baseViews;
     private IGameObjectFactory viewFactory;
     private FrameEventSource baseSpawnDispatcher;
     private UiEventSource basePool;
-    private aqm collisionToggler;
+    private CollisionToggler collisionToggler;
     private MenuNavigator teamProvider;
 
     public ICommand Inject(object value)
@@ -252,32 +252,32 @@ internal sealed class SpawnBaseCommand : ICommand, IInjectableCommand, IInjectab
     private void SpawnBases()
     {
         // Both bases share one armor object, so they get the same armor value.
-        brp armorData = new brp();
-        armorData.xpb = this.spawnData.mxu;
+        ArmorData armorData = new ArmorData();
+        armorData.armor = this.spawnData.armor;
         this.SpawnBase(0, armorData);
         this.SpawnBase(1, armorData);
     }
 
-    private void SpawnBase(int team, brp armorData)
+    private void SpawnBase(int team, ArmorData armorData)
     {
         // The team the provider returns is treated as the enemy; this flag drives visibility,
         // collisions, beam and marker.
         bool isEnemy = this.IsEnemyTeam(team);
-        cey baseInfo = this.BasePool.acug(team);
-        baseInfo.abds.SetActive(true);
+        MachineData baseInfo = this.BasePool.GetBase(team);
+        baseInfo.root.SetActive(true);
         // Armor is applied before registration so that registered blocks already carry it.
-        this.SetBlocksArmor(baseInfo.abdo, armorData.xpb);
+        this.SetBlocksArmor(baseInfo.blocks, armorData.armor);
         this.RegisterBase(baseInfo, team);
-        UnityEngine.GameObject cubeRoot = this.GetCubeRoot(baseInfo.abds);
+        UnityEngine.GameObject cubeRoot = this.GetCubeRoot(baseInfo.root);
         UnityEngine.Transform cubeBase = cubeRoot.transform;
-        this.PlaceBase(baseInfo, this.spawnData.mxs[team], this.spawnData.mxt[team], cubeBase);
-        this.BeamRegistry.SetPositionVisible(this.spawnData.mxs[team], isEnemy);
+        this.PlaceBase(baseInfo, this.spawnData.positions[team], this.spawnData.rotations[team], cubeBase);
+        this.Minimap.SetPositionVisible(this.spawnData.positions[team], isEnemy);
         this.ToggleCollisions(isEnemy, baseInfo);
         this.SwitchBeam(isEnemy, cubeBase);
         this.AttachTeamMarker(isEnemy, cubeBase);
-        this.ViewCollectionRegistry.ahqm(team, cubeRoot);
+        this.BaseViews.AddBaseView(team, cubeRoot);
         // Spawn data is dispatched last, after the base is placed and registered.
-        this.BaseSpawnDispatcher.abqe(new ced(team, team, isEnemy, TargetType.TeamBase, baseInfo, armorData));
+        this.BaseSpawnDispatcher.DispatchMachineSpawned(new MachineSpawnedData(team, team, isEnemy, TargetType.TeamBase, baseInfo, armorData));
     }
 
     private UnityEngine.GameObject GetCubeRoot(UnityEngine.GameObject baseObject)
@@ -290,23 +290,23 @@ internal sealed class SpawnBaseCommand : ICommand, IInjectableCommand, IInjectab
     {
         for (int i = 0; i < blocks.Count; i++)
         {
-            blocks[i].zsi = armor;
+            blocks[i].Armor = armor;
         }
     }
 
-    private void RegisterBase(cey baseInfo, int team)
+    private void RegisterBase(MachineData baseInfo, int team)
     {
         // The base id equals the team index, so ids 0 and 1 are unique only while there are just
         // two bases.
         int baseId = team;
-        baseInfo.abdz = baseId;
+        baseInfo.id = baseId;
         this.BaseTeamRegistry.AddPlayer(TargetType.TeamBase, team, baseId);
-        this.BaseTeamRegistry.abes(TargetType.TeamBase, team, baseId);
-        this.BaseTransformRegistry.aguk(TargetType.TeamBase, baseId, baseInfo.abdu);
-        this.TargetResolver.AddTarget(TargetType.TeamBase, baseId, baseInfo.abds);
-        this.ColliderRegistry.agli(TargetType.TeamBase, baseId, baseInfo.abdq[0].agin);
-        this.BaseHealthRegistry.nll(TargetType.TeamBase, baseId, baseInfo.abdw);
-        this.TeamStateRegistry.rch(TargetType.TeamBase, team);
+        this.BaseTeamRegistry.AddSpawnedId(TargetType.TeamBase, team, baseId);
+        this.BaseTransformRegistry.AddTransform(TargetType.TeamBase, baseId, baseInfo.rootTransform);
+        this.TargetResolver.AddTarget(TargetType.TeamBase, baseId, baseInfo.root);
+        this.Rigidbodies.AddRigidbody(TargetType.TeamBase, baseId, baseInfo.bodies[0].rigidbody);
+        this.MachineGrids.AddMachineGrid(TargetType.TeamBase, baseId, baseInfo.grid);
+        this.SpawnedTargets.AddSpawned(TargetType.TeamBase, team);
         this.BaseOwnershipRegistry.RegisterTarget(TargetType.TeamBase, team, team);
     }
 
@@ -327,24 +327,24 @@ internal sealed class SpawnBaseCommand : ICommand, IInjectableCommand, IInjectab
         marker.transform.localRotation = UnityEngine.Quaternion.identity;
     }
 
-    private void PlaceBase(cey baseInfo, UnityEngine.Vector3 position, UnityEngine.Quaternion rotation, UnityEngine.Transform cubeBase)
+    private void PlaceBase(MachineData baseInfo, UnityEngine.Vector3 position, UnityEngine.Quaternion rotation, UnityEngine.Transform cubeBase)
     {
         // Offsets the root so that the cube child, not the root, lands at the requested position,
         // with its local offset rotated accordingly.
         UnityEngine.Vector3 rootPosition = position - rotation * cubeBase.localPosition;
-        UnityEngine.Transform rootTransform = baseInfo.abdq[0].agio.transform;
+        UnityEngine.Transform rootTransform = baseInfo.bodies[0].gameObject.transform;
         rootTransform.position = rootPosition;
         rootTransform.rotation = rotation;
-        UnityEngine.Vector3 bodyPosition = baseInfo.abdq[0].agin.position;
+        UnityEngine.Vector3 bodyPosition = baseInfo.bodies[0].rigidbody.position;
         // The body is lowered by 1.9 units after placement.
         bodyPosition.y -= 1.9f;
-        baseInfo.abdq[0].agin.position = bodyPosition;
+        baseInfo.bodies[0].rigidbody.position = bodyPosition;
     }
 
-    private void ToggleCollisions(bool isEnemy, cey baseInfo)
+    private void ToggleCollisions(bool isEnemy, MachineData baseInfo)
     {
         // Collisions are switched on only for the friendly base.
-        this.CollisionToggler.pud(!isEnemy, baseInfo.abds);
+        this.CollisionToggler.SetCollisionsEnabled(!isEnemy, baseInfo.root);
     }
 
     private void SwitchBeam(bool isEnemy, UnityEngine.Transform cubeBase)
@@ -355,6 +355,6 @@ internal sealed class SpawnBaseCommand : ICommand, IInjectableCommand, IInjectab
 
     private bool IsEnemyTeam(int team)
     {
-        return (int)this.TeamProvider.aheb() == team;
+        return (int)this.TeamProvider.GetEnemyTeam() == team;
     }
 }

@@ -32,7 +32,7 @@ internal sealed class SpawnGameObjectCommand : ICommand, IInjectableCommand
 
 	public void Execute()
 	{
-		GameObject spawned = ObjectFactory.mps(spawnData.lwz, spawnData.lwy);
+		GameObject spawned = ObjectFactory.CreateObject(spawnData.gridPosition, spawnData.objectId);
 		// Nothing is dispatched when the factory returns null or a destroyed Unity object.
 		if (!IsMissing(spawned))
 		{

@@ -14,7 +14,7 @@ class SpawnScheduler : IWaitForFrameworkDestruction, IDependenciesInjectedListen
 {
     void IDependenciesInjectedListener.OnDependenciesInjected()
     {
-        FrameEvents.AddSpawnPointListener(SpawnSpawnPointOnOtherMachine);
+        FrameEvents.AddSpawnPointListener(OnSpawnPointFree);
 
         _sessionStartCommand = ContextFactory.Build<SessionStartCommand>();
     }
@@ -37,7 +37,7 @@ class SpawnScheduler : IWaitForFrameworkDestruction, IDependenciesInjectedListen
     /// </summary>
     public void OnFrameworkDestroyed()
     {
-        FrameEvents.RemoveSpawnPointListener(SpawnSpawnPointOnOtherMachine);
+        FrameEvents.RemoveSpawnPointListener(OnSpawnPointFree);
         if (_startSpawnCoroutine != null)
             _startSpawnCoroutine.Stop();
     }
@@ -52,7 +52,7 @@ class SpawnScheduler : IWaitForFrameworkDestruction, IDependenciesInjectedListen
 	/// Each qualifying event replaces _startSpawnCoroutine, so only the latest routine can be
 	/// stopped on destruction; earlier ones keep running.
 	/// </summary>
-	void SpawnSpawnPointOnOtherMachine( int machineId, int waitSeconds )
+	void OnSpawnPointFree( int machineId, int waitSeconds )
 	{
 		if ( TargetRegistry.IsTargetOfType( TargetType.Player, machineId ) )
 		{

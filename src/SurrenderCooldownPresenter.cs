@@ -12,22 +12,22 @@ using Svelto.Ticker.Legacy;
         private SurrenderCooldownView _view;
 
         [Inject]
-        internal CooldownService cooldownService { private get; set; }
+        internal CooldownService CooldownService { private get; set; }
 
         void IDependenciesInjectedListener.OnDependenciesInjected()
         {
-            cooldownService.AddVoteStartedListener(OnVoteStarted);
-            cooldownService.AddCooldownTimeLeftListener(OnCooldownTimeLeft);
-            cooldownService.AddCooldownStartedListener(OnCooldownStarted);
-            cooldownService.AddCooldownVisibilityListener(OnCooldownVisibilityToggled);
+            CooldownService.AddVoteStartedListener(OnVoteStarted);
+            CooldownService.AddCooldownTimeLeftListener(OnCooldownTimeLeft);
+            CooldownService.AddCooldownStartedListener(OnCooldownStarted);
+            CooldownService.AddCooldownVisibilityListener(OnCooldownVisibilityToggled);
         }
 
         void IWaitForFrameworkDestruction.OnFrameworkDestroyed()
         {
-            cooldownService.RemoveVoteStartedListener(OnVoteStarted);
-            cooldownService.RemoveCooldownTimeLeftListener(OnCooldownTimeLeft);
-            cooldownService.RemoveCooldownStartedListener(OnCooldownStarted);
-            cooldownService.RemoveCooldownVisibilityListener(OnCooldownVisibilityToggled);
+            CooldownService.RemoveVoteStartedListener(OnVoteStarted);
+            CooldownService.RemoveCooldownTimeLeftListener(OnCooldownTimeLeft);
+            CooldownService.RemoveCooldownStartedListener(OnCooldownStarted);
+            CooldownService.RemoveCooldownVisibilityListener(OnCooldownVisibilityToggled);
         }
 
         public void SetView(SurrenderCooldownView view)
@@ -45,7 +45,7 @@ using Svelto.Ticker.Legacy;
         public void Tick(float deltaSec)
         {
             // The service's timing only advances while this presenter is being ticked.
-            cooldownService.Tick(deltaSec);
+            CooldownService.Tick(deltaSec);
         }
 
         private void OnCooldownTimeLeft(int secondsLeft)

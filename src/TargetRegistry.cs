@@ -31,7 +31,7 @@ internal sealed class TargetRegistry
 	/// <summary>
 	/// Whether the target belongs to the local team.
 	/// </summary>
-	public bool agwy(TargetType type, int id)
+	public bool IsOnLocalTeam(TargetType type, int id)
 	{
 		return ownerByTarget[(type, id)] == Teams.GetLocalTeam();
 	}

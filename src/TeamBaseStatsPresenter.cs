@@ -11,31 +11,31 @@ using Svelto.IoC;
         TeamBaseStatsView view;
 
         [Inject]
-        public StatsRegistry statsRegistry { private get; set; }
+        public StatsRegistry StatsRegistry { private get; set; }
 
         [Inject]
-        public MenuNavigator menuNavigator { private get; set; }
+        public MenuNavigator MenuNavigator { private get; set; }
 
         [Inject]
-        public EventBus eventBus { private get; set; }
+        public EventBus EventBus { private get; set; }
 
         void IDependenciesInjectedListener.OnDependenciesInjected()
         {
-            uint localTeamId = menuNavigator.GetLocalTeam();
-            foreach (int teamId in menuNavigator.GetTeamIds())
+            uint localTeamId = MenuNavigator.GetLocalTeam();
+            foreach (int teamId in MenuNavigator.GetTeamIds())
             {
                 // The callbacks read the view field when they run, so they need SetView to have
                 // been called before stats arrive.
                 if (teamId == localTeamId)
-                    statsRegistry.Register(teamId, new StatsRegistry.StatsCallback(counterResult => view.UpdateStats(true, counterResult)));
+                    StatsRegistry.Register(teamId, new StatsRegistry.StatsCallback(counterResult => view.UpdateStats(true, counterResult)));
                 else
-                    statsRegistry.Register(teamId, new StatsRegistry.StatsCallback(counterResult => view.UpdateStats(false, counterResult)));
+                    StatsRegistry.Register(teamId, new StatsRegistry.StatsCallback(counterResult => view.UpdateStats(false, counterResult)));
             }
         }
 
         public void OnFrameworkDestroyed()
         {
-            eventBus.Unregister(this);
+            EventBus.Unregister(this);
         }
 
         public void SetStyle(ViewStyle style)
@@ -51,6 +51,6 @@ using Svelto.IoC;
         public void SetView(TeamBaseStatsView teamBaseStatsView)
         {
             view = teamBaseStatsView;
-            eventBus.Register(this);
+            EventBus.Register(this);
         }
     }

@@ -3,10 +3,10 @@
 /// </summary>
 internal sealed class UiEventSource
 {
-	private readonly cey[] _bases;
+	private readonly MachineData[] _bases;
 	private System.Action _onConfirmed = delegate { };
 
-	public UiEventSource(params cey[] bases)
+	public UiEventSource(params MachineData[] bases)
 	{
 		_bases = bases;
 	}
@@ -24,7 +24,7 @@ internal sealed class UiEventSource
 		_onConfirmed();
 	}
 
-	public cey acug(int team)
+	public MachineData GetBase(int team)
 	{
 		return _bases[team];
 	}

@@ -13,7 +13,7 @@ sealed partial class ErrorDialogCommand : Svelto.Command.ICommand, Svelto.Comman
   /// on signal.reason.
   /// </summary>
   ErrorPopupData signal;
-  bool openedDialog;
+  bool wentBackToMenu;
 
   [Svelto.IoC.Inject]
   internal ScreenStateService ShortCuts { private get; set; }
@@ -71,11 +71,11 @@ sealed partial class ErrorDialogCommand : Svelto.Command.ICommand, Svelto.Comman
   void GoBackToMenu()
   {
     // The flag makes repeated OK callbacks run the gameplay init and Stop only once.
-    if(!openedDialog)
+    if(!wentBackToMenu)
     {
       Commands.Build<GameplayInitCommand>().Inject(true).Execute();
       Activation.Stop();
-      openedDialog = true;
+      wentBackToMenu = true;
     }
   }
 }
@@ -86,7 +86,7 @@ sealed partial class ErrorDialogCommand : Svelto.Command.ICommand, Svelto.Comman
 sealed class HeadLightToggler : IDependenciesInjectedListener, Svelto.Ticker.Legacy.ITickable, Svelto.Ticker.Legacy.ITickableBase
 {
   int localID;
-  bool shouldToggleLightAtTheEnd;
+  bool toggleInputHeld;
   MachineLookupService _targetIds;
   UiRegistry _views;
   FrameEventSource _hitEvents;
@@ -95,8 +95,8 @@ sealed class HeadLightToggler : IDependenciesInjectedListener, Svelto.Ticker.Leg
   /// <summary>
   /// Holds the current light state per player id; true means on.
   /// </summary>
-  Dictionary<int, bool> on2OffByPlayerIndex = new Dictionary<int, bool>();
-  Dictionary<int, InputWrapper> headLightsNetworksByPlayerId = new Dictionary<int, InputWrapper>();
+  Dictionary<int, bool> lightOnByPlayerId = new Dictionary<int, bool>();
+  Dictionary<int, InputWrapper> inputWrappersByPlayerId = new Dictionary<int, InputWrapper>();
   Dictionary<int, Action<bool>> networkLightEvents = new Dictionary<int, Action<bool>>();
 
   void IDependenciesInjectedListener.OnDependenciesInjected()
@@ -109,7 +109,7 @@ sealed class HeadLightToggler : IDependenciesInjectedListener, Svelto.Ticker.Leg
 
       MachineInputWrapper inputWrapper = spawnedPlayerOrAI.GetComponentInChildren<MachineInputWrapper>();
 
-      RegisterGameContext(playerID, inputWrapper);
+      RegisterPlayer(playerID, inputWrapper);
     });
 
     HitEvents.AddMachineSpawnedListener(data =>
@@ -117,13 +117,13 @@ sealed class HeadLightToggler : IDependenciesInjectedListener, Svelto.Ticker.Leg
       if(data.machine.inputWrappers != null)
       {
         // Only the first input wrapper of the machine is used for the headlight state.
-        RegisterGameContext(data.playerId, data.machine.inputWrappers[0]);
+        RegisterPlayer(data.playerId, data.machine.inputWrappers[0]);
       }
       else
       {
         // The player is still registered with a state and an event, but a null wrapper is not
         // stored, so Tick never polls that player.
-        RegisterGameContext(data.playerId, null);
+        RegisterPlayer(data.playerId, null);
       }
     });
   }
@@ -156,14 +156,14 @@ sealed class HeadLightToggler : IDependenciesInjectedListener, Svelto.Ticker.Leg
     set { _targets = value; }
   }
 
-  void RegisterGameContext(int playerID, InputWrapper inputWrapper)
+  void RegisterPlayer(int playerID, InputWrapper inputWrapper)
   {
     if(inputWrapper != null)
-      headLightsNetworksByPlayerId[playerID] = inputWrapper;
+      inputWrappersByPlayerId[playerID] = inputWrapper;
 
     // Every registration starts the light as on. Re-registering an id replaces its event delegate,
     // which drops any handlers subscribed before.
-    on2OffByPlayerIndex[playerID] = true;
+    lightOnByPlayerId[playerID] = true;
     networkLightEvents[playerID] = isOn =>
     {
 
@@ -202,8 +202,8 @@ sealed class HeadLightToggler : IDependenciesInjectedListener, Svelto.Ticker.Leg
   public void Tick(float dt)
   {
     // Handlers invoked from here must not register a new player with a wrapper, since adding to
-    // headLightsNetworksByPlayerId during this foreach throws InvalidOperationException.
-    foreach(KeyValuePair<int, InputWrapper> entry in headLightsNetworksByPlayerId)
+    // inputWrappersByPlayerId during this foreach throws InvalidOperationException.
+    foreach(KeyValuePair<int, InputWrapper> entry in inputWrappersByPlayerId)
     {
       int playerID = entry.Key;
 
@@ -221,18 +221,18 @@ sealed class HeadLightToggler : IDependenciesInjectedListener, Svelto.Ticker.Leg
   void HandleLocalPlayer(bool toggleLightValue)
   {
     // Edge-triggered: only a false-to-true change of toggleLight flips the light. Holding the
-    // input keeps shouldToggleLightAtTheEnd set, so nothing more happens until the input is
+    // input keeps toggleInputHeld set, so nothing more happens until the input is
     // released.
-    if(toggleLightValue && shouldToggleLightAtTheEnd == false)
+    if(toggleLightValue && toggleInputHeld == false)
     {
-      shouldToggleLightAtTheEnd = true;
-      on2OffByPlayerIndex[localID] = !on2OffByPlayerIndex[localID];
-      networkLightEvents[localID].Invoke(on2OffByPlayerIndex[localID]);
+      toggleInputHeld = true;
+      lightOnByPlayerId[localID] = !lightOnByPlayerId[localID];
+      networkLightEvents[localID].Invoke(lightOnByPlayerId[localID]);
     }
 
     if(toggleLightValue == false)
     {
-      shouldToggleLightAtTheEnd = false;
+      toggleInputHeld = false;
     }
   }
 
@@ -240,9 +240,9 @@ sealed class HeadLightToggler : IDependenciesInjectedListener, Svelto.Ticker.Leg
   {
     // For remote players the input value is the light state itself, and the event fires only when
     // it differs from the stored state.
-    if(toggleLightValue != on2OffByPlayerIndex[playerID])
+    if(toggleLightValue != lightOnByPlayerId[playerID])
     {
-      on2OffByPlayerIndex[playerID] = toggleLightValue;
+      lightOnByPlayerId[playerID] = toggleLightValue;
       networkLightEvents[playerID].Invoke(toggleLightValue);
     }
   }
@@ -250,7 +250,7 @@ sealed class HeadLightToggler : IDependenciesInjectedListener, Svelto.Ticker.Leg
   public bool IsLightOn(int targetPlayerID)
   {
     // Throws KeyNotFoundException for an id that was never registered.
-    return on2OffByPlayerIndex[targetPlayerID];
+    return lightOnByPlayerId[targetPlayerID];
   }
 }
 

@@ -113,13 +113,13 @@ public sealed class BattleTests
             battle.Send(NetworkEvent.TeamBase, Bases);
 
             Assert.Contains("SpawnBaseCommand.AttachTeamMarker", battle.host.Log);
-            cey local = battle.Get<UiEventSource>().acug(0);
-            Assert.True(local.abds.activeSelf);
-            Assert.Equal(40, local.abdo[0].zsi);
-            Assert3(new Vector3(10f, -1.9f, 5f), local.abds.transform.position);
-            Assert3(new Vector3(10f, -1.9f, 5f), local.abds.GetComponentInChildren<Collider>().transform.position);
-            Assert.True(battle.Get<TargetRegistry>().agwy(TargetType.TeamBase, 0));
-            Assert.False(battle.Get<UiEventSource>().acug(1).abds.activeSelf);
+            MachineData local = battle.Get<UiEventSource>().GetBase(0);
+            Assert.True(local.root.activeSelf);
+            Assert.Equal(40, local.blocks[0].Armor);
+            Assert3(new Vector3(10f, -1.9f, 5f), local.root.transform.position);
+            Assert3(new Vector3(10f, -1.9f, 5f), local.root.GetComponentInChildren<Collider>().transform.position);
+            Assert.True(battle.Get<TargetRegistry>().IsOnLocalTeam(TargetType.TeamBase, 0));
+            Assert.False(battle.Get<UiEventSource>().GetBase(1).root.activeSelf);
         }
     }
 
@@ -266,7 +266,7 @@ public sealed class BattleTests
             battle.Send(NetworkEvent.TeamBase, Bases);
             battle.Hit(NetworkEvent.DamageCube, 9, 0, TargetType.TeamBase, false, false, 0, 30);
             Assert.DoesNotContain("MachineHealthPresenter.UpdateHealth", battle.host.Log);
-            Assert.Equal(0.3f, battle.Get<UiEventSource>().acug(0).abds.GetComponentInChildren<MachinePartColorUpdater>().health);
+            Assert.Equal(0.3f, battle.Get<UiEventSource>().GetBase(0).root.GetComponentInChildren<MachinePartColorUpdater>().health);
         }
     }
 }

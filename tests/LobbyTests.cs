@@ -56,10 +56,10 @@ public sealed class LobbyTests
 
             server.Send((short)NetworkEvent.GameLost, new byte[] { 3 });
             host.RunFrames(1);
-            Assert.Equal(GameStateResult.Lost, host.container.Build<wf>().result);
+            Assert.Equal(GameStateResult.Lost, host.container.Build<GameState>().result);
             Assert.False(host.container.Build<HudService>().visible);
             Assert.Equal(ShortCutMode.OnlyEsc, screens.CurrentShortCutMode());
-            Assert.Equal((byte)3, host.container.Build<doj>().endState);
+            Assert.Equal((byte)3, host.container.Build<ActiveMatch>().endState);
             Assert.True(host.container.Build<PanelControllerService>().panelShown);
         }
     }

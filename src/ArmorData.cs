@@ -1,7 +1,7 @@
 /// <summary>
 /// The armor that a team's base blocks get.
 /// </summary>
-internal sealed class brp
+internal sealed class ArmorData
 {
-	public int xpb;
+	public int armor;
 }

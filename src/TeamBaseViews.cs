@@ -4,11 +4,11 @@ using UnityEngine;
 /// <summary>
 /// The cube root of each team's base, by team.
 /// </summary>
-internal sealed class dem
+internal sealed class TeamBaseViews
 {
 	private readonly Dictionary<int, GameObject> _baseViews = new Dictionary<int, GameObject>();
 
-	public void ahqm(int team, GameObject cubeRoot)
+	public void AddBaseView(int team, GameObject cubeRoot)
 	{
 		_baseViews[team] = cubeRoot;
 	}

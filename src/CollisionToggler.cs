@@ -3,9 +3,9 @@ using UnityEngine;
 /// <summary>
 /// Switches the collisions of an object and its children on or off.
 /// </summary>
-internal sealed class aqm
+internal sealed class CollisionToggler
 {
-	public void pud(bool enabled, GameObject target)
+	public void SetCollisionsEnabled(bool enabled, GameObject target)
 	{
 		foreach (Collider collider in target.GetComponentsInChildren<Collider>(true))
 		{

@@ -3,11 +3,11 @@ using System;
 /// <summary>
 /// The match being played: closes it with the end state that the server sent, then goes on.
 /// </summary>
-internal sealed class doj
+internal sealed class ActiveMatch
 {
 	internal byte? endState;
 
-	public void ajyd(byte state, Action onClosed)
+	public void Close(byte state, Action onClosed)
 	{
 		endState = state;
 		onClosed();

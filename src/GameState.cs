@@ -3,11 +3,11 @@ using Simulation;
 /// <summary>
 /// The state of the game being played: how it ended, once it has.
 /// </summary>
-internal sealed class wf
+internal sealed class GameState
 {
 	internal GameStateResult? result;
 
-	public void kqq(GameStateResult gameResult)
+	public void SetResult(GameStateResult gameResult)
 	{
 		result = gameResult;
 	}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+internal sealed class MachineBounds
+{
+	public Vector3 size;
+	public Vector3 centre;
+}
