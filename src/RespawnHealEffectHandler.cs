@@ -242,7 +242,7 @@ internal sealed class RespawnHealEffectHandler : IWaitForFrameworkDestruction, I
     }
 
     /// <summary>
-    /// Used until the time service reports a duration.
+    /// Used until the heal time events report a duration.
     /// </summary>
     private float healDuration = 10f;
     private RespawnHealEffectData healEffectData;
