@@ -208,7 +208,7 @@ internal sealed partial class MatchmakingController : IWaitForFrameworkDestructi
 						// A positive block time is passed to listeners as a long; the queue is not
 						// joined.
 						if (_onQuitBlocked != null)
-							_onQuitBlocked((long)quitterInfo.QuitterBlockTime);
+							_onQuitBlocked(quitterInfo.QuitterBlockTime);
 					}
 				}
 				else
